@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Entry;
+using RecompOne.Runtime.Image;
+using RecompOne.Runtime.Interpreter;
+using RecompOne.Runtime.Jit;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Modding;
+using RecompOne.Runtime.Services;
+
+namespace Recompiled {
+
+public static partial class nfs4_nfs4 {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [HookSlot(826)]
+    public static void Status__Q26Speech15DispatchSpeaker(CpuContext c, IMemory m) {
+        Action<CpuContext, IMemory> hook = __HookSlots[826];
+        if (hook != null) { hook(c, m); return; }
+        Status__Q26Speech15DispatchSpeaker_Orig(c, m);
+    }
+}
+
+} // namespace Recompiled

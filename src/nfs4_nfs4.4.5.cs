@@ -1,0 +1,12 @@
+using System.Numerics;
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Frontend.GraphicsMath;
+
+namespace Recompiled;
+
+public static partial class nfs4_nfs4
+{
+}

@@ -1,0 +1,23 @@
+using System;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Modding;
+
+namespace Recompiled;
+
+public static partial class nfs4_nfs4
+{
+    /// <summary>
+    /// A delegate in hook slot 533 replaces the original; the original then does not run.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [HookSlot(533)]
+    public static void SirenOn__Fii(CpuContext c, IMemory m)
+    {
+        Action<CpuContext, IMemory>? hook = __HookSlots[533];
+        if (hook != null) { hook(c, m); return; }
+        SirenOn__Fii_Orig(c, m);
+    }
+}
