@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using static Recompiled.nfs4_nfs4_funcs;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using RecompOne.GlueLayer.Runtime;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Events;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.RSPHLE;
-using RecompOne.Runtime.RSPHLE.RSP;
-using RecompOne.Runtime.Timing;
-using RecompOne.Runtime.VFS;
-using Overlay = RecompOne.Runtime.Overlay;
 
 namespace Recompiled;
 
@@ -341,8 +334,10 @@ public sealed class FrontDispatchTable : IOverlay
         [2147622668u] = nfs4_front.___18tListIteratorTrack,
         [2147622708u] = nfs4_front.TextValue__18tListIteratorTrack7tPlayer,
         [2147622772u] = nfs4_front.Increment__18tListIteratorTrack7tPlayer,
-        [2147622944u] = nfs4_front.Decrement__18tListIteratorTrack7tPlayer,
-        [2147623088u] = nfs4_front.ValidTrack__18tListIteratorTrackc,
+        // No file holds Decrement__18tListIteratorTrack7tPlayer: its entry is left out until it does.
+        // [2147622944u] = nfs4_front.Decrement__18tListIteratorTrack7tPlayer,
+        // No file holds ValidTrack__18tListIteratorTrackc: its entry is left out until it does.
+        // [2147623088u] = nfs4_front.ValidTrack__18tListIteratorTrackc,
         [2147623256u] = nfs4_front.DrawTVLines__FR9tTVConfig,
         [2147624108u] = nfs4_front.DrawTV__FR9tTVConfig,
         [2147627368u] = nfs4_front.InitTV__FR9tTVConfigP18tTexture_ShapeInfos,

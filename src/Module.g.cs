@@ -1,13 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Entry;
-using RecompOne.Runtime.Image;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Services;
 
 namespace Recompiled {
 

@@ -1,6 +1,5 @@
 using System;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Runner;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -9,11 +9,6 @@ namespace Recompiled;
 
 public static partial class nfs4_nfs4
 {
-    /// <summary>
-    /// One entry per routine, indexed by the number in its HookSlot attribute, so 2398 is the
-    /// highest usable index. A null entry means the routine runs its _Orig body.
-    /// </summary>
-    public static readonly System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>?[] __HookSlots = new System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>?[2399];
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void _padStartCom_Orig(CpuContext c, IMemory m)

@@ -1,9 +1,7 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
-using RecompOne.Runtime.Types;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Analysis;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
 

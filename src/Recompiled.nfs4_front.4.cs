@@ -1,14 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Fpu;
-using RecompOne.Runtime.Native;
-using RecompOne.Runtime.Threading;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Pcsx;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled {

@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Statics;
 using System.Runtime.CompilerServices;
 
 using RecompOne.Runtime.Modding;

@@ -7,7 +7,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscall;
 
 namespace Recompiled;
 

@@ -6,8 +6,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Vfs;
 
 namespace Recompiled
 {

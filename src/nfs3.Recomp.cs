@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Numerics;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.JumpTables;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

@@ -3,14 +3,8 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Thunks;
-using RecompOne.Runtime.Jit;
-using RecompOne.Runtime.Memory.Fast;
-using RecompOne.Runtime.Trace;
-using RecompOne.Runtime.Tlb;
 namespace Recompiled {
   public static unsafe partial class nfs4_nfs4
   {

@@ -3,9 +3,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Abi.FunctionStubs;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Mmio.CopPatch.CopHelpers;
 
 namespace Recompiled;
 

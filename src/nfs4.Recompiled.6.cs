@@ -3,12 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Sdk;
-using RecompOne.Runtime.Sdk.Gpu;
-using RecompOne.Runtime.Sdk.Interrupts;
-using RecompOne.Runtime.Sdk.Multitap;
-using RecompOne.Runtime.Sdk.Fs.Subchannels;
-using RecompOne.Runtime.Sdk.Cd;
-using RecompOne.Runtime.Sdk.Xa;
 
 namespace Recompiled;
 

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-using static RecompOne.Runtime.Memory.Helpers;
 
 namespace Recompiled
 {

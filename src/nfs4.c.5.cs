@@ -1,12 +1,9 @@
 namespace Recompiled;
 
-using static RecompOne.Runtime.Hooks;
 using Context = RecompOne.Runtime.Context.CpuContext;
 using IMemory = RecompOne.Runtime.Memory.IMemory;
 using RecompOne.Runtime.Memory;
 
-using static RecompOne.Runtime.Common;
-using static RecompOne.Runtime.Cop;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 

@@ -1,10 +1,8 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscall;
 
 namespace Recompiled
 {

@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Event;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 

@@ -1,7 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

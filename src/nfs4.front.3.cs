@@ -8,12 +8,9 @@ using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Input;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Svc;
 namespace Recompiled
 {
     public static partial class nfs4_front

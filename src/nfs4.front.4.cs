@@ -6,8 +6,6 @@ namespace Recompiled
 
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
-    using RecompOne.Runtime.PS1;
-    using RecompOne.Runtime.Vfs;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
 

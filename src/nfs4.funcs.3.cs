@@ -1,9 +1,9 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Pgxp;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Modding;
-using ZalriVel.Runtime.Memory;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Pgxp;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Modding;
+using RecompOne.Runtime.Memory;
 namespace Recompiled;
 public static partial class nfs4_nfs4
 {

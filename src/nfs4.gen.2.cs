@@ -1,16 +1,9 @@
 using System.Buffers.Binary;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
-using RecompOne.Runtime.FunctionTable;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.InputApi;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.MCP;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Reflection;
-using RecompOne.Runtime.Syscalls;
 
 namespace Recompiled
 {

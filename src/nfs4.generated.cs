@@ -1,6 +1,4 @@
-using RecompOne.Generated;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Host;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 

@@ -1,14 +1,11 @@
 namespace Recompiled;
 
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Runtime;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using static RecompOne.Runtime.Runtime.RuntimeExports;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Static;
 using RecompOne.Runtime.Modding;
 
 public static partial class nfs4_main

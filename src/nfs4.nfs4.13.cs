@@ -8,7 +8,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Native;
 using RecompOne.Runtime.Pgxp;
 
 using Register128 = System.Runtime.Intrinsics.Vector128<float>;
@@ -17,11 +16,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// One slot per hookable routine, indexed by the number in its HookSlot attribute. A null
-        /// slot means the routine below the dispatcher runs.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[1293];
 
         /// <summary>
         /// Sets up the save list at A0 with room for A1 entries and returns the list in V0. Layout:

@@ -9,7 +9,6 @@ using IMemory = RecompOne.Runtime.Memory.IMemory;
 using PSMemory = RecompOne.Runtime.Memory.PSMemory;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpCp2;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -1,12 +1,9 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Mips;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx.Libgpu;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Interrupts;
-using static RecompiledJumpTable.JumpTableFunctions;
 
 namespace Recompiled
 {

@@ -7,11 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Decoder;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Parity;
-using RecompOne.Runtime.R3000;
-using RecompOne.Runtime.R3000.ExceptionHandling;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -1,21 +1,7 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Fpu;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.ModLoader;
-using static RecompOne.Runtime.ModLoader.N64Functions;
-using static RecompOne.Runtime.Cop0.CP0BadVaddr;
-using static RecompOne.Runtime.Cop0.CP0Cause;
-using static RecompOne.Runtime.Cop0.CP0Context;
-using static RecompOne.Runtime.Cop0.CP0EPC;
-using static RecompOne.Runtime.Cop0.CP0ErrorEPC;
-using static RecompOne.Runtime.Cop0.CP0Index;
-using static RecompOne.Runtime.Cop0.CP0PageMask;
-using static RecompOne.Runtime.Cop0.CP0PRId;
-using static RecompOne.Runtime.Cop0.CP0Random;
-using static RecompOne.Runtime.Cop0.CP0Status;
 
 namespace Recompiled {
 public static unsafe partial class nfs4_nfs4 {

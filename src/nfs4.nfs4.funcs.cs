@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     /// <summary>
     /// Projects twelve points from a fixed table into a 72-byte stack frame. It then runs eight

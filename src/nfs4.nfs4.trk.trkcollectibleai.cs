@@ -1,15 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decoder;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled
 {
-	using GprRegisters = CpuGprRegisters;
-	using FprRegisters = CpuFprRegisters;
-	using Runtime = CpuRuntime;
 
 	public static partial class nfs4_nfs4
 	{

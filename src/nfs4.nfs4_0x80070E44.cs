@@ -1,5 +1,4 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Framework;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;

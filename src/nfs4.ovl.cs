@@ -2,9 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tlb;
-using RecompOne.Runtime.Fault;
-using RecompOne.Runtime.Cache;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled;

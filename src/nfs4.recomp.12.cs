@@ -7,9 +7,6 @@ namespace Recompiled
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
-    using static RecompOne.Runtime.Cop0Helper;
-    using static RecompOne.Runtime.FpuHelper;
-    using static RecompOne.Runtime.MemoryHelper;
     using static RecompOne.Runtime.Pgxp.Pgxp;
     
     public static partial class nfs4_nfs4

@@ -1,10 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Vu;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Recompiled front-end routines. Each method takes the guest CPU state and memory and changes
     /// them the way the guest routine would.
     /// </summary>
-    public static class nfs4_front
+    public static partial class nfs4_front
     {
         /// <summary>
         /// Tiles every dynamic image of one table row into 24-byte sprite records in the object

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AIPhysic_SimplePhysics__FP8Car_tObj_Orig(CpuContext c, IMemory m) {
             PSMemory b = (PSMemory)m;

@@ -6,17 +6,11 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpCp2;
 
 namespace Recompiled
 {
     public static partial class nfs4_front
     {
-        // ===== SLOT ARRAY =====
-        // One slot per game function; null = original recompiled body.
-        // Mod code assigns delegates to this array to replace any function.
-        public static readonly System.Action<CpuContext, IMemory>[] __HookSlots =
-            new System.Action<CpuContext, IMemory>[4458];
 
         // ===== SLOT DISPATCHERS =====
         // Public entry points called by generated code. Each checks if a slot

@@ -3,12 +3,8 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Bridge;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Gpu;
 using RecompOne.Runtime.Cdrom;
-using RecompOne.Runtime.Spu;
 
 namespace Recompiled;
 

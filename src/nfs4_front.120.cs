@@ -13,6 +13,15 @@ public static partial class nfs4_front
 /// also draws 1-wide squares across the panel between blend mode 1 and blend mode 2.
 /// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
+[RecompOne.Runtime.Modding.HookSlot(290)]
+public static void DrawTVLines__FR9tTVConfig(CpuContext c, IMemory m)
+{
+    var __hook = __HookSlots[290];
+    if (__hook != null) { __hook(c, m); return; }
+    DrawTVLines__FR9tTVConfig_Orig(c, m);
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
 public static void DrawTVLines__FR9tTVConfig_Orig(CpuContext c, IMemory m)
 {
     PSMemory b = (PSMemory)m;

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Core;
-using RecompOne.Runtime.Core.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 

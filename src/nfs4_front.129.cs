@@ -2,22 +2,14 @@
 #pragma warning disable CS0164
 #pragma warning disable 1718
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Input;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.PS2.Ee;
-using RecompOne.Runtime.PS2;
-using RecompOne.Runtime.PS2.Sif;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Modding.R2ModManAdapter;
-using static RecompOne.Runtime.Modding.ModLogger;
 
 namespace Recompiled
 {
     public static partial class nfs4_front
     {
-        public static readonly System.Action<CpuContext, IMemory>[] __HookSlots
-            = new System.Action<CpuContext, IMemory>[384];
 
         // FEInput_GetDebounceKey(int,int)
 

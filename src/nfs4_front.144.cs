@@ -4,7 +4,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Intrinsics.VU0;
 using RecompOne.Runtime.Pgxp;
 
 public static partial class nfs4_front {

@@ -3,11 +3,9 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Intrinsics.PsxMips;
 
 namespace Recompiled;
 

@@ -6,7 +6,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscalls;
 
 namespace Recompiled
 {

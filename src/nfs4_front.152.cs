@@ -2,16 +2,11 @@ namespace Recompiled
 {
     using RecompOne.Runtime;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Cp0;
-    using RecompOne.Runtime.Cp2;
-    using RecompOne.Runtime.PsxMemory;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using System.Runtime;
     using System.Runtime.CompilerServices;
-    using static RecompOne.Runtime.Support.Primitives;
-    using static Recompiled.nfs4_stubs;
 
     public static partial class nfs4_front
     {

@@ -2,11 +2,9 @@ namespace Recompiled
 {
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.GameSupport;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
-    using static RecompOne.Runtime.GameSupport.Game;
 
     public static unsafe partial class nfs4_front
     {

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 namespace Recompiled
 {
-public static class nfs4_front
+public static partial class nfs4_front
 {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void GetPSXPadValue__Fii_Orig(CpuContext c, IMemory m)

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Context.CpuInstructions;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled {

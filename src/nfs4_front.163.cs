@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class nfs4_front
+public static partial class nfs4_front
 {
     /// <summary>
     /// Writes 12 entries of three words each (key, the caller's A1 value, setting), 144 bytes in

@@ -3,12 +3,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Jit.Runtime;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Modding.Api;
 
 namespace Recompiled;
 

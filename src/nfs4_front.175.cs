@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Helpers;
 
 namespace Recompiled {
     public static unsafe partial class nfs4_front  {

@@ -3,8 +3,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Serialization;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled {

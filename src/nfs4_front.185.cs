@@ -3,7 +3,6 @@ namespace Recompiled;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Gte;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 public static partial class nfs4_front {

@@ -1,5 +1,6 @@
 global using RecompOne.Runtime.Context;
 global using RecompOne.Runtime.Memory;
+global using RecompOne.Runtime.Bios;
 namespace Recompiled;
 
 public static partial class nfs4_front {

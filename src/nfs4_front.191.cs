@@ -3,12 +3,10 @@ namespace Recompiled {
     using System.Runtime;
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Memory;
-    using RecompOne.Runtime.Events;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Modding;
     using static RecompOne.Runtime.Pgxp.Pgxp;
     using RecompOne.Runtime.Pgxp;
-    using JetBrains.Annotations;
     using System.Runtime.ExceptionServices;
     using static RecompOne.Runtime.Pgxp.PgxpCpu;
     using static RecompOne.Runtime.Memory.PSMemory;

@@ -2,11 +2,8 @@ namespace Recompiled;
 
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CpuFlags;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.PS1;
-using RecompOne.Runtime.Vu0;
 
 public static partial class nfs4_front
 {

@@ -2,19 +2,8 @@ namespace Recompiled {
 	using RecompOne.Runtime.Context;
 	using RecompOne.Runtime.Memory;
 	using System.Runtime.CompilerServices;
-	using RecompOne.Runtime.Controller.Events;
-	using RecompOne.Runtime.Controller.Events.Backends;
-	using RecompOne.Runtime.Framebuffers;
-	using RecompOne.Runtime.Input;
-	using RecompOne.Runtime.Memory.Access;
 	using RecompOne.Runtime.Modding;
 	using RecompOne.Runtime.Pgxp;
-	using RecompOne.Runtime.PS1Gpu;
-	using RecompOne.Runtime.PS1Gpu.Managers;
-	using RecompOne.Runtime.Risc.Cop0;
-	using RecompOne.Runtime.Rom;
-	using RecompOne.Runtime.Runner;
-	using RecompOne.Runtime.Wine;
 
 	public static partial class nfs4_front {
 		/// <summary>Func at 8001a024</summary>

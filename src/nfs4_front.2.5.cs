@@ -1,10 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Tracing;
 using RecompOne.Runtime.Modding;
-using RecompOne.Generated;
-using RecompOne.Generated.Addendums;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.Function_Enums;
 
 namespace Recompiled;
 

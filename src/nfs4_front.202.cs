@@ -1,14 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static Recompiled.nfs4_front;
 using static Recompiled.nfs4_nfs4;
-using static Recompiled.nfs4_adv;
-using nfs4;
 
 namespace Recompiled {
     public static partial class nfs4_front {

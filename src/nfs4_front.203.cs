@@ -2,11 +2,8 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Runtime;
-using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime;
-using static ABI;
 
 namespace Recompiled
 {

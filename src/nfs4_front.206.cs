@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.GTE;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;

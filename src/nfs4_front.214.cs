@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Globals;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

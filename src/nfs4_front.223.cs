@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Util;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

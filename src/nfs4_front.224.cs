@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Sync;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
 public static partial class nfs4_front {

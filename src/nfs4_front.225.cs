@@ -1,23 +1,6 @@
-using RecompOne.Runtime.Backend.CallTable;
-using RecompOne.Runtime.Backend.Dispatch;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Backend.Events;
-using RecompOne.Runtime.Guest;
-using RecompOne.Runtime.Host.SjlT;
-using RecompOne.Runtime.Kernels;
 using RecompOne.Runtime.Memory;
-using RecompOne.Support.Load;
-using RecompOne.Runtime.Jit.Cache;
-using RecompOne.Runtime.Jit.Direct;
-using RecompOne.Runtime.Backend.Memory;
-using RecompOne.Runtime.Jit.Profile;
-using RecompOne.Runtime.Backend.Nested;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Profile;
-using RecompOne.Support.Overlays;
-using RecompOne.Runtime.Pe;
-using RecompOne.Support.Portable;
-using RecompOne.Support.Rebind;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled 

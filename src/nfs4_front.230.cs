@@ -1,10 +1,5 @@
-using RecompOne.Runtime.Collections.Spans;
-using RecompOne.Runtime.Container;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Syscall;
-using RecompOne.Runtime.Types;
 using RecompOne.Runtime.Modding;
 namespace Recompiled {
     public static partial class nfs4_front {

@@ -1,6 +1,4 @@
-using RecompOne.Runtime.Api;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CPU;
 using RecompOne.Runtime.Memory;
 using System;
 using System.Runtime.CompilerServices;

@@ -9,7 +9,6 @@ using Recompiled;
 using PgxpState = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
-using static RecompOne.Runtime.Support;
 namespace Recompiled {
     public static partial class nfs4_front {
         /// <summary>

@@ -1,14 +1,10 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.CallStack;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Invoke;
-using RecompOne.Runtime.Jump;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Within;
 
 namespace Recompiled;
 

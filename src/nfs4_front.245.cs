@@ -9,12 +9,6 @@ namespace Recompiled
 	
 	public static partial class nfs4_front
 	{
-		/// <summary>
-		/// One entry per hookable function, indexed by the number in its HookSlot attribute. The
-		/// array holds 603 entries, so the highest usable slot is 602. A null entry means the
-		/// original body runs.
-		/// </summary>
-		public static readonly System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[] __HookSlots = new System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[603];
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SwapBackground__11tScreenMaini_Orig(CpuContext c, IMemory m)

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cms;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CoFun;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Register.RegisterUtils;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled;

@@ -1,7 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.IR;
 using System.Runtime.CompilerServices;
 using CpuContext = RecompOne.Runtime.Context.CpuContext;
 using RecompOne.Runtime.Memory;

@@ -2,8 +2,6 @@ using System;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Common.Utils;
-using RecompOne.Runtime.Common;
 
 namespace Recompiled {
 	public static partial class nfs4_front {

@@ -5,7 +5,6 @@ namespace Recompiled
     using RecompOne.Runtime.Pgxp;
     using System.Runtime.CompilerServices;
 
-    using static RecompOne.Runtime.Memory.Helpers;
     using static RecompOne.Runtime.Interrupts;
     using static RecompOne.Runtime.Pgxp.Pgxp;
     

@@ -2,10 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Interop;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Libultra;
-using RecompOne.Runtime.Timers;
 
 namespace Recompiled
 {

@@ -3,7 +3,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Jump;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 

@@ -2,11 +2,9 @@ namespace Recompiled
 {
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Dispatcher;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Syscalls;
     public static partial class nfs4_front
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

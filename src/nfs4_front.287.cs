@@ -3,10 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpCp2;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpLoadStore;
-using static RecompOne.Runtime.Pgxp.PgxpVfpu;
 namespace Recompiled;
 
 public static partial class nfs4_front {

@@ -1,15 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cpu;
-using RecompOne.Runtime.Decode;
-using RecompOne.Runtime.Gpu;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Smc;
-using RecompOne.Runtime.Tlb;
 using System;
 
 namespace Recompiled

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Each statement mirrors one emulated CPU operation, and the Pgxp call after it repeats that
     /// operation with MIPS register numbers for the tracker. The two must change together.
     /// </summary>
-    public static class nfs4_front
+    public static partial class nfs4_front
     {
         /// <summary>
         /// Expects A0 to point at the screen object. It uses a 144-byte frame, saves and restores

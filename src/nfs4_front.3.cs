@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Ast;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exec;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
 
 namespace Recompiled
 {

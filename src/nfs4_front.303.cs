@@ -1,8 +1,6 @@
 using RecompOne;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Circuits;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

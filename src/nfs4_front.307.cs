@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Emit;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime;
 using System.Runtime.CompilerServices;

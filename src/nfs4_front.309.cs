@@ -3,7 +3,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Timing;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {

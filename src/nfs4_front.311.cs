@@ -1,13 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CoOp;
-using RecompOne.Runtime.Loop;
-using RecompOne.Runtime.Native;
-using RecompOne.Runtime.PS1;
-using RecompOne.Runtime.Pack;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Disc;
 using RecompOne.Runtime.Dispatch;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;

@@ -8,11 +8,8 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Reflection;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Runner;
 using Recompiled;
 
     public static partial class nfs4_front {

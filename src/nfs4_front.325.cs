@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Recompiler;
 using RecompOne.Runtime.Modding;
 using Pgxp = RecompOne.Runtime.Pgxp;
 

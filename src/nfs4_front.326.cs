@@ -2,8 +2,6 @@ using System;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Services;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cache;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.FunctionTable;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;

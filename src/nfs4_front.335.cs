@@ -3,7 +3,6 @@ using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Recomp.RecompUtils;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using RecompOne.Runtime.Modding;

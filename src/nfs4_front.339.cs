@@ -1,8 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Funcs;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Funcs.MIPSMath;
 
 namespace Recompiled;
 

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Utils;
 
 public static partial class nfs4_front
 {

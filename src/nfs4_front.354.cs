@@ -1,10 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Display;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Audio.Spu;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 

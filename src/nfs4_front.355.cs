@@ -4,9 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Kernel;
-using RecompOne.Kernel.Psyq;
-using static Recompiled.Funcs;
 using static Recompiled.nfs4_nfs4;
 namespace Recompiled;
 public static unsafe partial class nfs4_front

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static Recompiled.nfs4_front;

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static Recompiled.nfs4_nfs4;
-using static Recompiled.nfs4_native;
 
 namespace Recompiled
 {

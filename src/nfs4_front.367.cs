@@ -1,8 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Numerics;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
 

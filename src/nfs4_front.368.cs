@@ -3,7 +3,6 @@ using System;
 namespace Recompiled
 {
     using static RecompOne.Runtime.Pgxp.Pgxp;
-    using static Recompiled.nfs4_funcs;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;

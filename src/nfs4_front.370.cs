@@ -4,18 +4,14 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Entry;
 
-using RecompOne.Runtime.FunctionCalling;
 
-using RecompOne.Runtime.Hosting;
 
 using RecompOne.Runtime.Memory;
 
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpFpu;
 
 namespace Recompiled {
 public static partial class nfs4_front {

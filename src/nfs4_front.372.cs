@@ -5,7 +5,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Context.CpuContext;
-using static RecompOne.Runtime.Mips;
 
 namespace Recompiled {
     public static partial class nfs4_front {

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.EntryPoints;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.nfs4_func;
 using static Recompiled.nfs4_nfs4;
 namespace Recompiled;
 

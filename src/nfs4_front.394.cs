@@ -1,13 +1,12 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Executor;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class nfs4_front {
+public static partial class nfs4_front {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void strCallback__Fv_Orig(CpuContext c, IMemory m) {
         {

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class nfs4_front
+    public static partial class nfs4_front
     {
         /// <summary>
         /// Adjusts a sprite's screen position and writes its colour words. A0 points to the shape

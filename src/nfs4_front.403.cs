@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 
 
 namespace Recompiled {
-	public static class nfs4_front {
+	public static partial class nfs4_front {
 		// Frame: 104, RA: 100, S0: 64, S1: 68, S2: 72, S3: 76, S4: 80, S5: 84, S6: 88, S7: 92, FP: 96
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void DrawGouraudShape__FP18tTexture_ShapeInfoiiiPii_Orig(CpuContext c, IMemory m) {

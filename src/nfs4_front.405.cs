@@ -7,7 +7,7 @@ using static Recompiled.nfs4_nfs4;
 
 namespace Recompiled
 {
-    public static class nfs4_front
+    public static partial class nfs4_front
     {
         /// <summary>
         /// Fills one four-corner textured primitive from the shape info in A0, with flags in A1 and

@@ -1,8 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runtime;
-using RecompOne.Runtime.Native;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
 

@@ -3,10 +3,8 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.FunctionPtr;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.OSEvents;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {

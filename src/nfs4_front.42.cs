@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscall;
 using RecompOne.Runtime.Modding; // for HookSlot* attributes
 
 namespace Recompiled;

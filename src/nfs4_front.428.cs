@@ -1,22 +1,11 @@
-using RecompiledDSL = Recompiled.Dsl.Runtime;
 namespace Recompiled {
     using System;
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime;
-    using RecompOne.Runtime.Binary;
-    using RecompOne.Runtime.Bitwise;
     using RecompOne.Runtime.Memory;
-    using RecompOne.Runtime.Audio;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Display;
-    using RecompOne.Runtime.PInvoke;
-    using RecompOne.Runtime.ND;
-    using RecompOne.Runtime.DMA;
-    using RecompOne.Runtime.Legacy;
     using RecompOne.Runtime.Modding;
-    using static RecompOne.Runtime.Audio.AudioAdapter;
-    using Recompiled.Dsl.Runtime;
     public static partial class nfs4_front {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void VIDEO_create__Fiiiii_Orig(CpuContext c, IMemory m) {

@@ -8,15 +8,8 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Hardware;
 
 namespace Recompiled {
-    using static Helpers;
-    using static Registers;
-    using static Cop0;
-    using static Cop2;
-    using static C99;
     using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
     using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
-    using iVector3 = RecompOne.Runtime.Pgxp.Pgxp.iVector3;
-    using fVector3 = RecompOne.Runtime.Pgxp.Pgxp.fVector3;
 
     public static unsafe partial class nfs4_front {
 

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Metadata;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 

@@ -3,18 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Wine;
-using RecompOne.Runtime.Controller.Events;
-using RecompOne.Runtime.Controller.Events.Backends;
-using RecompOne.Runtime.Framebuffers;
-using RecompOne.Runtime.Input;
-using RecompOne.Runtime.Memory.Access;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.PS1Gpu;
-using RecompOne.Runtime.PS1Gpu.Managers;
-using RecompOne.Runtime.Rom;
-using RecompOne.Runtime.Runner;
 
 namespace Recompiled
 {

@@ -2,13 +2,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.VirtualMachine;
-using RecompOne.Runtime.VirtualMachine.EmulationModes;
-using RecompOne.Runtime.VirtualMachine.Interpreter;
-using RecompOne.Runtime.VirtualMachine.JIT;
-using RecompOne.Runtime.VirtualMachine.RecompilerMode;
-using static RecompOne.Runtime.Full;
-using static RecompOne.Runtime.GeneratedHelpers;
 
 namespace Recompiled;
 

@@ -3,18 +3,8 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Registry;
-using RecompOne.Runtime.Stubs;
-using RecompOne.Runtime.Audio;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.GameLoop;
-using RecompOne.Runtime.Input;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Platform;
-using RecompOne.Runtime.Vram;
-using RecompOne.Runtime.Toolchain;
-using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Events;
 
 namespace Recompiled;
 

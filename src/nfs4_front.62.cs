@@ -1,12 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Lifting;
-using RecompOne.Runtime.Game;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Callbacks;
-using RecompOne.Runtime.FileRead;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

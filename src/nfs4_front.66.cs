@@ -1,9 +1,7 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Modding.Emoji;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Text;
 namespace Recompiled {
 public static partial class nfs4_front {
 /// <summary>

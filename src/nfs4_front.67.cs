@@ -7,10 +7,7 @@ using System.Text.Json;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Rdp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Device;
 using RecompOne.Runtime.Context;
 
 namespace Recompiled;

@@ -7,9 +7,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Delinker;
-using static RecompOne.Runtime.Pgxp.PgxpMemory;
-using static RecompOne.Runtime.Pgxp.PgxpSyscall;
 
 public static partial class nfs4_front
 {

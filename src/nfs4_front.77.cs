@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class nfs4_front
+public static partial class nfs4_front
 {
     /// <summary>
     /// Draws up to five rows of the menu whose pointer arrives in A0. The short arguments arrive in

@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Context.Runtime;
 
 #region Generated functions
 

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Code;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

@@ -3,7 +3,6 @@ namespace Recompiled;
 using System;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Thunk;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;

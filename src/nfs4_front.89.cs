@@ -1,24 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Diagnostics;
-using RecompOne.Runtime.Math;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Traps;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpVectorTrack;
-using static RecompOne.Runtime.Traps.PS1;
-using static Recompiled.nfs4_allmaster;
-using static Recompiled.nfs4_alsm;
-using static Recompiled.nfs4_data;
-using static Recompiled.nfs4_rigidmodel;
-using static Recompiled.nfs4_maletsg;
 using static Recompiled.nfs4_main;
-using static Recompiled.nfs4_CAMERMAN;
-using static Recompiled.nfs4_MENUIA;
-using static Recompiled.nfs4_game;
-using static Recompiled.nfs4_store;
-using static Recompiled.nfs4_HOD;
 
 namespace Recompiled;
 

@@ -1,8 +1,6 @@
 using System;
 using RecompOne.Runtime;
-using RecompOne.Runtime.CallStack;
 using RecompOne.Runtime.Context;
-using static RecompOne.Runtime.HighLevel;
 
 namespace Recompiled
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using Ps2 = RecompOne.Runtime.Ps2;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

@@ -1,11 +1,9 @@
 using System;
-using RecompOne.Runtime.Call;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Utils;
 using System.Runtime.CompilerServices;
 namespace Recompiled {
     public static partial class nfs4_front {

@@ -6,7 +6,6 @@ namespace Recompiled
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
-    using static Recompiled.Functions;
 
     public static partial class nfs4_front
     {

@@ -3,11 +3,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlay;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.nfs4_common;
-using static Recompiled.nfs4_sinit;
 using static Recompiled.nfs4_nfs4;
 
 namespace Recompiled {

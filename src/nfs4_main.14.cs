@@ -4,8 +4,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Sdk;
-using RecompOne.Runtime.Event;
-using RecompOne.Runtime.Fpu;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.RecRuntime;
 using static Recompiled.nfs4_main;
 using RecompOne.Runtime.Pgxp;
 

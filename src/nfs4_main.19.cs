@@ -6,11 +6,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Pgxp.Helpers;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpCop0.PgxpCop0Register;
-using static RecompOne.Runtime.Trace.TraceAssertion;
-using static RecompOne.Runtime.Trace.TraceConversions;
 
 namespace Recompiled {
 public static partial class nfs4_main {

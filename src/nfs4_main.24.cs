@@ -1,5 +1,4 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.LooseCode;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -4,11 +4,9 @@ namespace Recompiled
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Entry;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Vu;
     
     public static partial class nfs4_main
     {

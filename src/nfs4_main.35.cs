@@ -1,24 +1,11 @@
 using System;
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Core;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Game;
-using R = RecompOne.Runtime.Ops.IntOps;
-using RecompOne.Runtime.IO;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Text;
-using static RecompOne.Runtime.Ops.IntOps;
-using static RecompOne.Runtime.Ops.FpOps;
-using static RecompOne.Runtime.Ops.SysOps;
-using static RecompOne.Runtime.Jump.JumpTable;
-using static RecompOne.Runtime.Syscall.SyscallTable;
 using static RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Syscall;
-using RecompOne.Runtime.Jump;
-using static RecompOne.Runtime.Literals;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled {

@@ -1,9 +1,9 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Modding;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Modding;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 

@@ -1,5 +1,3 @@
-using static RecompOne.Recomp;
-using static RecompOne.Helpers;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

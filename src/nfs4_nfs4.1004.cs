@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.State;
 using RecompOne.Runtime.Pgxp;
 
 public static partial class nfs4_nfs4 {

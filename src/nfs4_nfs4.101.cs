@@ -2,20 +2,9 @@
 
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Generated;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Register;
-using static RecompOne.Runtime.Register.Version2;
-using static RecompOne.Runtime.R3000.R3KClz;
-using static RecompOne.Runtime.R3000.R3KDiv;
-using static RecompOne.Runtime.Emit.ReferenceFunctions;
-using static RecompOne.Runtime.R3000.R3KMath;
-using static RecompOne.Runtime.R3000.GteRecomp;
-using RecompOne.Runtime.Switch;
-using RecompOne.Runtime.R3000;
 using RecompOne.Runtime.Modding;
-using static Recompiled.Recompilation_Externs;
 
 namespace Recompiled
 {

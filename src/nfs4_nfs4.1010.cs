@@ -3,25 +3,10 @@ namespace Recompiled;
 using global::System;
 using global::System.Runtime.CompilerServices;
 using global::RecompOne.Runtime.Context;
-using global::RecompOne.Runtime.Callstack;
 using global::RecompOne.Runtime.Dispatch;
-using global::RecompOne.Runtime.Flow;
 using global::RecompOne.Runtime.Memory;
 using global::RecompOne.Runtime.Modding;
-using global::RecompOne.Runtime.Tlb;
-using global::RecompOne.Runtime.Event;
 using global::RecompOne.Runtime.Sdk;
-using global::RecompOne.Runtime.Sdk.LibAudio;
-using global::RecompOne.Runtime.Sdk.LibCard;
-using global::RecompOne.Runtime.Sdk.LibCd;
-using global::RecompOne.Runtime.Sdk.LibDs;
-using global::RecompOne.Runtime.Sdk.LibGpu;
-using global::RecompOne.Runtime.Sdk.LibMath;
-using global::RecompOne.Runtime.Sdk.LibPad;
-using global::RecompOne.Runtime.Sdk.LibEtc;
-using global::RecompOne.Runtime.Sdk.LibSpu;
-using global::RecompOne.Runtime.Sdk.LibVm;
-using global::RecompOne.Runtime.Spu;
 using global::RecompOne.Runtime.Pgxp;
 
 public static partial class nfs4_nfs4 {

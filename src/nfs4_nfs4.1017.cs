@@ -2,17 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Core;
-using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Ps1;
-using RecompOne.Runtime.Ps1.CdMedia;
-using RecompOne.Runtime.Ps1.Debug;
-using RecompOne.Runtime.Ps1.Gpu;
-using RecompOne.Runtime.Ps1.Input;
-using RecompOne.Runtime.Ps1.S;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4

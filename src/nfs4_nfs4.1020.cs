@@ -1,6 +1,4 @@
-using RecompOne.Runtime.Status;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;

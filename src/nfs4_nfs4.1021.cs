@@ -1,11 +1,8 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cp0;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Timing;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4

@@ -2,7 +2,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;

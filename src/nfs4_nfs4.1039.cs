@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.FunctionPointers.FunctionPointers;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;

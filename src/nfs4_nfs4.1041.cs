@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.MipsOps;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Host;
-using RecompOne.Runtime.Timing;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Modding;
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 

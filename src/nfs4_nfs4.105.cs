@@ -10,11 +10,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// Each slot holds a mod replacement indexed by the number given in HookSlotAttribute. A
-        /// null slot runs the original code.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots;
       [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AILife_ReencarnateCopByLatPosAndRotation__FP8Car_tObjiiii_Orig(CpuContext c, IMemory m)
         {

@@ -3,11 +3,9 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using RecompOne.Runtime.CallStack;
 using RecompOne.Runtime.Pgxp;
 using Recompiled;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Pgxp.PgxpHelper;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled

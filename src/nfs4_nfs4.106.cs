@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
 

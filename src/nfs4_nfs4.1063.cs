@@ -1,11 +1,8 @@
 namespace Recompiled;
 
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Func;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Game;
-using RecompOne.Runtime.Overlay;
 
 public static partial class nfs4_nfs4 {
 /// <summary>

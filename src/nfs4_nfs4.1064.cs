@@ -1,10 +1,7 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Buses;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cp0;
-using RecompOne.Runtime.Fpu;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

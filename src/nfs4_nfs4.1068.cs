@@ -6,7 +6,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tables;
 namespace Recompiled;
 
 public static unsafe partial class nfs4_nfs4 {

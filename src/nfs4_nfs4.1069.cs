@@ -5,21 +5,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decode;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Render;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Intrinsics.MipsIntrinsics;
-using static RecompOne.Runtime.Intrinsics.PsxIntrinsics;
 
 public static partial class nfs4_nfs4 {
-    /// <summary>
-    /// Indexed by the HookSlot number. A non-null entry runs instead of the routine, and the
-    /// original is then not called.
-    /// </summary>
-    public static readonly System.Action<CpuContext, IMemory>[] __HookSlots;
 
     /// Original function from `nfs4_nfs4`
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
 
 // === Auto-generated functions ===
-public static class nfs4_nfs4 {
+public static partial class nfs4_nfs4 {
     /// <summary>
     /// Sets up the 44-byte record chosen by A1 and the block reached through the table entry chosen
     /// by A0. It then waits for and fills two packets, stores two code addresses in fixed global

@@ -18,10 +18,9 @@ namespace Recompiled
     /// its _Orig body. Each PgxpCpu call comes after the register or memory update it describes,
     /// and it runs only while Pgxp.Pgxp.CpuTracking is set.
     /// </summary>
-    public static class nfs4_nfs4
+    public static partial class nfs4_nfs4
     {
 // HOOK_SLOTS_BEGIN
-public static readonly Action<CpuContext, IMemory>[] __HookSlots;
 // HOOK_SLOTS_END
 
         #pragma warning restore CS0162

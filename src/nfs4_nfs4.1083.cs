@@ -1,16 +1,13 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tracing;
-using RecompOne.Runtime.CoreInfo;
 using RecompOne.Runtime.Context;
 
 namespace Recompiled;
 
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void _padInitSioMode_Orig(CpuContext c, IMemory m)

@@ -3,11 +3,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Funcs;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Funcs.PsyqLibetc;
-using static RecompOne.Runtime.Funcs.PsyqLibsnd;
 
 namespace Recompiled
 {

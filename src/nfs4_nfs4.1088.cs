@@ -3,13 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Cpu.Instructions;
-using static RecompOne.Runtime.Cpu.Registers;
-using static RecompOne.Runtime.Cpu.RegistersSystem;
-using static RecompOne.Runtime.Cpu.Operations;
-using static RecompOne.Runtime.Cpu.OperationsSystem;
-using static RecompOne.HostControl;
-using static Recompiled.Recompiled;
 using Pgxp = RecompOne.Runtime.Pgxp;
 
 

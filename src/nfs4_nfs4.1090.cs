@@ -6,7 +6,7 @@ using static RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled;
 
-public static class nfs4_nfs4 {
+public static partial class nfs4_nfs4 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void _padLoadActInfo_rcv_Orig(CpuContext c, IMemory m) {
         PSMemory b = (PSMemory) m;

@@ -4,13 +4,9 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Glue;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Util;
 using CpuContext = RecompOne.Runtime.Context.CpuContext;
 using IMemory = RecompOne.Runtime.Memory.IMemory;
 

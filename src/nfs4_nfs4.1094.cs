@@ -1,12 +1,11 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Diag;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         /// <summary>
         /// Reserves sound memory of A0 bytes and returns its address in V0, or 0 when the table is
         /// full or no gap fits. Entries are 4 bytes each, a u16 start and a u16 size in words,

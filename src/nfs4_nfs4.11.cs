@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     /// <summary>
     /// Adjusts the shared lane weights for the car whose address arrives in A0. The weights are at

@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Bus;
-using RecompOne.Runtime.Bus.R3000A;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 

@@ -3,12 +3,9 @@ namespace Recompiled;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Graphics.Gpu;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Sdk;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Tlb;
 
 public static partial class nfs4_nfs4 {
 #pragma warning disable CS9266

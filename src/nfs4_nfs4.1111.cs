@@ -1,11 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Vu;
-using static RecompOne.Runtime.Pgxp.Cop1Pgxp;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
-using static Recompiled.Functions;
 
 namespace Recompiled {
     public static unsafe partial class nfs4_nfs4 {

@@ -3,9 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Intrinsics.All;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Overlays.NativeKernel;
 namespace Recompiled {
 public static partial class nfs4_nfs4 {
     // AIPhysic_HandleShifting__FP8Car_tObj, Original

@@ -1,14 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cache;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decode;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Native;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Jit.EntryTable;
 
 namespace Recompiled
 {

@@ -1,12 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Debug;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Debug.Log;
 
 namespace Recompiled
 {

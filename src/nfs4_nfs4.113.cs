@@ -1,6 +1,4 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Call;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;

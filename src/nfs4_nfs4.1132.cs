@@ -1,4 +1,4 @@
-using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Modding; using RecompOne.Runtime.CallStack; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime;
+using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Modding; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime;
 using R = RecompOne.Runtime.Context.CpuContext;
 using M = RecompOne.Runtime.Memory.IMemory;
 

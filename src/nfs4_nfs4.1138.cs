@@ -3,14 +3,13 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Jit;
 
 namespace Recompiled;
 
 /// <summary>
 /// Each method here runs one game routine against the emulated registers in c and the memory in m.
 /// </summary>
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     // Function: iSNDplatformplay_Orig
     [MethodImpl(MethodImplOptions.NoInlining)]

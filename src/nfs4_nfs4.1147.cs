@@ -45,9 +45,9 @@ namespace Recompiled
             return;
         }
         /// <summary>
-        /// Length 2624 makes 2622 and 2623 the last valid slots, so a higher HookSlot index would
-        /// throw. A null entry means the _Orig routine runs.
+        /// Length 2626 makes 2624 and 2625 (the two slots of the HookSlots enum) the last valid
+        /// slots, so a higher HookSlot index would throw. A null entry means the _Orig routine runs.
         /// </summary>
-        public static readonly System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[] __HookSlots = new System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[2624];
+        public static readonly System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[] __HookSlots = new System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>[2626];
     }
 }

@@ -4,16 +4,8 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.R3000A.Cop0;
-using RecompOne.Runtime.R3000A.Cop2;
 namespace Recompiled {
     public static partial class nfs4_nfs4 {
-        /// <summary>
-        /// One delegate per hooked routine, indexed by the number in its HookSlot attribute, so 281
-        /// entries cover indices 0 to 280. The array reference is fixed, but entries can be
-        /// replaced at run time.
-        /// </summary>
-        public static readonly System.Action<CpuContext, IMemory>[] __HookSlots = new System.Action<CpuContext, IMemory>[281];
         [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AIPhysic_HandleDirection__FP8Car_tObj_Orig(CpuContext c, IMemory m) {
             PSMemory b = (PSMemory) m;

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using nfs4 = Recompiled.nfs4_nfs4;

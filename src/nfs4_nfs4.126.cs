@@ -1,13 +1,8 @@
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Analysis;
 
 namespace Recompiled
 {

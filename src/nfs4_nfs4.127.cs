@@ -5,16 +5,13 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.IO;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Helper;
-using static RecompOne.Runtime.Pgxp.PgxpCp2;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled {
-	public static class nfs4_nfs4 {
+	public static partial class nfs4_nfs4 {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void AIPhysic_InControlPhysics__FP8Car_tObj_Orig(CpuContext c, IMemory m) {
 			// The frame is 112 bytes. SP+16..24 hold the normalized vector, SP+32..40 its

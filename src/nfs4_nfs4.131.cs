@@ -2,9 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Mips.Intrinsics;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.WearAndTear.WearHelper;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

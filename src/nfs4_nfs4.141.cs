@@ -1,13 +1,9 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Annotations;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.PureRuntime;
-using RecompOne.Runtime.Trap;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.PureRuntime.GteDecode;
 
 namespace Recompiled
 {

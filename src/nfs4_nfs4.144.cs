@@ -1,11 +1,8 @@
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cop1;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Profiling;
-using RecompOne.Runtime.Timing;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled

@@ -3,9 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Traps.ArithmeticTraps;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Dynamic;
 
 namespace Recompiled
 {

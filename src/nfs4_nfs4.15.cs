@@ -2,8 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Recompiler;
-using RecompOne.Runtime.Intrinsics;
 
 namespace Recompiled;
 public static partial class nfs4_nfs4

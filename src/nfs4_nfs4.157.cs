@@ -1,12 +1,9 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Threading;
 using System;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Intrinsics.R3000;
 namespace Recompiled {
 		public static partial class nfs4_nfs4 {
 

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpCop0;
 
 namespace Recompiled
 {

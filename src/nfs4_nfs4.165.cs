@@ -1,12 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.ElfLoading;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Rsp.Rsp;
-using RecompOne.Runtime.Utils;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Context.CpuContext;
 

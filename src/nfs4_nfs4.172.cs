@@ -9,7 +9,7 @@ namespace Recompiled
     using RecompOne.Runtime.Pgxp;
     
     
-    public static class nfs4_nfs4
+    public static partial class nfs4_nfs4
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 #nullable disable

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         /// <summary>
         /// Walks every record of the group in A1 and, for each one near the car in A0 along the
         /// track, submits an obstacle span through AI_SubmitObstacle. The group is a signed 32-bit

@@ -2,17 +2,9 @@
 
 using System.Runtime.CompilerServices;
 
-using RecompOne.Runtime.Accessors;
-using RecompOne.Runtime.Accessors.Audio;
-using RecompOne.Runtime.Accessors.FileSystem;
-using RecompOne.Runtime.Accessors.Format;
-using RecompOne.Runtime.Accessors.Gpu;
-using RecompOne.Runtime.Accessors.Hardware;
-using RecompOne.Runtime.Accessors.Os;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Native;
 using RecompOne.Runtime.Pgxp;
 
 

@@ -1,10 +1,8 @@
-using RecompOne.ABI;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Intrinsics.Intrinsics;
 namespace Recompiled {
     public static unsafe partial class nfs4_nfs4 {
         /// <summary>

@@ -4,8 +4,6 @@ using RuntimeContext = RecompOne.Runtime.Context.CpuContext;
 using RuntimeMemory = RecompOne.Runtime.Memory.IMemory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Registry;
-using RecompOne.Runtime.Recomp;
 using RecompOne.Runtime.Memory;
 
 namespace Recompiled {

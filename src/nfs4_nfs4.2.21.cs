@@ -8,10 +8,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// There is one slot per hookable function, indexed by the HookSlot number.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2793];
         
         [HookSlot(1596)]
         [MethodImpl(MethodImplOptions.NoInlining)]

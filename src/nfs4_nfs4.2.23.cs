@@ -4,10 +4,8 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Bios;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Overlay;
 
 namespace Recompiled;
 

@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Cop0.Cop0;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
-using K = RecompOne.Runtime.Cop0.Cop0.KernelContext;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;

@@ -1,10 +1,6 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Logging;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Native;
-using RecompOne.Runtime.Profiling;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
 

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Modding.ModHelpers;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
 

@@ -1,10 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.ELF;
-using RecompOne.Runtime.GlobalOffsetTable;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Memory.MemoryUtil;
 
 namespace Recompiled;
 

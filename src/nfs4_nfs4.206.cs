@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     /// <summary>
     /// Arguments: an index in A0 (kept in S7), a first slot index in A1, and a slot count in A2

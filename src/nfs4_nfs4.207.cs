@@ -1,14 +1,9 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Group0;
-using RecompOne.Runtime.Group1;
-using RecompOne.Runtime.Group2;
-using RecompOne.Runtime.Group3;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Group0.CoreOps;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using w128 = System.Runtime.Intrinsics.Vector128<float>;
 

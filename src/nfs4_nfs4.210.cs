@@ -3,15 +3,9 @@ using System.Numerics;
 using System.Runtime;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Dsp;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.JIT;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runtime;
-using RecompOne.Runtime.SPU;
-using RecompOne.Runtime.Syscalls;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

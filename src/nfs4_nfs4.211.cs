@@ -10,11 +10,6 @@ namespace Recompiled;
 
 public static partial class nfs4_nfs4
 {
-    /// <summary>
-    /// Per-slot replacement delegates, indexed by the number in each method's HookSlot attribute. A
-    /// non-null slot fully replaces the routine.
-    /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[1024];
 
     /// <summary>
     /// Scans 32 cache entries of 24 bytes each, starting at S0. It acts only on the first entry

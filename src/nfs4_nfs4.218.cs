@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Loaders;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 

@@ -5,27 +5,11 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.PS1;
-using RecompOne.Runtime.PS1.Gpu;
-using RecompOne.Runtime.PS1.Gte;
-using RecompOne.Runtime.PS1.Spu;
-using static RecompOne.Runtime.Recomp;
-using static RecompOne.Runtime.PS1.PSFunctions;
-using static RecompOne.Runtime.PS1.PSGlobalData;
-using static RecompOne.Runtime.PS1.Spu.SpuFunctions;
-using static RecompOne.Runtime.PS1.Gte.GteFunctions;
-using static RecompOne.Runtime.PS1.Gpu.GpuFunctions;
-using static RecompOne.Runtime.PS1.Gpu.GpuGlobalData;
 
 namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// One table serves every hooked routine here. The number in each HookSlot attribute is the
-        /// index that routine looks up.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = ModHooks.NewHookSlotTable();
 
         /// <summary>
         /// An installed hook replaces the whole routine, including the stack frame handling. It can

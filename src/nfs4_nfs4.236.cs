@@ -3,15 +3,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Logging;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Os;
-using RecompOne.Runtime.Os.Controller;
-using RecompOne.Runtime.Os.Thread;
-using RecompOne.Runtime.Os.Video;
 using RecompOne.Runtime.Pgxp;
-using NativeSdl = RecompOne.Runtime.Os.Sdl;
-using RecompOne.Runtime.Utils;
 
 namespace Recompiled
 {

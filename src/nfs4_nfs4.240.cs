@@ -1,14 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CoP0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.JitIntrinsics;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Recomp;
-using RecompOne.Runtime.ROM;
-using RecompOne.Runtime.Services;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {

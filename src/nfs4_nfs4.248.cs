@@ -5,7 +5,6 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
 
 public static unsafe partial class nfs4_nfs4
 {

@@ -3,8 +3,6 @@
 
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.External;
-using RecompOne.Runtime.Functions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Ps1;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

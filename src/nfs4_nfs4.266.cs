@@ -1,11 +1,8 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Util;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Util.RType;
-using static RecompOne.Runtime.Util.MemOps;
 using static Recompiled.nfs4_nfs4;
 using RecompOne.Runtime.Modding;
 

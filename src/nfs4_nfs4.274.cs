@@ -1,15 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Async;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Psx;
-using RecompOne.Runtime.Psx.Types;
 using RecompOne.Runtime.Pgxp;
 
-using Kernel = RecompOne.Runtime.Psx.Kernel;
-using Libgpu = RecompOne.Runtime.Psx.Libgpu;
 
 #pragma warning disable
 

@@ -2,23 +2,10 @@ namespace Recompiled;
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Utils;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Math.Math;
-using RVU64 = RecompOne.Utils.RegisterValue<ulong>;
-using RVS64 = RecompOne.Utils.RegisterValue<long>;
-using RVU32 = RecompOne.Utils.RegisterValue<uint>;
-using RVS32 = RecompOne.Utils.RegisterValue<int>;
-using RVU16 = RecompOne.Utils.RegisterValue<ushort>;
-using RVS16 = RecompOne.Utils.RegisterValue<short>;
-using RVU8 = RecompOne.Utils.RegisterValue<byte>;
-using RVS8 = RecompOne.Utils.RegisterValue<sbyte>;
-using RVF = RecompOne.Utils.RegisterValue<float>;
-using RVD = RecompOne.Utils.RegisterValue<double>;
 
 public static unsafe partial class nfs4_nfs4 {
     /// <summary>

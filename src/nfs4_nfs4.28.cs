@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.FixedPoint;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 

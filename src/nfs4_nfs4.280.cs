@@ -1,5 +1,4 @@
 #pragma warning disable 0162
-using static RecompOne.Runtime.Context.CpuHelpers;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using global::System;
 using global::System.Runtime.CompilerServices;

@@ -1,4 +1,3 @@
-using static RecompOne.Runtime.Memory.RecompileHelpers;
 
 using System;
 using System.Runtime.CompilerServices;

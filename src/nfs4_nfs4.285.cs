@@ -8,7 +8,7 @@ namespace Recompiled;
 public static partial class nfs4_nfs4
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [HookSlot(0x280u)]
+    [HookSlot(0x280)]
     public static void Camera_UpdateCircleCam__Fi(CpuContext c, IMemory m)
     {
         var slot = __HookSlots[0x280u];

@@ -1,16 +1,11 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cp0;
-using RecompOne.Runtime.Runtime;
 using RecompOne.Runtime.Modding;
 using R = RecompOne.Runtime.Pgxp.Pgxp;
 using Ri = RecompOne.Runtime.Pgxp.PgxpCpu;
-using RecompOne.Runtime.Input;
 
 namespace Recompiled {
-    using static RecompilerIntrinsics;
-    using static R3000A_gte_intrinsics;
     public static partial class nfs4_nfs4 {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Camera_UpdateTVCam__Fi_Orig(CpuContext c, IMemory m) {

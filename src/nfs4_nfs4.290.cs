@@ -1,12 +1,9 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Recompiled;
-using RecompOne.Runtime.Recompiled.Psx;
 
 namespace Recompiled
 {

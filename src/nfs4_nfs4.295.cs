@@ -1,12 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.GameData;
-using RecompOne.Runtime.GcCallConv;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Camera_UpdatePulloverCam__Fi_Orig(CpuContext c, IMemory m) {
             // The cast fails with InvalidCastException unless m is a PSMemory.

@@ -5,11 +5,7 @@ using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Toolbox;
 using RecompOne.Runtime.Pgxp;
-using Recompiled.Script;
-using Recompiled.GameTypes.NfsHp2;
-using static RecompOne.Runtime.Toolbox.Runtime;
 #pragma warning disable CS0108, CS8981
 namespace Recompiled
 {

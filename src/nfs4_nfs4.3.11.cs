@@ -1,11 +1,7 @@
-using RecompOne.Runtime.Contracts;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Video;
-using static RecompOne.Runtime.Helpers.Math;
 namespace Recompiled;
 
 public static unsafe partial class nfs4_nfs4

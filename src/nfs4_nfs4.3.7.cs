@@ -1,5 +1,4 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.Common;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

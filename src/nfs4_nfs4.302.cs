@@ -1,11 +1,8 @@
 using System;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CpuCore;
-using static RecompOne.Runtime.Cpu.R3000;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Rspc;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

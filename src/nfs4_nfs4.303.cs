@@ -1,9 +1,6 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.External;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Symbols;
 using System.Buffers;
 using System.Runtime.CompilerServices;
 

@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Bootstrap;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Ffi;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Scheduler;
 
 namespace Recompiled
 {

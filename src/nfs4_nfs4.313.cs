@@ -1,24 +1,14 @@
 using rzr=RecompOne.Runtime.Register;
-using rzf=RecompOne.Runtime.FPU;
-using rzb=RecompOne.Runtime.Branch;
 using rzc=RecompOne.Runtime.Context;
 using rzm=RecompOne.Runtime.Memory;
-using rzj=RecompOne.Runtime.Io;
-using rzg=RecompOne.Runtime.DataTracking;
-using rzt=RecompOne.Runtime.Timing;
 using rzkp=RecompOne.Runtime.Pgxp.Pgxp;
 using rzpc=RecompOne.Runtime.Pgxp.PgxpCpu;
-using rzp=RecompOne.Runtime.Pgxp.PgxpRegister;
-using rzo=RecompOne.Runtime.Pgxp.PgxpObject;
 using rzk=RecompOne.Runtime.Pgxp;
 using rzd=RecompOne.Runtime.Dispatch;
 using rzs=System;
 using rze=System.Diagnostics;
 using rzsr=System.Threading;
 using rzsta=System.Threading.Tasks;
-using rzspr=RecompOne.Runtime.Spu.Processor;
-using rzspi=RecompOne.Runtime.Spu.Impl;
-using rzspc=RecompOne.Runtime.Spu.Context;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4

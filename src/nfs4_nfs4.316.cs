@@ -5,11 +5,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 
 using RecompOne.Runtime;
-using RecompOne.Runtime.Idioms;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Thunker;
 
 namespace Recompiled;
 

@@ -2,8 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.FloatingPoint;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 

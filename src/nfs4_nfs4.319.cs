@@ -4,7 +4,7 @@ using RecompOne.Runtime.Pgxp;
 #pragma warning disable CS0162, CS0164, CS0219
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         /// <summary>
         /// Handles one wheel's effects for one car. A0 is the car object, A1 the wheel index, A2 a
         /// pointer to three position words, A3 a table selector. The fifth and sixth arguments are

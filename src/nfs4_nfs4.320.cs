@@ -8,7 +8,7 @@ namespace Recompiled;
 public static partial class nfs4_nfs4
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [HookSlot(682u)]
+    [HookSlot(682)]
     public static void Car_TireSkiddingStuff__FP8Car_tObj(CpuContext c, IMemory m)
     {
         // Read on every call, so slot changes apply at once.

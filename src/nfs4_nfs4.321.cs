@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Abstractions;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;

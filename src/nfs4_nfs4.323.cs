@@ -1,11 +1,6 @@
 namespace Recompiled;
 
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.InstructionDispatch.InstructionDispatch;
-using static RecompOne.Runtime.Intrinsics.Float;
-using static RecompOne.Runtime.Intrinsics.Int;
-using static RecompOne.Runtime.Intrinsics.Uint;
-using Unk = RecompOne.Runtime.Memory.Pointer;
 
 public static partial class nfs4_nfs4
 {

@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Holds the routine for this source file as a static method that works directly on the CPU
 /// register context and guest memory.
 /// </summary>
-public static class nfs4_nfs4{
+public static partial class nfs4_nfs4{
 
 /// <summary>
 /// Returns in c.V0 the sum, over k = 0..2, of (|P·Ek| / 256) * (Sk / 256). P is the three words at

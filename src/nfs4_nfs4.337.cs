@@ -9,7 +9,7 @@ namespace Recompiled
     /// Static holder for the routine below. It keeps no state of its own: every input, output and
     /// temporary lives in the CpuContext registers or in emulated memory.
     /// </summary>
-    public static class nfs4_nfs4
+    public static partial class nfs4_nfs4
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 /// Static holder for this routine. The method shown reads and writes emulated CPU and memory state
 /// only through the CpuContext and IMemory passed in.
 /// </summary>
-public static class nfs4_nfs4 {
+public static partial class nfs4_nfs4 {
     /// <summary>
     /// Takes three signed 32-bit arguments in A0, A1 and A2 and reports its result in c.V0: 1 means
     /// inside, 0 means outside. First it forms a 3-vector r. Each r[i] is A0*M[i] + A1*M[3+i] +

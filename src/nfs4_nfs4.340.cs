@@ -2,8 +2,6 @@ namespace Recompiled {
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
-    using RecompOne.Runtime.Services;
-    using RecompOne.Runtime.Synthesis;
     using System;
     using System.Runtime.CompilerServices;
     

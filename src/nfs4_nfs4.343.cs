@@ -4,7 +4,7 @@ namespace Recompiled
     /// Static container for recompiled routines. The method shown reads and writes only the
     /// CpuContext and memory passed to it, so the class keeps no state of its own.
     /// </summary>
-    public static class nfs4_nfs4
+    public static partial class nfs4_nfs4
     {
         /// <summary>
         /// Tests the point (A0, A1, A2) against view bounds and returns 1 or 0 in V0. The point is

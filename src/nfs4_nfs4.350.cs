@@ -2,12 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Vu;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpVu;
 using RecompOne.Runtime.Modding;
 namespace Recompiled;
 

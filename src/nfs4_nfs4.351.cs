@@ -4,7 +4,7 @@ namespace Recompiled {
 	/// and memory, so argument and result registers follow the calling convention used by all
 	/// routines in this class.
 	/// </summary>
-	public static class nfs4_nfs4 {
+	public static partial class nfs4_nfs4 {
 		/// <summary>
 		/// Runs one vehicle's collision pass. A0 holds the object pointer on entry. Depending on
 		/// its flags, the pass tests barriers, then nearby track objects, then every vehicle

@@ -1,14 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CPU;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Services;
 
-using static Recompiled.RecompDispatch;
 
 namespace Recompiled
 {

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Native;
 namespace Recompiled;
 public static partial class nfs4_nfs4
 {

@@ -4,8 +4,6 @@ using RecompOne.Runtime.Pgxp;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
-using static RecompOne.Runtime.Cop0.Cop0;
-using static RecompOne.Runtime.Cop1.Cop1;
 namespace Recompiled;
 public static unsafe partial class nfs4_nfs4
 {

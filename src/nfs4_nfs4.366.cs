@@ -3,10 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.MMIO;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Vu;
-using RecompOne.Runtime.Vu0;
 using static RecompOne.Runtime.Interrupts;
 namespace Recompiled {
 public static partial class nfs4_nfs4 {

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Interrupts;
-using static RecompOne.Runtime.Libultra;
 
 namespace Recompiled;
 

@@ -2,8 +2,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Modding.Library;
-using RecompOne.Runtime.PS2.Syscall;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -3,11 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Cop0;
-using static RecompOne.Runtime.Cop1;
-using static RecompOne.Runtime.Cop2;
 using static RecompOne.Runtime.Gte;
-using static RecompOne.Runtime.PsFunc;
 
 namespace Recompiled;
 

@@ -2,8 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Port.Hal;
-using RecompOne.Runtime.Port.Hal.Sw;
 
 namespace Recompiled;
 

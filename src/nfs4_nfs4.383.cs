@@ -1,11 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Controllers;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Display.PS1;
 using static Recompiled.nfs4_nfs4;
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

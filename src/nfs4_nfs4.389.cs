@@ -1,15 +1,11 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Vm;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Overlays;
-using RecompOne.Runtime.RSP;
 using RecompOne.Runtime.Modding;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Buffers.Binary;
-using static RecompOne.Runtime.Vm.V128;
 
 
 namespace Recompiled;

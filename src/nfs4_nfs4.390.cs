@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Common;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;

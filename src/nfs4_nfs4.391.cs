@@ -4,17 +4,11 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static RuntimeHelpers;
 
 namespace Recompiled;
 
 public static partial class nfs4_nfs4
 {
-    /// <summary>
-    /// One slot per hookable routine, indexed by the HookSlot number. An empty (null) slot means
-    /// the original routine runs.
-    /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[1024];
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void Report__Q26Speech13MobileSpeakerP8Car_tObj_Orig(CpuContext c, IMemory m)

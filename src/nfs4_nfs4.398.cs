@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Vtables;
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 

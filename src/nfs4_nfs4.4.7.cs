@@ -3,8 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using System;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Helpers.Math;
-using static RecompOne.Runtime.Helpers.Math16;
 
 namespace Recompiled
 {

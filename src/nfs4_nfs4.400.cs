@@ -1,10 +1,6 @@
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Jit;
-using RecompOne.Runtime.Syscalls;
 using RecompOne.Runtime.Dispatch;
-using static RecompOne.Runtime.Dispatch.TailDispatcher;
-using RecompOne.Runtime.Builtins;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

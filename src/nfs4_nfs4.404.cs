@@ -1,10 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Lifting;
-using RecompOne.Runtime.Trampoline;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Scheduler.Dependency;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;

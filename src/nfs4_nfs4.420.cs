@@ -2,17 +2,11 @@ using System.Buffers.Binary;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cop0;
 using System.Numerics;
 using RecompOne;
-using RecompOne.Runtime.HLE.RSP;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
-using RecompOne.Runtime.HLE.CD;
-using RecompOne.Runtime.HLE.SPU;
-using RecompOne.Runtime.HLE.GPU;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Recording;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

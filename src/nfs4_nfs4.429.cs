@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CpuInterface;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

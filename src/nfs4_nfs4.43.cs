@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using R = RecompOne.Runtime.Memory.RMemory;
 using P = RecompOne.Runtime.Pgxp.PgxpCpu;
 using PG = RecompOne.Runtime.Pgxp.Pgxp;
 

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static Recompiled.NativeOps;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Runner;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
 using RecompOne.Runtime.Pgxp;
 

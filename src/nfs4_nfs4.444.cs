@@ -8,7 +8,7 @@ namespace Recompiled {
     /// Static holder for the routine below; it keeps no state of its own and works only through the
     /// CPU context and emulated memory passed in.
     /// </summary>
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         /// <summary>
         /// Returns in V0 the value dot(N, P - Q) - (|dot(N, R0) * S0| + |dot(N, R1) * S1| + |dot(N,
         /// R2) * S2|). N is the three words at A1 and Q the three words at A2. P is the words at

@@ -7,7 +7,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Recomp;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

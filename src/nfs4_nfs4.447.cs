@@ -6,7 +6,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Regression;
 
 public static partial class nfs4_nfs4 {
     /// <summary>

@@ -1,10 +1,7 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runtime;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 namespace Recompiled

@@ -7,7 +7,7 @@ namespace Recompiled;
 /// Holds guest routines recompiled to run against a CpuContext and guest memory. Guest registers
 /// live in `c`, and guest RAM is reached only through `b`.
 /// </summary>
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     /// <summary>
     /// Arguments come in guest registers: A0 is the object base, A1 points at three words read as

@@ -1,20 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
-using RecompOne.Modding;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Framework;
-using RecompOne.Runtime.Graphics;
-using RecompOne.Runtime.Input;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
-using RC = RecompOne.Runtime.TypeAliases;
 using RXM = RecompOne.Runtime.Memory;
-using Fmt = RecompOne.Runtime.Utils.MemoryBufferIntraRegInternalFormatters;
 namespace Recompiled {
 	public static partial class nfs4_nfs4 {
 		[MethodImpl(MethodImplOptions.NoInlining), HookSlot(983)]

@@ -3,8 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static Recompiled.nfs2_nfs2;
-using static Recompiled.nfs4_nfs4_dat;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled 

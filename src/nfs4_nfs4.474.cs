@@ -1,11 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Local;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Threading;
-using RecompOne.Runtime.ReccGlue.ComFuncTable;
 
 namespace Recompiled
 {

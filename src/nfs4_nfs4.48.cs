@@ -3,8 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Services;
-using RecompOne.Runtime.Services.Display;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -3,9 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Control.Dispatch;
-using static RecompOne.Runtime.Modding.FunctionTable;
-using static RecompOne.Runtime.Syscall.Os;
 
 namespace Recompiled
 {

@@ -7,7 +7,6 @@ using static RecompOne.Runtime.Dispatch.Dispatcher;
 using static RecompOne.Runtime.Interrupts;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpCp0;
 
 namespace Recompiled;
 

@@ -1,12 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Lifecycle;
-using static RecompOne.Runtime.Memory.Mmio;
-using static RecompOne.Runtime.Pgxp.PgxpIntrinsics;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled;

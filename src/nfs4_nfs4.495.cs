@@ -1,15 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Arch;
-using RecompOne.Runtime.Branch;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Reconstruct;
-using static RecompOne.Runtime.Arch.Cop2;
 using Recompiled;
 
 namespace Recompiled

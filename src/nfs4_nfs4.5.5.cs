@@ -3,9 +3,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Bios;
-using RecompOne.Runtime.Overlay;
 
 namespace Recompiled;
 

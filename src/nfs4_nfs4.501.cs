@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Address.GuestAddress;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -2,12 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Constants;
-using RecompOne.Runtime.Cop;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Emulation;
-using RecompOne.Runtime.Recexport;
-using RecompOne.Runtime.Stack;
 
 namespace Recompiled {
   public static partial class nfs4_nfs4 {

@@ -1,6 +1,4 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Kernel.Bios;
-using RecompOne.Runtime.Kernel.Libc;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;

@@ -1,9 +1,7 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.Co;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Util;
 
 namespace Recompiled;
 

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
@@ -10,7 +9,7 @@ namespace Recompiled;
 /// Each method here runs on the emulated CPU state. Arguments, results and saved registers pass
 /// through the context registers and the stack in emulated memory, never through C# parameters.
 /// </summary>
-public static class nfs4_nfs4
+public static partial class nfs4_nfs4
 {
     /// <summary>
     /// Works on the car record passed in A0 and the wheel record passed in A1, using word offsets

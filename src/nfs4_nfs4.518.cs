@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Core.Util;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 
@@ -10,11 +9,6 @@ namespace Recompiled;
 
 public static partial class nfs4_nfs4
 {
-    /// <summary>
-    /// Each hookable routine gets one slot. Every HookSlot index used in this class must be below
-    /// the 1150 allocated here.
-    /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = ModHooks.BuildSlots(allocatedSlots: 1150);
 
     // ───────────────────────────────────────────────────────────────────────────
     // Physics_CalculateRSControlDesiredPosition__FP8Car_tObjii

@@ -10,9 +10,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        // Indexed dispatch table for hook slots. Default is null.
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots =
-            new Action<CpuContext, IMemory>[1205];
 
         //
         // Function: Quatern_QuatToMat__FP5tQuatP10matrixtdef

@@ -6,10 +6,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Vu;
-using static Recompiled.nfs4_helpers;
-using static RecompOne.Runtime.CpuDispatch;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

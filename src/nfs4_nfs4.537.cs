@@ -1,15 +1,8 @@
 using RecompOne;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using RecompOne.Runtime.Preview;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Framework.Logging;
-using RscpTypes = RecompOne.Runtime.Stds.RscpTypes;
-using RecompOne.Runtime.Framework.Math;
-using RecompOne.Runtime.Framework.Time;
-using RecompOne.Runtime.Stds.GperfCollections;
 using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;

@@ -9,7 +9,7 @@ namespace Recompiled
     public static partial class nfs4_nfs4
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [HookSlot(slotId: 1159)]
+        [HookSlot(slotIndex: 1159)]
         public static void func_800B2E00(CpuContext c, IMemory m)
         {
             var hook = __HookSlots[1159];
@@ -67,7 +67,7 @@ namespace Recompiled
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [HookSlot(slotId: 1160)]
+        [HookSlot(slotIndex: 1160)]
         public static void func_800B2E30(CpuContext c, IMemory m)
         {
             var hook = __HookSlots[1160];

@@ -6,7 +6,6 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpMarshal;
 
 namespace Recompiled
 {

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Vu;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

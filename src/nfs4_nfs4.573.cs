@@ -4,7 +4,6 @@ namespace Recompiled {
     using RecompOne.Runtime;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
-    using RecompOne.Runtime.Ps1;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
     

@@ -4,27 +4,8 @@ using System.Collections.Concurrent;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Resilience;
-using RecompOne.Runtime.Kernel;
-using RecompOne.Runtime.Services;
-using RecompOne.Runtime.Timing.Sync;
-using RecompOne.Runtime.Timing.Api;
-using RecompOne.Runtime.Cpu.Intrinsics;
-using RecompOne.Runtime.Tlb;
-using RecompOne.Runtime.Allocator;
-using RecompOne.Runtime.SPU;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Peripherals;
-using RecompOne.Runtime.Peripherals.CDROM;
-using RecompOne.Runtime.Peripherals.IPU;
-using RecompOne.Runtime.Peripherals.SIO.Controllers;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Syscalls;
-using MemU8 = RecompOne.Runtime.Memory.MemUInt8;
-using MemU16 = RecompOne.Runtime.Memory.MemUInt16;
-using MemU32 = RecompOne.Runtime.Memory.MemUInt32;
-using MemU64 = RecompOne.Runtime.Memory.MemUInt64;
-using MemI8 = RecompOne.Runtime.Memory.MemInt8;
 
 namespace Recompiled {
     public static unsafe partial class nfs4_nfs4 {

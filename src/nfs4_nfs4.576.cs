@@ -2,13 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Gpu;
-using RecompOne.Runtime.Gpu.GX;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Memory.PSMemoryHelpers;
-using static Recompiled.nfs4_globals;
 
 namespace Recompiled
 {

@@ -1,16 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Color;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Filters;
-using RecompOne.Runtime.InlineIntrinsics;
-using RecompOne.Runtime.Lookup;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Scheduling;
-using RecompOne.Runtime.StubImpl;
-using RecompOne.Runtime.Timing;
 
 #nullable disable
 #pragma warning disable CS0219 // Variable is assigned but its value is never used

@@ -1,9 +1,7 @@
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Apis;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
 

@@ -1,12 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using RecompOne.Runtime.RecompCore;
-using RecompOne.Runtime.RecompCore.Enums;
-using RecompOne.Runtime.RecompCore.Runner;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Gte;
-using static RecompOne.Runtime.Execution.CacheResolver;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4

@@ -2,11 +2,9 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Core.Bios;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using ExternalFunctions = RecompOne.Runtime.ExternalFunctions;
 
 namespace Recompiled
 {

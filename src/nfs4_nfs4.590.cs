@@ -1,12 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.JumpTable;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Lifecycle;
-using RecompOne.Runtime.ELF;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using RecompOne.Runtime.Vu;
 namespace Recompiled {
 	public static partial class nfs4_nfs4 {
 		[MethodImpl(MethodImplOptions.NoInlining)]

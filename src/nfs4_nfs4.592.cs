@@ -5,7 +5,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Syscalls;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

@@ -3,9 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Loader;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.MipsHelpers;
 
 namespace Recompiled
 {

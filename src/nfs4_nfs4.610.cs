@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 public static partial class nfs4_nfs4 {

@@ -2,11 +2,11 @@
 #pragma warning disable CS0162
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Modding;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Modding;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {

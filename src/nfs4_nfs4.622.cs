@@ -1,6 +1,5 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.RuntimeHelpers;
 using System;
 using System.Numerics;
 using RecompOne.Runtime;

@@ -1,5 +1,4 @@
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Threading;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 namespace Recompiled{

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Functions;
 using CpuTracking = RecompOne.Runtime.Pgxp.Pgxp;
 using CpuPgxp = RecompOne.Runtime.Pgxp.PgxpCpu;
 namespace Recompiled {

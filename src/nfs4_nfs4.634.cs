@@ -3,7 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using System;
-using static RecompOne.Runtime.Jump.JumpTable;
 
 namespace Recompiled;
 

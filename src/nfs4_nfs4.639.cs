@@ -3,9 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Gpu;
-using RecompOne.Runtime.Heap;
-using RecompOne.Runtime.Cartridge;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

@@ -1,11 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Execution;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Services;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Helpers.H;
 
 namespace Recompiled;
 

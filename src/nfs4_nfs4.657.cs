@@ -1,18 +1,12 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using Recompiled;
 using Gte = RecompOne.Runtime.Gte;
-using static RecompOne.Runtime.Cop1.Cop1;
-using static RecompOne.Runtime.Cop1.FPR;
-using static RecompOne.Runtime.Cop1.FPSCR;
-using static RecompOne.Runtime.Interpreter;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Syscall;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -5,7 +5,6 @@
 
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Dispatch.Dispatch;
 
 namespace Recompiled;
 

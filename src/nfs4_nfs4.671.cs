@@ -1,11 +1,8 @@
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.AbiPolicy;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.FixedInt;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.PlayStation;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Hle;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Bios;
-using RecompOne.Runtime.Video;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -4,11 +4,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Function;
-using RecompOne.Runtime.CallStack;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Sound;
-using RecompOne.Runtime.Video;
 using RecompOne.Runtime.Pgxp;
       
 #pragma warning disable CS0219, CS0260, CS0649

@@ -1,10 +1,7 @@
 using RecompOne;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Frontend;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Memory.IO;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;

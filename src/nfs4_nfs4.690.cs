@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Hooks;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;

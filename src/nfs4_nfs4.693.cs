@@ -6,12 +6,9 @@ using System.Runtime.CompilerServices;
 using RecompOne;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CWrappers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Platform;
-using RecompOne.Runtime.Timing;
 
 public static partial class nfs4_nfs4
 {

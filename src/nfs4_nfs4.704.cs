@@ -1,15 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Dma;
-using RecompOne.Runtime.Machine;
-using RecompOne.Runtime.Mdec;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Spu;
-using RecompOne.Runtime.Timer;
-using RecompOne.Runtime.Regions;
 
 namespace Recompiled
 {

@@ -1,12 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Log;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Libultra;
-using static RecompOne.Runtime.SystemOps;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled

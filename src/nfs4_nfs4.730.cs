@@ -1,17 +1,8 @@
 using System.Runtime.CompilerServices;
 using System;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Database;
-using RecompOne.Runtime.Database.Hashed;
-using RecompOne.Runtime.Externs;
-using RecompOne.Runtime.Loader.Mod;
-using RecompOne.Runtime.MachineCode.Executor;
-using RecompOne.Runtime.MachineCode.Executor.Interpreter;
-using RecompOne.Runtime.MachineCode.Executor.Interpreter.Internal;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Overlays;
-using RecompOne.Runtime.Virtualisation.ImageBin;
 namespace Recompiled {
 public static unsafe partial class nfs4_nfs4 {
 [MethodImpl(MethodImplOptions.NoInlining)]

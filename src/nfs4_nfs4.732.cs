@@ -2,8 +2,8 @@ namespace Recompiled;
 
 public static partial class nfs4_nfs4 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    [ZalriVel.Runtime.Modding.HookSlot(1517)]
-    public static void func_800D5A44(ZalriVel.Runtime.Context.CpuContext c, ZalriVel.Runtime.Memory.IMemory m) {
+    [RecompOne.Runtime.Modding.HookSlot(1517)]
+    public static void func_800D5A44(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
         // Must read the slot inside the method body - capturing it at class
         // init would snapshot null since vanilla funcs can be invoked from
         // other recomp files before mods have populated their hooks.

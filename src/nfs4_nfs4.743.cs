@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Hud_BuildReplay__Fv_Orig(CpuContext c, IMemory m) {
             var b = (PSMemory)m;

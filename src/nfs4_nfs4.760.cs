@@ -6,7 +6,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Memory.PSMemory;
-using static RecompOne.Runtime.CpuFunctions.CpuFunctions;
 
 namespace Recompiled;
 

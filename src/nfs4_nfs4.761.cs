@@ -8,23 +8,10 @@ namespace Recompiled
 {
     using System;
     using System.Runtime.CompilerServices;
-    using RecompOne.Runtime.Archive;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Cop0;
-    using RecompOne.Runtime.Cop2;
-    using RecompOne.Runtime.Exceptions;
-    using RecompOne.Runtime.Fpu;
-    using RecompOne.Runtime.HighLevel;
-    using RecompOne.Runtime.Math;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Modding;
-    using RecompOne.Runtime.OverlayHooks;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Psx;
-    using RecompOne.Runtime.Syscalls.Bios;
-    using RecompOne.Runtime.Syscalls.Dma;
-    using RecompOne.Runtime.Syscalls.Gpu;
-    using RecompOne.Runtime.Utils;
 
     public static partial class nfs4_nfs4
     {

@@ -1,4 +1,4 @@
-using RecompOne.Runtime; using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime.Video; using RecompOne.Runtime.Syscalls; using RecompOne.Runtime.Traps; using System.Runtime.CompilerServices;
+using RecompOne.Runtime; using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using System.Runtime.CompilerServices;
 namespace Recompiled;
 public static unsafe partial class nfs4_nfs4 {
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,6 @@ using RecompOne.Runtime.Modding;
 
 using static RecompOne.Runtime.Interrupts;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static Recompiled.nfs4_fns;
 using static Recompiled.nfs4_nfs4;
 
 namespace Recompiled;

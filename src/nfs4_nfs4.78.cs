@@ -11,11 +11,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// The array has 184 entries, so 183 is the highest valid slot. A higher HookSlot index
-        /// would throw IndexOutOfRangeException.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[184];
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CleanupBlockaders__13AIHigh_Playeri_Orig(RecompOne.Runtime.Context.CpuContext c, IMemory m)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled {

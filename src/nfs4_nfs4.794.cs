@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Memory.MemoryOps;
 
 namespace Recompiled
 {

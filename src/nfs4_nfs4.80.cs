@@ -3,13 +3,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Integration;
-using RecompOne.Runtime.RuntimeSupport;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.System;
-using static RecompOne.Runtime.KernelIntrinsics;
 
 #pragma warning disable CS0109, CS0162, CS0219, CS1522, CS8071
 

@@ -1,13 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Delegates;
 
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 using static RecompOne.Runtime.Runtime;
 using static RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.IO;
 using System.Runtime.Intrinsics.X86;
 using System.Buffers.Binary;
 

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using static RecompOne.Runtime.Utilities.BitOps;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;

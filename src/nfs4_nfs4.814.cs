@@ -6,7 +6,7 @@ using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled {
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TrackSpec_SetDefault__FP10CTrackSpec_Orig(CpuContext c, IMemory m) {
             // The cast throws InvalidCastException if the memory passed in is not a PSMemory.

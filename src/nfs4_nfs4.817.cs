@@ -1,11 +1,7 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CPU;
-using RecompOne.Runtime.Debug;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.TLB;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;

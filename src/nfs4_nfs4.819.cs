@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Assets;
 using RecompOne.Runtime.Modding;
 
 using u64 = ulong;

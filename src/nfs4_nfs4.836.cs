@@ -4,7 +4,6 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
 
 #pragma warning disable CS8981
 namespace Recompiled;

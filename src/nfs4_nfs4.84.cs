@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Cp0;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

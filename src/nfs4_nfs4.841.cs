@@ -1,8 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 

@@ -10,13 +10,8 @@ using M = RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled
 {
-    public static class nfs4_nfs4
+    public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// One entry per HookSlot index, so slot numbers must stay below 2350. A non-null entry
-        /// replaces the routine completely.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2350];
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void loadbigfileheaderatomic_Orig(CpuContext c, IMemory m)

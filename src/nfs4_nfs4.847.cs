@@ -10,7 +10,6 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;
-using static Bios;
 
 namespace Recompiled
 {

@@ -2,11 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.PlayStation1;
-using RecompOne.Runtime.PlayStation1.BIOS;
-using RecompOne.Runtime.PlayStation1.Gpu;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

@@ -5,8 +5,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscalls;
-using RecompOne.Runtime.Bootstrap;
 
 namespace Recompiled
 {

@@ -6,7 +6,6 @@ using RecompOne.Runtime.Pgxp;
 using System;
 using System.Runtime.CompilerServices;
 using funcptr = System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.IMemory>;
-using static RecompOne.Runtime.Externs;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 namespace Recompiled;

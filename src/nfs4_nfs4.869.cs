@@ -1,12 +1,7 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Clock;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.FpOperations;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.ReImpl;
-using RecompOne.Runtime.Fpu;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

@@ -1,6 +1,4 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cpu;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using Recompiled;
 using RecompOne.Runtime.Context;
-using static RecompOne.Runtime.Context.Intrinsics;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
 using static RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Modding;

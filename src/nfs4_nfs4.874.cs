@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Api;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;

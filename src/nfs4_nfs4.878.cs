@@ -1,11 +1,8 @@
 using RecompOne.Runtime;
-using RecompOne.Runtime.CodeLink;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Vu;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

@@ -10,11 +10,6 @@ using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 namespace Recompiled;
 
 public static partial class nfs4_nfs4 {
-    /// <summary>
-    /// One entry per hooked routine, indexed by its HookSlot number. With 2198 entries, valid
-    /// numbers run 0 to 2197. A null entry means the original body runs.
-    /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2198];
 
     /// <summary>
     /// Tears down the stream whose index arrives in A0 and returns a status in V0. It returns -10

@@ -1,4 +1,3 @@
-using static RecompOne.Recomp.RecompHelpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;

@@ -5,20 +5,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Decoding;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Hardware;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Playback;
-using RecompOne.Runtime.VTLBs;
-using GTE = RecompOne.Runtime.Cop2.Gte;
 
 namespace Recompiled;
 

@@ -7,13 +7,9 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Graphics;
 using RecompOne.Runtime.Modding;
-using SDL3;
-using static RecompOne.Runtime.MathUtil;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpGte;
 
 namespace Recompiled;
 

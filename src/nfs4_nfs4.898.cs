@@ -4,9 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Bios;
-using RecompOne.Runtime.Overlay;
 
 namespace Recompiled;
 

@@ -1,13 +1,7 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Traps;
-using RecompOne.GteCop.Hle;
-using RecompOne.GteCop;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Diag;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 namespace Recompiled {

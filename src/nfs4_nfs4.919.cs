@@ -1,10 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Overlay;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Platform.PSX;
-using RecompOne.Runtime.Rsp;
 
 namespace Recompiled
 {

@@ -1,13 +1,11 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RuntimePointer = RecompOne.Runtime.Memory.Pointer;
 using System;
 using System.Collections.Concurrent;
 using System.Numerics;
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled;

@@ -7,10 +7,7 @@ using System.Runtime.ExceptionServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Rsp;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscalls;
-using static RecompOne.Runtime.RspIntrinsics;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

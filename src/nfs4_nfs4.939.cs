@@ -3,8 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Bios;
-using RecompOne.Runtime.Logic;
-using RecompOne.Runtime.Gte;
 
 namespace Recompiled;
 

@@ -3,13 +3,9 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Dma;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Hierarchy;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Vu;
 
 namespace Recompiled
 {

@@ -1,37 +1,7 @@
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Context;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Intrinsics;
-using static RecompOne.Runtime.Jmp;
-using static RecompOne.Runtime.Lwl;
-using static RecompOne.Runtime.Lwr;
-using static RecompOne.Runtime.Swl;
-using static RecompOne.Runtime.Swr;
-using static RecompOne.Runtime.Hi;
-using static RecompOne.Runtime.Lo;
-using static RecompOne.Runtime.Div;
-using static RecompOne.Runtime.Unsigned;
-using static RecompOne.Runtime.Ll;
-using static RecompOne.Runtime.Sll;
-using static RecompOne.Runtime.Sllv;
-using static RecompOne.Runtime.Srl;
-using static RecompOne.Runtime.Srlv;
-using static RecompOne.Runtime.Sra;
-using static RecompOne.Runtime.Srav;
-using static RecompOne.Runtime.Sc;
-using static RecompOne.Runtime.Int32ArithmeticTrap;
-using static RecompOne.Runtime.Int32Arithmetic;
-using static RecompOne.Runtime.Int32ConditionalAssignment;
-using static RecompOne.Runtime.Int32SignedComparison;
-using static RecompOne.Runtime.Int32UnsignedComparison;
-using static RecompOne.Runtime.Int32Logical;
-using static RecompOne.Runtime.Int32ShiftConst;
-using static RecompOne.Runtime.Int32ShiftVar;
-using static RecompOne.Runtime.Branch;
 #pragma warning disable CS8981
 namespace Recompiled
 {

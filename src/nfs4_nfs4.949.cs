@@ -1,15 +1,7 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Frontend;
-using RecompOne.Runtime.Loader;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop1;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Branching;
-using RecompOne.Runtime.DivMul;
-using RecompOne.Runtime.Debugging;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled

@@ -10,12 +10,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Sdk;
-using RecompOne.Runtime.Input;
-using static RecompOne.Runtime.Cop0.Cop0;
-using static RecompOne.Runtime.Cop2.Gte.Gte;
-using static RecompOne.Runtime.RuntimeSupport.Interpreter;
-using static RecompOne.Runtime.RuntimeSupport.Sync;
-using static RecompOne.Runtime.RuntimeSupport.Xmem;
 
 
 namespace Recompiled;

@@ -12,11 +12,6 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
-        /// <summary>
-        /// Slots are indexed by HookSlot number, so the index each hook reads must match its
-        /// attribute.
-        /// </summary>
-        public static readonly Action<CpuContext, IMemory>[] __HookSlots = Hooks.BeginReplacementContext(nfs4_GeneratedHooks.Slots, "NFS4");
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void _intrhand_Orig(CpuContext c, IMemory m)

@@ -1,6 +1,5 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
@@ -8,7 +7,6 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    using static RecompOne.Runtime.Types;
 
     public static partial class nfs4_nfs4
     {

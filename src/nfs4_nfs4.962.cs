@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Event;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using static RecompOne.Runtime.Context.FRegisterHelpers;
 using RecompOne.Runtime.Pgxp;
 
 

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Vu;
 using RecompOne.Runtime.Bios;
 
 namespace Recompiled

@@ -2,15 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Screen;
-using RecompOne.Runtime.Ffi;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Audio;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Storage;
 using RecompOne.Runtime;
-using RecompOne.Generated;
-using RecompOne.Assets;
 namespace Recompiled {
 public static partial class nfs4_nfs4 {
 // ---- nfs4 ----

@@ -8,7 +8,7 @@ namespace Recompiled {
     /// registers are kept in CpuContext by MIPS register name, and all data is in the emulated
     /// memory.
     /// </summary>
-    public static class nfs4_nfs4 {
+    public static partial class nfs4_nfs4 {
         /// <summary>
         /// Expands one Huffman-packed block. A0 is the packed source, read byte by byte high byte
         /// first, so it needs no alignment. A1 receives the output bytes. A nonzero A2 makes the

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Dispatch.Generated.ExportDispatch;
 
 namespace Recompiled
 {

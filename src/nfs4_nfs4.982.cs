@@ -1,12 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.RecompilerSupport;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Analysis;
-using RecompOne.Runtime.Services;
-using Recompiled.nfs4;
-using static RecompOne.Runtime.Services.RecompilerService;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled

@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Syscall;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

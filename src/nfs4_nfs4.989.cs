@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Management;
-using RecompOne.Runtime.Reflection;
 using RecompOne.Runtime.Modding;
 
 namespace Recompiled {

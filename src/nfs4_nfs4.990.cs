@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime;
-using static RecompCommon.Common;
 
 namespace Recompiled;
 

@@ -1,13 +1,9 @@
 namespace Recompiled {
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Memory.PsxUtil;
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Memory;
-    using RecompOne.Runtime.Loaders;
-    using static RecompOne.Runtime.Loaders.OverlayManager;
-    using RecompOne.Runtime.Loaders.PsxOverlay;
     using RecompOne.Runtime.Sdk;
 
     public static unsafe partial class nfs4_nfs4 {

@@ -2,9 +2,6 @@ namespace Recompiled {
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.Diag;
-    using RecompOne.Runtime.Event;
-    using RecompOne.Runtime.Live;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Pgxp;
     using RecompOne.Runtime.Modding;

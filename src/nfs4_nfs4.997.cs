@@ -1,12 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cpu;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Sdk;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Recompiler;
-using RecompOne.Runtime.Pcsx;
 #pragma warning disable CA1861
 
 namespace Recompiled;

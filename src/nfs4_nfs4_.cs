@@ -1,21 +1,9 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Functions;
 using RecompOne.Runtime.Context;
-using Generated;
 using RecompOne.Runtime.Bios;
 using static RecompOne.Runtime.Bios.Bios;
-using RecompOne.Runtime.Hooks;
-using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Recompiled;
-using RecompOne.Runtime.Scratch;
-using RecompOne.Runtime.Util;
-using static RecompOne.Runtime.Functions.CFunctions;
-using static RecompOne.Runtime.Functions.CpuBreaks;
-using static RecompOne.Runtime.Functions.CTypes;
-using static RecompOne.Runtime.Recompiled.RecompiledFunctionTable;
-using static RecompOne.Runtime.Scratch.PgxpScratch;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {

@@ -7,12 +7,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpCop0;
-using static RecompOne.Runtime.Pgxp.PgxpCop;
-using static RecompOne.Runtime.Pgxp.PgxpCop1;
-using static RecompOne.Runtime.Pgxp.PgxpCop2;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Pgxp.PgxpFpu;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4

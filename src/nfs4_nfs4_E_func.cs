@@ -1,4 +1,4 @@
-using System; using System.Runtime.CompilerServices; using RecompOne.Runtime; using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime.Codegen; namespace Recompiled { public static partial class nfs4_nfs4 {
+using System; using System.Runtime.CompilerServices; using RecompOne.Runtime; using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Pgxp; namespace Recompiled { public static partial class nfs4_nfs4 {
 /// <summary>
 /// Per-car stats pass. It runs only when the count at -9492 is at least 2 and the word at -3224 is
 /// 1 more than a multiple of 64. A tally of qualifying cars then decides whether the flag word at

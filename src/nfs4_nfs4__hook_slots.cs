@@ -3,10 +3,7 @@ namespace Recompiled;
 using System;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Funcs;
 using RecompOne.Runtime.Modding;
-using RecompOne.Runtime.Native;
-using static RecompOne.Runtime.Context.R5900;
 
 public static partial class nfs4_nfs4
 {

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Memory.U8RDRAMExtensions;
 
 namespace Recompiled;
 

@@ -1,8 +1,5 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Cop;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Gte;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;

@@ -1,21 +1,9 @@
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Execution;
-using RecompOne.Runtime.Timing;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Cpu;
-using RecompOne.Runtime.Tlb;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Cache;
-using static RecompOne.Runtime.Cop0.Cop0FpuInterrupts;
 
 using System.Runtime.CompilerServices;
-using static Recompiled.nfs4_overlays;
-using static RecompOne.Runtime.Memory.MemReadWriteHelpers;
 
 namespace Recompiled {
     public static unsafe partial class nfs4_nfs4 {
