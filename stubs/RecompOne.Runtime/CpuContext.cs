@@ -1,7 +1,7 @@
 // Replacement: the MIPS R3000A register file that the recompiled code reads and writes.
 namespace RecompOne.Runtime.Context
 {
-    public sealed class CpuContext
+    public sealed partial class CpuContext
     {
         // The zero register reads as 0 under each spelling the code uses.
         public uint ZERO => 0;

@@ -18,7 +18,7 @@ namespace RecompOne.Runtime.Memory
         void SetCd(CdController cd);
     }
 
-    public class PSMemory : IMemory
+    public partial class PSMemory : IMemory
     {
         public const int RamSize = 0x200000;
         public readonly byte[] Ram = new byte[RamSize];

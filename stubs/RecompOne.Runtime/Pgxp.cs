@@ -3,12 +3,12 @@
 // nothing. Pgxp.CpuTracking comes from the pgxp.enable setting.
 namespace RecompOne.Runtime.Pgxp
 {
-    public static class Pgxp
+    public static partial class Pgxp
     {
         public static bool CpuTracking;
     }
 
-    public static class PgxpCpu
+    public static partial class PgxpCpu
     {
         public static void Lw(int rt, uint addr, uint v) { }
         public static void Lh(int rt, uint addr, uint v) { }

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 
 namespace RecompOne.Runtime
 {
-    public static class Runtime
+    public static partial class Runtime
     {
         public static string Title { get; private set; }
         public static byte[] Icon { get; private set; }
