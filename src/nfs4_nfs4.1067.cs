@@ -6,6 +6,15 @@ namespace Recompiled
 {
     public static partial class nfs4_nfs4
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [RecompOne.Runtime.Modding.HookSlot(2355)]
+        public static void SNDPKTPLAY_start(CpuContext c, IMemory m)
+        {
+            var hook = __HookSlots[2355];
+            if (hook != null) { hook(c, m); return; }
+            SNDPKTPLAY_start_Orig(c, m);
+        }
+
         /// <summary>
         /// Starts a sound packet on a free channel. Arguments: A0 indexes a table of 4-byte slots,
         /// A1 and A2 point at packet data, and A3 points at a parameter block. Returns -10 if the

@@ -1,3 +1,8 @@
+using u8 = System.Byte;
+using s16 = System.Int16;
+using s32 = System.Int32;
+using u32 = System.UInt32;
+using s64 = System.Int64;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;

@@ -599,3 +599,6 @@ public static partial class nfs4_nfs4
         Sfx_ThickenXZ__FP7SVECTORP8coorddefN21_Orig(c, m);
     }
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class GuestReg { public const int V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T2 = 10, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, Sp = 29, Ra = 31; }

@@ -208,3 +208,6 @@ public static unsafe partial class nfs4_nfs4 {
 }
 
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class CpuReg { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, T4 = 12, T5 = 13, T6 = 14, SP = 29, RA = 31; }

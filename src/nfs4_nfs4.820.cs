@@ -15,78 +15,78 @@ public static partial class nfs4_nfs4
 public static void Weather_InitRain__Fv_Orig(CpuContext c, IMemory m) {
 c.V0 = 2148663296u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lui(rt: 2, wordVal: c.V0);
+    PgxpCpu.Lui(2, c.V0);
 c.V1 = 150u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU32(c.V0 + 18168u, c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 3, addr: c.V0 + 18168u, wordVal: c.V1);
+    PgxpCpu.Sw(3, c.V0 + 18168u, c.V1);
 var _tv157 = c.V0;
 c.V0 = c.V0 + 18168u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 2, srcCpu: 2, imm: 18168, c.V0, oldVal: _tv157);
+    PgxpCpu.Addi(2, 2, 18168, c.V0, _tv157);
 c.A0 = 1088u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 4, val: c.A0);
+    PgxpCpu.Const(4, c.A0);
 c.V1 = 384u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 20u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 20u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 20u, c.V1);
 c.V1 = 2560u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 22u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 22u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 22u, c.V1);
 c.V1 = 2176u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 24u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 24u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 24u, c.V1);
 // Only the low 16 bits are stored, so +26 gets 0xFEC0, which reads back as -320 as a signed
 // halfword.
 c.V1 = 4294966976u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 26u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 26u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 26u, c.V1);
 c.V1 = 1408u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 30u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 30u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 30u, c.V1);
 // Likewise +10 gets 0xFF98, which is -104 as a signed halfword.
 c.V1 = 4294967192u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 10u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 10u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 10u, c.V1);
 // V1 holds 160 through the two A0 stores and is stored last, at +16, as a full word.
 c.V1 = 160u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 3, val: c.V1);
+    PgxpCpu.Const(3, c.V1);
 m.WriteU16(c.V0 + 32u, (ushort)c.A0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 4, addr: c.V0 + 32u, halfVal: c.A0);
+    PgxpCpu.Sh(4, c.V0 + 32u, c.A0);
 m.WriteU16(c.V0 + 28u, (ushort)c.A0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 4, addr: c.V0 + 28u, halfVal: c.A0);
+    PgxpCpu.Sh(4, c.V0 + 28u, c.A0);
 m.WriteU16(c.V0 + 8u, (ushort)0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 0, addr: c.V0 + 8u, halfVal: 0u);
+    PgxpCpu.Sh(0, c.V0 + 8u, 0u);
 m.WriteU16(c.V0 + 12u, (ushort)0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 0, addr: c.V0 + 12u, halfVal: 0u);
+    PgxpCpu.Sh(0, c.V0 + 12u, 0u);
 m.WriteU32(c.V0 + 16u, c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 3, addr: c.V0 + 16u, wordVal: c.V1);
+    PgxpCpu.Sw(3, c.V0 + 16u, c.V1);
 }
 
 
@@ -118,40 +118,40 @@ public static void Weather_InitSplats__Fv_Orig(CpuContext c, IMemory m) {
 var _tv158 = c.SP;
 c.SP = c.SP - 40u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 29, srcCpu: 29, imm: -40, c.SP, oldVal: _tv158);
+    PgxpCpu.Addi(29, 29, -40, c.SP, _tv158);
 m.WriteU32(c.SP + 24u, c.S2);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 18, addr: c.SP + 24u, wordVal: c.S2);
+    PgxpCpu.Sw(18, c.SP + 24u, c.S2);
 c.S2 = 0u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Move(rd: 18, rs: 0, val: c.S2);
+    PgxpCpu.Move(18, 0, c.S2);
 c.V0 = 2148597760u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lui(rt: 2, wordVal: c.V0);
+    PgxpCpu.Lui(2, c.V0);
 m.WriteU32(c.SP + 32u, c.S4);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 20, addr: c.SP + 32u, wordVal: c.S4);
+    PgxpCpu.Sw(20, c.SP + 32u, c.S4);
 var _tv159 = c.V0;
 // The word at S4+12 is compared with 1, held in S3, on every pass to pick the range of the second
 // value.
 c.S4 = c.V0 + 17572u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 20, srcCpu: 2, imm: 17572, c.S4, oldVal: _tv159);
+    PgxpCpu.Addi(20, 2, 17572, c.S4, _tv159);
 m.WriteU32(c.SP + 28u, c.S3);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 19, addr: c.SP + 28u, wordVal: c.S3);
+    PgxpCpu.Sw(19, c.SP + 28u, c.S3);
 c.S3 = 1u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 19, val: c.S3);
+    PgxpCpu.Const(19, c.S3);
 m.WriteU32(c.SP + 36u, c.RA);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 31, addr: c.SP + 36u, wordVal: c.RA);
+    PgxpCpu.Sw(31, c.SP + 36u, c.RA);
 m.WriteU32(c.SP + 20u, c.S1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 17, addr: c.SP + 20u, wordVal: c.S1);
+    PgxpCpu.Sw(17, c.SP + 20u, c.S1);
 m.WriteU32(c.SP + 16u, c.S0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 16, addr: c.SP + 16u, wordVal: c.S0);
+    PgxpCpu.Sw(16, c.SP + 16u, c.S0);
 while (true) {
     // Polled once per pass so pending interrupts are serviced while the loop runs.
     Interrupts.Poll(c, m);
@@ -159,99 +159,99 @@ var _tv160 = c.S2;
 // Signed compare, so the loop runs for S2 = 0..18.
 c.V0 = (int)c.S2 < 19 ? 1u : 0u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Slti(_tmp: 2, rt: 18, imm: 19, val: c.V0, _oldRs: _tv160);
+    PgxpCpu.Slti(2, 18, 19, c.V0, _tv160);
 if (c.V0 == 0) {
     break;
 }
 c.V0 = m.ReadU32(c.S4 + 12u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 2, addr: c.S4 + 12u, wordVal: c.V0);
+    PgxpCpu.Lw(2, c.S4 + 12u, c.V0);
 // S1 ends as 120 when the word equals 1 and 240 otherwise. It is never zero, so the Break below is
 // not reached from this loop.
 if (c.V0 != c.S3)
 {
     c.S1 = 240u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Const(rt: 17, val: c.S1);
+        PgxpCpu.Const(17, c.S1);
 }
 else
 {
     c.S1 = 240u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Const(rt: 17, val: c.S1);
+        PgxpCpu.Const(17, c.S1);
     c.S1 = 120u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Const(rt: 17, val: c.S1);
+        PgxpCpu.Const(17, c.S1);
 }
 var _tv161 = c.S2;
 // Entry offset. Entries are 8 bytes, so entry 18 starts at 144.
 c.S0 = c.S2 << 3;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 16, srcCpu: 18, sa: 3, c.S0, oldVal: _tv161);
+    PgxpCpu.Sll(16, 18, 3, c.S0, _tv161);
 // RA is set to the emulated return address before each call, so random sees the link value the
 // console code would.
 c.RA = 2148412472u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 31, val: c.RA);
+    PgxpCpu.Const(31, c.RA);
 random(c, m);
 // Multiplying by 0xCCCCCCCD, taking the high word and shifting by 8 gives random / 320 without a
 // divide. The next steps rebuild q*320 as (q*5)<<6 and subtract it, leaving random mod 320.
 // Example: 1000 gives q = 3, 960, result 40.
 c.V1 = 3435921408u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lui(rt: 3, wordVal: c.V1);
+    PgxpCpu.Lui(3, c.V1);
 var _tv162 = c.V1;
 c.V1 = c.V1 | 52429u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Ori(rt: 3, rs: 3, imm: 52429, rawValue: c.V1, oldVal: _tv162);
+    PgxpCpu.Ori(3, 3, 52429, c.V1, _tv162);
 var _tv163 = c.V0;
 var _tv164 = c.V1;
 var _tv165 = (ulong)_tv163 * (ulong)_tv164;
 c.LO = (uint)(_tv165);
 c.HI = (uint)(_tv165 >> 32);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Mult(rs: 2, rt: 3, hiVal: c.HI, loVal: c.LO, _oldRs: _tv163, _oldRt: _tv164);
+    PgxpCpu.Mult(2, 3, c.HI, c.LO, _tv163, _tv164);
 // The entry base is re-read from GP+5712 after each call to random instead of being kept in a
 // register.
 c.A1 = m.ReadU32(c.GP + 5712u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 5, addr: c.GP + 5712u, wordVal: c.A1);
+    PgxpCpu.Lw(5, c.GP + 5712u, c.A1);
 var _tv166 = c.S0;
 var _tv167 = c.A1;
 c.A1 = _tv166 + _tv167;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Add(rd: 5, rs: 16, rt: 5, val: c.A1, _oldRs: _tv166, _oldRt: _tv167);
+    PgxpCpu.Add(5, 16, 5, c.A1, _tv166, _tv167);
 c.V1 = c.HI;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Mfhi(rd: 3, val: c.V1, hi: c.HI);
+    PgxpCpu.Mfhi(3, c.V1, c.HI);
 var _tv168 = c.V1;
 c.A0 = c.V1 >> 8;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Srl(dstCpu: 4, srcCpu: 3, sa: 8, c.A0, oldVal: _tv168);
+    PgxpCpu.Srl(4, 3, 8, c.A0, _tv168);
 var _tv169 = c.A0;
 c.V1 = c.A0 << 2;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 3, srcCpu: 4, sa: 2, c.V1, oldVal: _tv169);
+    PgxpCpu.Sll(3, 4, 2, c.V1, _tv169);
 var _tv170 = c.V1;
 var _tv171 = c.A0;
 c.V1 = _tv170 + _tv171;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Add(rd: 3, rs: 3, rt: 4, val: c.V1, _oldRs: _tv170, _oldRt: _tv171);
+    PgxpCpu.Add(3, 3, 4, c.V1, _tv170, _tv171);
 var _tv172 = c.V1;
 c.V1 = c.V1 << 6;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 3, srcCpu: 3, sa: 6, c.V1, oldVal: _tv172);
+    PgxpCpu.Sll(3, 3, 6, c.V1, _tv172);
 var _tv173 = c.V0;
 var _tv174 = c.V1;
 c.V0 = _tv173 - _tv174;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sub(rd: 2, rs: 2, rt: 3, val: c.V0, _oldRs: _tv173, _oldRt: _tv174);
+    PgxpCpu.Sub(2, 2, 3, c.V0, _tv173, _tv174);
 m.WriteU16(c.A1, (ushort)c.V0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 2, addr: c.A1, halfVal: c.V0);
+    PgxpCpu.Sh(2, c.A1, c.V0);
 c.RA = 2148412528u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 31, val: c.RA);
+    PgxpCpu.Const(31, c.RA);
 random(c, m);
 var _tv175 = c.V0;
 var _tv176 = c.S1;
@@ -262,119 +262,119 @@ if (_tv176 != 0) {
     c.HI = (uint)(_tv175 % _tv176);
 }
 if (Pgxp.CpuTracking)
-    PgxpCpu.Div(rs: 2, rt: 17, hiVal: c.HI, loVal: c.LO, _oldRs: _tv175, _oldRt: _tv176);
+    PgxpCpu.Div(2, 17, c.HI, c.LO, _tv175, _tv176);
 if (c.S1 == 0) {
 Bios.Break(c, m);
 }
 c.V1 = c.HI;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Mfhi(rd: 3, val: c.V1, hi: c.HI);
+    PgxpCpu.Mfhi(3, c.V1, c.HI);
 c.V0 = m.ReadU32(c.GP + 5712u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 2, addr: c.GP + 5712u, wordVal: c.V0);
+    PgxpCpu.Lw(2, c.GP + 5712u, c.V0);
 var _tv177 = c.S0;
 var _tv178 = c.V0;
 c.V0 = _tv177 + _tv178;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Add(rd: 2, rs: 16, rt: 2, val: c.V0, _oldRs: _tv177, _oldRt: _tv178);
+    PgxpCpu.Add(2, 16, 2, c.V0, _tv177, _tv178);
 m.WriteU16(c.V0 + 2u, (ushort)c.V1);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sh(rt: 3, addr: c.V0 + 2u, halfVal: c.V1);
+    PgxpCpu.Sh(3, c.V0 + 2u, c.V1);
 c.RA = 2148412568u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 31, val: c.RA);
+    PgxpCpu.Const(31, c.RA);
 random(c, m);
 // Multiplying by 0x1B4E81B5, taking the high word and shifting by 5 gives random / 300. q*300 is
 // rebuilt as ((q*5)<<4 - q*5)<<2. Example: 1000 gives q = 3, 900, result 100.
 c.V1 = 458096640u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lui(rt: 3, wordVal: c.V1);
+    PgxpCpu.Lui(3, c.V1);
 var _tv179 = c.V1;
 c.V1 = c.V1 | 33205u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Ori(rt: 3, rs: 3, imm: 33205, rawValue: c.V1, oldVal: _tv179);
+    PgxpCpu.Ori(3, 3, 33205, c.V1, _tv179);
 var _tv180 = c.V0;
 var _tv181 = c.V1;
 var _tv182 = (ulong)_tv180 * (ulong)_tv181;
 c.LO = (uint)(_tv182);
 c.HI = (uint)(_tv182 >> 32);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Mult(rs: 2, rt: 3, hiVal: c.HI, loVal: c.LO, _oldRs: _tv180, _oldRt: _tv181);
+    PgxpCpu.Mult(2, 3, c.HI, c.LO, _tv180, _tv181);
 c.V1 = m.ReadU32(c.GP + 5712u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 3, addr: c.GP + 5712u, wordVal: c.V1);
+    PgxpCpu.Lw(3, c.GP + 5712u, c.V1);
 var _tv183 = c.S2;
 // The counter is bumped here, mid-body. The store below still targets the current entry because S0
 // was derived from the old count.
 c.S2 = c.S2 + 1u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 18, srcCpu: 18, imm: 1, c.S2, oldVal: _tv183);
+    PgxpCpu.Addi(18, 18, 1, c.S2, _tv183);
 var _tv184 = c.S0;
 var _tv185 = c.V1;
 // S0 becomes the absolute address of the current entry, used by the word store at +4.
 c.S0 = _tv184 + _tv185;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Add(rd: 16, rs: 16, rt: 3, val: c.S0, _oldRs: _tv184, _oldRt: _tv185);
+    PgxpCpu.Add(16, 16, 3, c.S0, _tv184, _tv185);
 c.A0 = c.HI;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Mfhi(rd: 4, val: c.A0, hi: c.HI);
+    PgxpCpu.Mfhi(4, c.A0, c.HI);
 var _tv186 = c.A0;
 c.V1 = c.A0 >> 5;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Srl(dstCpu: 3, srcCpu: 4, sa: 5, c.V1, oldVal: _tv186);
+    PgxpCpu.Srl(3, 4, 5, c.V1, _tv186);
 var _tv187 = c.V1;
 c.A0 = c.V1 << 2;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 4, srcCpu: 3, sa: 2, c.A0, oldVal: _tv187);
+    PgxpCpu.Sll(4, 3, 2, c.A0, _tv187);
 var _tv188 = c.A0;
 var _tv189 = c.V1;
 c.A0 = _tv188 + _tv189;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Add(rd: 4, rs: 4, rt: 3, val: c.A0, _oldRs: _tv188, _oldRt: _tv189);
+    PgxpCpu.Add(4, 4, 3, c.A0, _tv188, _tv189);
 var _tv190 = c.A0;
 c.V1 = c.A0 << 4;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 3, srcCpu: 4, sa: 4, c.V1, oldVal: _tv190);
+    PgxpCpu.Sll(3, 4, 4, c.V1, _tv190);
 var _tv191 = c.V1;
 var _tv192 = c.A0;
 c.V1 = _tv191 - _tv192;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sub(rd: 3, rs: 3, rt: 4, val: c.V1, _oldRs: _tv191, _oldRt: _tv192);
+    PgxpCpu.Sub(3, 3, 4, c.V1, _tv191, _tv192);
 var _tv193 = c.V1;
 c.V1 = c.V1 << 2;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sll(dstCpu: 3, srcCpu: 3, sa: 2, c.V1, oldVal: _tv193);
+    PgxpCpu.Sll(3, 3, 2, c.V1, _tv193);
 var _tv194 = c.V0;
 var _tv195 = c.V1;
 c.V0 = _tv194 - _tv195;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sub(rd: 2, rs: 2, rt: 3, val: c.V0, _oldRs: _tv194, _oldRt: _tv195);
+    PgxpCpu.Sub(2, 2, 3, c.V0, _tv194, _tv195);
 m.WriteU32(c.S0 + 4u, c.V0);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 2, addr: c.S0 + 4u, wordVal: c.V0);
+    PgxpCpu.Sw(2, c.S0 + 4u, c.V0);
 }
 c.RA = m.ReadU32(c.SP + 36u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 31, addr: c.SP + 36u, wordVal: c.RA);
+    PgxpCpu.Lw(31, c.SP + 36u, c.RA);
 c.S4 = m.ReadU32(c.SP + 32u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 20, addr: c.SP + 32u, wordVal: c.S4);
+    PgxpCpu.Lw(20, c.SP + 32u, c.S4);
 c.S3 = m.ReadU32(c.SP + 28u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 19, addr: c.SP + 28u, wordVal: c.S3);
+    PgxpCpu.Lw(19, c.SP + 28u, c.S3);
 c.S2 = m.ReadU32(c.SP + 24u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 18, addr: c.SP + 24u, wordVal: c.S2);
+    PgxpCpu.Lw(18, c.SP + 24u, c.S2);
 c.S1 = m.ReadU32(c.SP + 20u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 17, addr: c.SP + 20u, wordVal: c.S1);
+    PgxpCpu.Lw(17, c.SP + 20u, c.S1);
 c.S0 = m.ReadU32(c.SP + 16u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 16, addr: c.SP + 16u, wordVal: c.S0);
+    PgxpCpu.Lw(16, c.SP + 16u, c.S0);
 var _tv196 = c.SP;
 c.SP = c.SP + 40u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 29, srcCpu: 29, imm: 40, c.SP, oldVal: _tv196);
+    PgxpCpu.Addi(29, 29, 40, c.SP, _tv196);
 }
 
 
@@ -404,59 +404,59 @@ public static void Weather_GetNewState__Fv_Orig(CpuContext c, IMemory m) {
 var _tv197 = c.SP;
 c.SP = c.SP - 24u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 29, srcCpu: 29, imm: -24, c.SP, oldVal: _tv197);
+    PgxpCpu.Addi(29, 29, -24, c.SP, _tv197);
 m.WriteU32(c.SP + 16u, c.RA);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Sw(rt: 31, addr: c.SP + 16u, wordVal: c.RA);
+    PgxpCpu.Sw(31, c.SP + 16u, c.RA);
 c.RA = 2148412680u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Const(rt: 31, val: c.RA);
+    PgxpCpu.Const(31, c.RA);
 random(c, m);
 var _tv198 = c.V0;
 c.A0 = c.V0 & 3u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Andi(dstCpu: 4, srcCpu: 2, imm: 3, c.A0, oldVal: _tv198);
+    PgxpCpu.Andi(4, 2, 3, c.A0, _tv198);
 var _tv199 = c.A0;
 c.V0 = (int)c.A0 < 2 ? 1u : 0u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Slti(_tmp: 2, rt: 4, imm: 2, val: c.V0, _oldRs: _tv199);
+    PgxpCpu.Slti(2, 4, 2, c.V0, _tv199);
 if (c.V0 != 0)
 {
     c.V0 = 0u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Move(rd: 2, rs: 0, val: c.V0);
+        PgxpCpu.Move(2, 0, c.V0);
 }
 else
 {
     c.V0 = 0u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Move(rd: 2, rs: 0, val: c.V0);
+        PgxpCpu.Move(2, 0, c.V0);
     c.V1 = 2u;
     if (Pgxp.CpuTracking)
-        PgxpCpu.Const(rt: 3, val: c.V1);
+        PgxpCpu.Const(3, c.V1);
     if (c.A0 == c.V1)
     {
         c.V0 = 1u;
         if (Pgxp.CpuTracking)
-            PgxpCpu.Const(rt: 2, val: c.V0);
+            PgxpCpu.Const(2, c.V0);
     }
     else
     {
         c.V0 = 1u;
         if (Pgxp.CpuTracking)
-            PgxpCpu.Const(rt: 2, val: c.V0);
+            PgxpCpu.Const(2, c.V0);
         c.V0 = uint.MaxValue;
         if (Pgxp.CpuTracking)
-            PgxpCpu.Const(rt: 2, val: c.V0);
+            PgxpCpu.Const(2, c.V0);
     }
 }
 c.RA = m.ReadU32(c.SP + 16u);
 if (Pgxp.CpuTracking)
-    PgxpCpu.Lw(rt: 31, addr: c.SP + 16u, wordVal: c.RA);
+    PgxpCpu.Lw(31, c.SP + 16u, c.RA);
 var _tv200 = c.SP;
 c.SP = c.SP + 24u;
 if (Pgxp.CpuTracking)
-    PgxpCpu.Addi(dstCpu: 29, srcCpu: 29, imm: 24, c.SP, oldVal: _tv200);
+    PgxpCpu.Addi(29, 29, 24, c.SP, _tv200);
 }
 
 

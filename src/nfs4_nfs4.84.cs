@@ -285,3 +285,6 @@ namespace Recompiled {
         }
     }
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class GPR { public const int zero = 0, v0 = 2, v1 = 3, a0 = 4, a1 = 5, a2 = 6, a3 = 7, s0 = 16, sp = 29, ra = 31; }

@@ -423,3 +423,6 @@ namespace Recompiled
     }
 }
 #pragma warning restore
+
+// Wrap-around 32-bit add and subtract used by this file.
+file static class Wrap32 { public static uint Add32(this uint a, uint b) => unchecked(a + b); public static uint Sub32(this uint a, uint b) => unchecked(a - b); }

@@ -7,6 +7,7 @@ using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
+using static RegNumbers;
 
 namespace Recompiled
 {
@@ -325,3 +326,6 @@ namespace Recompiled
         }
     }
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class RegNumbers { public const int REG_ZERO = 0, REG_V0 = 2, REG_V1 = 3, REG_A0 = 4, REG_A1 = 5, REG_A2 = 6, REG_A3 = 7, REG_T0 = 8, REG_S0 = 16, REG_S1 = 17, REG_S2 = 18, REG_S3 = 19, REG_S4 = 20, REG_SP = 29, REG_RA = 31; }

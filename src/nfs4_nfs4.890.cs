@@ -3,6 +3,7 @@
 #pragma warning disable CS8602
 #pragma warning disable CS8600
 
+using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;

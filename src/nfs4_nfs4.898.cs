@@ -1,4 +1,5 @@
 // Function iSPCH_SetCycleBits (Recomp’d)
+using RecompOne.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;

@@ -30,7 +30,7 @@ public static partial class nfs4_nfs4
 
         // S0 to S4 and RA are saved at SP+32 to SP+52 and restored before SP is raised again.
         // SP+16 and SP+20 are kept free for outgoing arguments.
-        ____mem.WriteU32((ulong)(c.SP + 36), c.S1);
+        ____mem.WriteU32((uint)(c.SP + 36), c.S1);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(17, c.SP + 36, c.S1);
@@ -45,7 +45,7 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Lui(2, c.V0);
         }
-        ____mem.WriteU32((ulong)(c.SP + 44), c.S3);
+        ____mem.WriteU32((uint)(c.SP + 44), c.S3);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(19, c.SP + 44, c.S3);
@@ -83,34 +83,34 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Sll(2, 2, 4, c.V0, ___tmp_or);
         }
-        ____mem.WriteU32((ulong)(c.SP + 52), c.RA);
+        ____mem.WriteU32((uint)(c.SP + 52), c.RA);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(31, c.SP + 52, c.RA);
         }
-        ____mem.WriteU32((ulong)(c.SP + 48), c.S4);
+        ____mem.WriteU32((uint)(c.SP + 48), c.S4);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(20, c.SP + 48, c.S4);
         }
-        ____mem.WriteU32((ulong)(c.SP + 40), c.S2);
+        ____mem.WriteU32((uint)(c.SP + 40), c.S2);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(18, c.SP + 40, c.S2);
         }
-        ____mem.WriteU32((ulong)(c.SP + 32), c.S0);
+        ____mem.WriteU32((uint)(c.SP + 32), c.S0);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(16, c.SP + 32, c.S0);
         }
         // The table base is the word at S3+24, i.e. 0x80140000-548. The open callback reads the
         // same word.
-        c.V1 = ____mem.ReadU32((ulong)(c.S3 + 24));
+        c.V1 = ____mem.ReadU32((uint)(c.S3 + 24));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(3, c.S3 + 24, c.V1);
         }
-        c.A1 = ____mem.ReadU32((ulong)(c.S1 + 8));
+        c.A1 = ____mem.ReadU32((uint)(c.S1 + 8));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(5, c.S1 + 8, c.A1);
@@ -122,24 +122,24 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Add(3, 3, 2, c.V1, ___tmp_and, ___tmp_cue);
         }
-        c.V0 = ____mem.ReadU32((ulong)(c.V1 + 36));
+        c.V0 = ____mem.ReadU32((uint)(c.V1 + 36));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(2, c.V1 + 36, c.V0);
         }
-        c.S4 = ____mem.ReadU32((ulong)(c.V1 + 16));
+        c.S4 = ____mem.ReadU32((uint)(c.V1 + 16));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(20, c.V1 + 16, c.S4);
         }
         // The entry's +36 word goes into the record's +4 field, which later becomes FILE_read's
         // first argument. It also goes into +36 of the object that the record's +8 word points to.
-        ____mem.WriteU32((ulong)(c.S1 + 4), c.V0);
+        ____mem.WriteU32((uint)(c.S1 + 4), c.V0);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(2, c.S1 + 4, c.V0);
         }
-        ____mem.WriteU32((ulong)(c.A1 + 36), c.V0);
+        ____mem.WriteU32((uint)(c.A1 + 36), c.V0);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(2, c.A1 + 36, c.V0);
@@ -153,7 +153,7 @@ public static partial class nfs4_nfs4
         }
         // FILE_completeop is called before the record's buffer is examined or replaced.
         FILE_completeop(c, m);
-        c.A0 = ____mem.ReadU32((ulong)(c.S1));
+        c.A0 = ____mem.ReadU32((uint)(c.S1));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(4, c.S1, c.A0);
@@ -173,7 +173,7 @@ public static partial class nfs4_nfs4
         // same word is still passed to the two size calls below.
         if (c.V0 == 0) 
         {
-            c.A0 = ____mem.ReadU32((ulong)(c.S1));
+            c.A0 = ____mem.ReadU32((uint)(c.S1));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S1, c.A0);
@@ -185,7 +185,7 @@ public static partial class nfs4_nfs4
             }
             purgememadr(c, m);
         }
-        c.A0 = ____mem.ReadU32((ulong)(c.S1));
+        c.A0 = ____mem.ReadU32((uint)(c.S1));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(4, c.S1, c.A0);
@@ -196,7 +196,7 @@ public static partial class nfs4_nfs4
             PgxpCpu.Const(31, c.RA);
         }
         sizeofbigfileheader(c, m);
-        c.A0 = ____mem.ReadU32((ulong)(c.S1));
+        c.A0 = ____mem.ReadU32((uint)(c.S1));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(4, c.S1, c.A0);
@@ -229,24 +229,24 @@ public static partial class nfs4_nfs4
             {
                 PgxpCpu.Lui(4, c.A0);
             }
-            c.V0 = ____mem.ReadU32((ulong)(c.S3 + 36));
+            c.V0 = ____mem.ReadU32((uint)(c.S3 + 36));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(2, c.S3 + 36, c.V0);
             }
             // These two stores push the record onto the list headed at S3+36. Its +12 field takes
             // the old head, then the head becomes the record.
-            ____mem.WriteU32((ulong)(c.S0 + 12), c.V0);
+            ____mem.WriteU32((uint)(c.S0 + 12), c.V0);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(2, c.S0 + 12, c.V0);
             }
-            ____mem.WriteU32((ulong)(c.S3 + 36), c.S0);
+            ____mem.WriteU32((uint)(c.S3 + 36), c.S0);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(16, c.S3 + 36, c.S0);
             }
-            c.A0 = ____mem.ReadU32((ulong)(c.S0 + 8));
+            c.A0 = ____mem.ReadU32((uint)(c.S0 + 8));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S0 + 8, c.A0);
@@ -297,7 +297,7 @@ public static partial class nfs4_nfs4
             {
                 PgxpCpu.Move(5, 16, c.A1);
             }
-            c.A0 = ____mem.ReadU32((ulong)(c.S1));
+            c.A0 = ____mem.ReadU32((uint)(c.S1));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S1, c.A0);
@@ -313,7 +313,7 @@ public static partial class nfs4_nfs4
                 PgxpCpu.Const(31, c.RA);
             }
             blockmove(c, m);
-            c.A0 = ____mem.ReadU32((ulong)(c.S1));
+            c.A0 = ____mem.ReadU32((uint)(c.S1));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S1, c.A0);
@@ -344,24 +344,24 @@ public static partial class nfs4_nfs4
             }
             // The record's first word now names the new block, so later users of the record see
             // the enlarged copy.
-            ____mem.WriteU32((ulong)(c.S1), c.S0);
+            ____mem.WriteU32((uint)(c.S1), c.S0);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(16, c.S1, c.S0);
             }
             // SP+16 and SP+20 carry FILE_read's fifth and sixth arguments: the table entry's +16
             // word and the record pointer.
-            ____mem.WriteU32((ulong)(c.SP + 16), c.S4);
+            ____mem.WriteU32((uint)(c.SP + 16), c.S4);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(20, c.SP + 16, c.S4);
             }
-            ____mem.WriteU32((ulong)(c.SP + 20), c.S1);
+            ____mem.WriteU32((uint)(c.SP + 20), c.S1);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(17, c.SP + 20, c.S1);
             }
-            c.A0 = ____mem.ReadU32((ulong)(c.S1 + 4));
+            c.A0 = ____mem.ReadU32((uint)(c.S1 + 4));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S1 + 4, c.A0);
@@ -405,32 +405,32 @@ public static partial class nfs4_nfs4
             }
             FILE_callbackop(c, m);
         }
-        c.RA = ____mem.ReadU32((ulong)(c.SP + 52));
+        c.RA = ____mem.ReadU32((uint)(c.SP + 52));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(31, c.SP + 52, c.RA);
         }
-        c.S4 = ____mem.ReadU32((ulong)(c.SP + 48));
+        c.S4 = ____mem.ReadU32((uint)(c.SP + 48));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(20, c.SP + 48, c.S4);
         }
-        c.S3 = ____mem.ReadU32((ulong)(c.SP + 44));
+        c.S3 = ____mem.ReadU32((uint)(c.SP + 44));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(19, c.SP + 44, c.S3);
         }
-        c.S2 = ____mem.ReadU32((ulong)(c.SP + 40));
+        c.S2 = ____mem.ReadU32((uint)(c.SP + 40));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(18, c.SP + 40, c.S2);
         }
-        c.S1 = ____mem.ReadU32((ulong)(c.SP + 36));
+        c.S1 = ____mem.ReadU32((uint)(c.SP + 36));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(17, c.SP + 36, c.S1);
         }
-        c.S0 = ____mem.ReadU32((ulong)(c.SP + 32));
+        c.S0 = ____mem.ReadU32((uint)(c.SP + 32));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(16, c.SP + 32, c.S0);
@@ -470,7 +470,7 @@ public static partial class nfs4_nfs4
             PgxpCpu.Addi(29, 29, unchecked((short)-56), c.SP, ____sp);
         }
 
-        ____mem.WriteU32((ulong)(c.SP + 32), c.S0);
+        ____mem.WriteU32((uint)(c.SP + 32), c.S0);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(16, c.SP + 32, c.S0);
@@ -480,7 +480,7 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Move(16, 5, c.S0);
         }
-        ____mem.WriteU32((ulong)(c.SP + 36), c.S1);
+        ____mem.WriteU32((uint)(c.SP + 36), c.S1);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(17, c.SP + 36, c.S1);
@@ -512,7 +512,7 @@ public static partial class nfs4_nfs4
             PgxpCpu.Add(2, 2, 3, c.V0, ___tmp_in, ___tmp_is);
         }
         // The table base is the word at 0x80140000-548, the same word the read callback loads.
-        c.V1 = ____mem.ReadU32((ulong)(c.A1 - 548));
+        c.V1 = ____mem.ReadU32((uint)(c.A1 - 548));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(3, c.A1 - 548, c.V1);
@@ -523,17 +523,17 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Sll(2, 2, 4, c.V0, ___tmp_on);
         }
-        ____mem.WriteU32((ulong)(c.SP + 48), c.RA);
+        ____mem.WriteU32((uint)(c.SP + 48), c.RA);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(31, c.SP + 48, c.RA);
         }
-        ____mem.WriteU32((ulong)(c.SP + 44), c.S3);
+        ____mem.WriteU32((uint)(c.SP + 44), c.S3);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(19, c.SP + 44, c.S3);
         }
-        ____mem.WriteU32((ulong)(c.SP + 40), c.S2);
+        ____mem.WriteU32((uint)(c.SP + 40), c.S2);
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Sw(18, c.SP + 40, c.S2);
@@ -545,7 +545,7 @@ public static partial class nfs4_nfs4
         {
             PgxpCpu.Add(2, 2, 3, c.V0, ___tmp_or, ___tmp_and);
         }
-        c.S3 = ____mem.ReadU32((ulong)(c.V0 + 16));
+        c.S3 = ____mem.ReadU32((uint)(c.V0 + 16));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(19, c.V0 + 16, c.S3);
@@ -586,17 +586,17 @@ public static partial class nfs4_nfs4
             {
                 PgxpCpu.Move(5, 0, c.A1);
             }
-            ____mem.WriteU32((ulong)(c.SP + 16), c.S3);
+            ____mem.WriteU32((uint)(c.SP + 16), c.S3);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(19, c.SP + 16, c.S3);
             }
-            ____mem.WriteU32((ulong)(c.SP + 20), c.S2);
+            ____mem.WriteU32((uint)(c.SP + 20), c.S2);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(18, c.SP + 20, c.S2);
             }
-            c.A2 = ____mem.ReadU32((ulong)(c.S2));
+            c.A2 = ____mem.ReadU32((uint)(c.S2));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(6, c.S2, c.A2);
@@ -642,7 +642,7 @@ public static partial class nfs4_nfs4
             {
                 PgxpCpu.Move(18, 17, c.S2);
             }
-            c.V1 = ____mem.ReadU32((ulong)(c.S1 + 8));
+            c.V1 = ____mem.ReadU32((uint)(c.S1 + 8));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(3, c.S1 + 8, c.V1);
@@ -654,12 +654,12 @@ public static partial class nfs4_nfs4
             }
             // Any other result stores 4 at offset 12 of the object that the record's +8 word
             // points to, then runs that object's command.
-            ____mem.WriteU32((ulong)(c.V1 + 12), c.V0);
+            ____mem.WriteU32((uint)(c.V1 + 12), c.V0);
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Sw(2, c.V1 + 12, c.V0);
             }
-            c.A0 = ____mem.ReadU32((ulong)(c.S1 + 8));
+            c.A0 = ____mem.ReadU32((uint)(c.S1 + 8));
             if (Pgxp.Pgxp.CpuTracking)
             {
                 PgxpCpu.Lw(4, c.S1 + 8, c.A0);
@@ -671,27 +671,27 @@ public static partial class nfs4_nfs4
             }
             iFILE_ExecCommand(c, m);
         }
-        c.RA = ____mem.ReadU32((ulong)(c.SP + 48));
+        c.RA = ____mem.ReadU32((uint)(c.SP + 48));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(31, c.SP + 48, c.RA);
         }
-        c.S3 = ____mem.ReadU32((ulong)(c.SP + 44));
+        c.S3 = ____mem.ReadU32((uint)(c.SP + 44));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(19, c.SP + 44, c.S3);
         }
-        c.S2 = ____mem.ReadU32((ulong)(c.SP + 40));
+        c.S2 = ____mem.ReadU32((uint)(c.SP + 40));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(18, c.SP + 40, c.S2);
         }
-        c.S1 = ____mem.ReadU32((ulong)(c.SP + 36));
+        c.S1 = ____mem.ReadU32((uint)(c.SP + 36));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(17, c.SP + 36, c.S1);
         }
-        c.S0 = ____mem.ReadU32((ulong)(c.SP + 32));
+        c.S0 = ____mem.ReadU32((uint)(c.SP + 32));
         if (Pgxp.Pgxp.CpuTracking)
         {
             PgxpCpu.Lw(16, c.SP + 32, c.S0);

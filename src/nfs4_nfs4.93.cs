@@ -380,3 +380,6 @@ public static partial class nfs4_nfs4
         AI_TrafficStartUp__Fv_Orig(c, m);
     }
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class Cpu { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, S0 = 16, S1 = 17, Sp = 29, Ra = 31; }

@@ -114,9 +114,9 @@ public static partial class nfs4_nfs4
                 newrequestid(c, m);
                 // This word at GP+0x197C is loaded before the field stores and stays in A0. It
                 // both picks the branch below and becomes the first argument of FILE_read.
-                c.A0 = memory.ReadU32(c.GP + unchecked((short)0x197C));
+                c.A0 = memory.ReadU32((uint)(c.GP + unchecked((short)0x197C)));
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
-                    RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, c.GP + unchecked((short)0x197C), c.A0);
+                    RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, (uint)(c.GP + unchecked((short)0x197C)), c.A0);
                 }
                 // Offsets 0x8, 0xC and 0x10 start at 0. cancelasyncload treats a nonzero 0xC as
                 // already cancelled.
@@ -157,9 +157,9 @@ public static partial class nfs4_nfs4
                     // The read length (A2) is capped at the signed limit at GP+0x195C. For
                     // example, with limit 0x800 and a request of 0x1000, 0x800 goes to FILE_read
                     // while block+0x24 still holds 0x1000.
-                    c.V1 = memory.ReadU32(c.GP + unchecked((short)0x195C));
+                    c.V1 = memory.ReadU32((uint)(c.GP + unchecked((short)0x195C)));
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
-                        RecompOne.Runtime.Pgxp.PgxpCpu.Lw(3, c.GP + unchecked((short)0x195C), c.V1);
+                        RecompOne.Runtime.Pgxp.PgxpCpu.Lw(3, (uint)(c.GP + unchecked((short)0x195C)), c.V1);
                     }
                     temp_t8 = c.V1;
                     temp_t1 = c.S1;
@@ -232,7 +232,7 @@ public static partial class nfs4_nfs4
                             RecompOne.Runtime.Pgxp.PgxpCpu.Lui(5, c.A1);
                         }
                         temp_t8 = c.A1;
-                        c.A1 = c.A1 + unchecked((short)0x1D58);
+                        c.A1 = (uint)(c.A1 + unchecked((short)0x1D58));
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                             RecompOne.Runtime.Pgxp.PgxpCpu.Addi(5, 5, unchecked((short)0x1D58), c.A1, temp_t8);
                         }

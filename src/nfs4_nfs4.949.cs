@@ -14,7 +14,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Move(5, 0, c.A1);
             }
-            c.V0 = (uint)unchecked((int)2148728832);
+            c.V0 = unchecked((uint)(int)2148728832);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(2, c.V0);
             }
@@ -77,7 +77,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Move(5, 0, c.A1);
             }
-            c.V0 = (uint)unchecked((int)2148728832);
+            c.V0 = unchecked((uint)(int)2148728832);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(2, c.V0);
             }
@@ -167,7 +167,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Sw(31, c.SP + (uint)((int)16), c.RA);
             }
-            c.RA = (uint)unchecked((int)2148477596);
+            c.RA = unchecked((uint)(int)2148477596);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(31, c.RA);
             }
@@ -213,7 +213,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Sw(16, c.SP + (uint)((int)16), c.S0);
             }
-            c.S0 = (uint)unchecked((int)2148728832);
+            c.S0 = unchecked((uint)(int)2148728832);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(16, c.S0);
             }
@@ -226,7 +226,7 @@ namespace Recompiled
                 PgxpCpu.Sw(31, c.SP + (uint)((int)20), c.RA);
             }
             if (c.V0 == 0) {
-                c.A0 = (uint)unchecked((int)2148466688);
+                c.A0 = unchecked((uint)(int)2148466688);
                 if (Pgxp.CpuTracking) {
                     PgxpCpu.Lui(4, c.A0);
                 }
@@ -245,7 +245,7 @@ namespace Recompiled
                 if (Pgxp.CpuTracking) {
                     PgxpCpu.Const(6, c.A2);
                 }
-                c.RA = (uint)unchecked((int)2148477660);
+                c.RA = unchecked((uint)(int)2148477660);
                 if (Pgxp.CpuTracking) {
                     PgxpCpu.Const(31, c.RA);
                 }
@@ -293,7 +293,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void InitGeom_Orig(CpuContext c, IMemory m) {
             PSMemory mem = (PSMemory) m;
-            c.At = (uint)unchecked((int)2148728832);
+            c.At = unchecked((uint)(int)2148728832);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(1, c.At);
             }
@@ -301,12 +301,12 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Sw(31, c.At + (uint)((int)23904), c.RA);
             }
-            c.RA = (uint)unchecked((int)2148477712);
+            c.RA = unchecked((uint)(int)2148477712);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(31, c.RA);
             }
             _patch_gte(c, m);
-            c.RA = (uint)unchecked((int)2148728832);
+            c.RA = unchecked((uint)(int)2148728832);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Lui(31, c.RA);
             }
@@ -346,7 +346,7 @@ namespace Recompiled
                 PgxpCpu.Const(8, c.T0);
             }
             Gte.WriteControl(26, c.T0);
-            c.T0 = (uint)unchecked((int)4294963102);
+            c.T0 = unchecked((uint)(int)4294963102);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(8, c.T0);
             }
@@ -424,7 +424,7 @@ namespace Recompiled
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Move(16, 7, c.S0);
             }
-            c.RA = (uint)unchecked((int)2148477884);
+            c.RA = unchecked((uint)(int)2148477884);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(31, c.RA);
             }

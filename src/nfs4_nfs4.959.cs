@@ -442,3 +442,6 @@ namespace Recompiled
         public static void __mulsf3(CpuContext c, IMemory m) { var h = __HookSlots[2070]; if (h != null) { h(c, m); return; } __mulsf3_Orig(c, m); }
     }
 }
+
+// MIPS register numbers for the PGXP calls in this file.
+file static class Gpr { public static class GprR { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7; } }
