@@ -620,3 +620,11 @@ public static partial class nfs4_nfs4
         return;
     }
 }
+// The MIPS operations this file spells as calls: SLL and SLLV (shift amount in the low 5 bits), AND, OR.
+file static class Compat
+{
+    public static uint Sll(uint value, int sa) => value << sa;
+    public static uint Sllv(uint value, uint shift) => value << (int)(shift & 31);
+    public static uint And(uint a, uint b) => a & b;
+    public static uint Or(uint a, uint b) => a | b;
+}

@@ -408,7 +408,7 @@ public static partial class nfs4_nfs4 {
 
         c.RA = 0x8009B868;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-        func_8009B21C(c, m);
+        func_8009B21C_Orig(c, m);
         c.RA = m.ReadU32(c.SP + 24);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(31, c.SP + 24, c.RA);
         c.S1 = m.ReadU32(c.SP + 20);

@@ -15,7 +15,7 @@ namespace Recompiled
             // original, which then never runs.
             var inlineEntry = __HookSlots[1387]; if (inlineEntry != null) { inlineEntry(c, m); return; }
             // Reached only when slot 1387 holds null.
-            DrawW_DrawQuad__FP25Draw_tGiveShelbyMoreCacheP8Trk_Quad_Orig(c, m);
+            DrawW_DrawQuad__FP25Draw_tGiveDorrivoMoreCacheP8Trk_Quad_Orig(c, m);
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace Recompiled;
 
+using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
@@ -39,3 +40,4 @@ public static partial class nfs4_main
         return;
     }
 }
+file static class CpuRegister { public const int V0 = 2; }

@@ -1,5 +1,6 @@
 namespace Recompiled;
 
+using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
@@ -172,3 +173,4 @@ public static partial class nfs4_main
         return;
     }
 }
+file static class CpuRegister { public const int R0 = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, S0 = 16, RA = 31; }

@@ -360,3 +360,4 @@ public static partial class nfs4_nfs4
         __16AIHigh_BasicPerpP8Car_tObj_Orig(c, m);
     }
 }
+file static class RegId { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, S7 = 23, Sp = 29, Fp = 30, RA = 31; }

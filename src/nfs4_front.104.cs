@@ -626,7 +626,7 @@ public static partial class nfs4_front {
             c.RA = (uint)(2147615288L);
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             // Case conversion runs on every exit, including after the name has been cleared.
-            Stattool_MelmeRelUpperLowerStringConverterForRecords__FPc(c, m);
+            Stattool_LansaTrosUpperLowerStringConverterForRecords__FPc(c, m);
             // Restores S0, S1 and RA from the 32-byte frame in the reverse of the prologue's
             // saves.
             c.RA = (uint)b.ReadU32(c.SP + 24);

@@ -73,7 +73,7 @@ public static void DrawTVLines__FR9tTVConfig_Orig(CpuContext c, IMemory m)
     if (Pgxp.CpuTracking) { PgxpCpu.Div(3, 2, c.HI, c.LO, a81, a82, true); }
     // `Break` is reached only for a zero divisor. It runs after the division step, so LO and HI
     // still hold their earlier values at that point.
-    if (c.V0 == 0) { Recompiled.Bios.Break(c, m); }
+    if (c.V0 == 0) { Bios.Break(c, m); }
     c.At = 0xFFFFFFFF;
     if (Pgxp.CpuTracking) { PgxpCpu.Const(1, c.At); }
     // Both arms load 0x80000000 into `At`. Only a divisor of -1 paired with a dividend of
@@ -87,7 +87,7 @@ public static void DrawTVLines__FR9tTVConfig_Orig(CpuContext c, IMemory m)
     {
         c.At = 0x80000000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-        if (c.V1 == c.At) { Recompiled.Bios.Break(c, m); }
+        if (c.V1 == c.At) { Bios.Break(c, m); }
     }
     // Only the remainder is kept. C# `%` truncates toward zero like the MIPS divide, so a negative
     // offset stays negative. For example, (95 + 1) mod 96 = 0.
@@ -113,7 +113,7 @@ public static void DrawTVLines__FR9tTVConfig_Orig(CpuContext c, IMemory m)
     uint a89 = c.V0;
     if (a89 != 0) { unchecked { if (a88 == 0x80000000u && a89 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; } else { c.LO = (uint)((int)a88 / (int)a89); c.HI = (uint)((int)a88 % (int)a89); } } }
     if (Pgxp.CpuTracking) { PgxpCpu.Div(3, 2, c.HI, c.LO, a88, a89, true); }
-    if (c.V0 == 0) { Recompiled.Bios.Break(c, m); }
+    if (c.V0 == 0) { Bios.Break(c, m); }
     c.At = 0xFFFFFFFF;
     if (Pgxp.CpuTracking) { PgxpCpu.Const(1, c.At); }
     if (c.V0 != c.At)
@@ -125,7 +125,7 @@ public static void DrawTVLines__FR9tTVConfig_Orig(CpuContext c, IMemory m)
     {
         c.At = 0x80000000;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(1, c.At); }
-        if (c.V1 == c.At) { Recompiled.Bios.Break(c, m); }
+        if (c.V1 == c.At) { Bios.Break(c, m); }
     }
     c.V0 = c.HI;
     if (Pgxp.CpuTracking) { PgxpCpu.Mfhi(2, c.V0, c.HI); }

@@ -101,7 +101,7 @@ namespace Recompiled
         
             uint addi_old = c.SP;
             // This is a 24-byte frame, of which only SP+16 (saved RA) is used.
-            c.SP = c.SP + -24;
+            c.SP = (uint)(c.SP + -24);
             if (Pgxp.CpuTracking)
             {
                 PgxpCpu.Addi(29, 29, -24, c.SP, addi_old);
@@ -338,7 +338,7 @@ namespace Recompiled
             uint addi_old = c.SP;
             // This 8-byte stack scratch holds the input copy and ends up all zero after eight
             // right shifts. Only the output buffer is written outside the frame.
-            c.SP = c.SP + -8;
+            c.SP = (uint)(c.SP + -8);
             if (Pgxp.CpuTracking)
             {
                 PgxpCpu.Addi(29, 29, -8, c.SP, addi_old);

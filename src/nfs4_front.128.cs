@@ -732,3 +732,4 @@ public static partial class nfs4_front
         }
     }
 }
+file static class CpuReg { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, SP = 29, RA = 31; }

@@ -6,6 +6,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime;
+using static Recompiled.Gpr;
 
 namespace Recompiled;
 
@@ -610,3 +611,4 @@ namespace Recompiled;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(SP, SP, 56, c.SP, _pgxp_old_sp_end);
         }
     }
+file static class Gpr { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, S0 = 16, S1 = 17, SP = 29, RA = 31; }

@@ -202,4 +202,5 @@ namespace Recompiled
             var h = __HookSlots[490];if (h != null) { h(c,m); return; }MenuExtended_SellCar__FR12tMenuCommand_Orig(c,m);
         }
     }
+    file static class GprIndex { public const int V0 = 2, V1 = 3, A0 = 4, A1 = 5, SP = 29, RA = 31; }
 }

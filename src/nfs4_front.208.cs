@@ -911,4 +911,5 @@ namespace Recompiled
             }
         }
     }
+    file static class PgxpRegIndex { public const int R0 = 0, R2 = 2, R3 = 3, R4 = 4, R5 = 5, R6 = 6, R16 = 16, R17 = 17, R18 = 18, R19 = 19, R20 = 20, R29 = 29, R31 = 31; }
 }

@@ -180,3 +180,4 @@ public static partial class nfs4_front
         UpdateTournFinishMoney__18tTournamentManager_Orig(c, m);
     }
 }
+file static class CpuRegs { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8; }

@@ -4,6 +4,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
+using static Recompiled.PgxpRegNumbers;
 
 namespace Recompiled;
 
@@ -899,3 +900,4 @@ public static partial class nfs4_front
         if (Pgxp.CpuTracking) PgxpCpu.Addi(PGXP_REG_29, PGXP_REG_29, 40, c.SP, pre_217_7332);
     }
 }
+file static class PgxpRegNumbers { public const int PGXP_REG_0 = 0, PGXP_REG_2 = 2, PGXP_REG_3 = 3, PGXP_REG_4 = 4, PGXP_REG_5 = 5, PGXP_REG_6 = 6, PGXP_REG_7 = 7, PGXP_REG_16 = 16, PGXP_REG_17 = 17, PGXP_REG_18 = 18, PGXP_REG_19 = 19, PGXP_REG_20 = 20, PGXP_REG_29 = 29, PGXP_REG_31 = 31; }

@@ -1,3 +1,4 @@
+using System;
 using Recompiled;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;

@@ -1236,3 +1236,4 @@ public static partial class nfs4_front {
         return;
     }
 }
+file static class PgxpRegs { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, S7 = 23, Sp = 29, Fp = 30, Ra = 31; }
