@@ -1243,3 +1243,4 @@ public static partial class nfs4_nfs4
 			PgxpCpu.Addi(Registers.SP, Registers.SP, 128, c.SP, exitSp);
 	}
 }
+file static class Registers { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T2 = 10, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, SP = 29, RA = 31; }

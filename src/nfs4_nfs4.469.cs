@@ -163,6 +163,15 @@ namespace Recompiled
             if (Pgxp.CpuTracking) PgxpCpu.Move(2, 7, c.V0);
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [HookSlot(1007)]
+        public static void GetSimObj__FiP18Object_tSimObjListPi(CpuContext c, IMemory m)
+        {
+            var __h = __HookSlots[1007];
+            if (__h != null) { __h(c, m); return; }
+            GetSimObj__FiP18Object_tSimObjListPi_Orig(c, m);
+        }
+
         /// <summary>
         /// A hook registered in slot 1008 replaces this routine entirely, and the _Orig body below
         /// is then never run.

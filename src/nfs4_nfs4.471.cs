@@ -50,6 +50,6 @@ public static partial class nfs4_nfs4
         // An installed hook replaces the check entirely; the original runs only when the slot is
         // empty.
         if (__hook != null) { __hook(c, m); return; }
-        Object_CheckCollisionResults__FP18Object_tSimObjListiP13BO_tNewtonObj_Orig(c, m);
+        Functions.Object_CheckCollisionResults__FP18Object_tSimObjListiP13BO_tNewtonObj_Orig(c, m);
     }
 }

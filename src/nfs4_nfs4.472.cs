@@ -1,3 +1,5 @@
+using U32 = System.UInt32;
+using S32 = System.Int32;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
@@ -87,7 +89,7 @@ public static partial class nfs4_nfs4
             U32 _79 = c.V1;
             // Example: -0x00030000 and 0x00018000 give 0x00048000, so S1 = 4. S1 is negative only
             // when the sum overflows, e.g. 0x40000000 + 0x40000000.
-            c.S1 = (S32)c.V1.realU32() >> 0x10;
+            c.S1 = (U32)((S32)c.V1.realU32() >> 0x10);
             if (Pgxp.CpuTracking) PgxpCpu.Sra(17, 3, 16, c.S1, _79);
             // RA is set to this call site's return address so callees that spill or restore RA see
             // the expected value.
@@ -103,7 +105,7 @@ public static partial class nfs4_nfs4
             U32 _87 = c.V1;
             c.V1 = c.V1 + 0x7018;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, unchecked((short)0x7018), c.V1, _87);
-            c.V0 = (S32)(short)memory.ReadU16(c.S3 + 14);
+            c.V0 = (U32)(S32)(short)memory.ReadU16(c.S3 + 14);
             if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S3 + 14, c.V0.gprU32());
             // Only the low nibble of byte 19 selects the kind, so values 0..15 are possible.
             c.A0 = memory.ReadU8(c.S3 + 19);
@@ -127,7 +129,7 @@ public static partial class nfs4_nfs4
             // other kind returns early without touching the table.
             if ((S32)(c.A0.realU32()) != (S32)(c.V1.realU32())) {
                         U32 _106 = c.A0;
-                        c.V0 = (S32)c.A0.realU32() < (S32)3 ? 1 : 0;
+                        c.V0 = (S32)c.A0.realU32() < (S32)3 ? 1u : 0u;
                         if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 4, unchecked((short)3), c.V0, _106);
                         if ((S32)c.V0 == 0) {
                             c.V0 = 1;
@@ -255,7 +257,7 @@ public static partial class nfs4_nfs4
                             c.S5 = c.V0 + 4;
                             if (Pgxp.CpuTracking) PgxpCpu.Addi(21, 2, 4, c.S5, _206);
                         } else {
-                            c.V0 = (S32)(short)memory.ReadU16(c.S4 + 6);
+                            c.V0 = (U32)(S32)(short)memory.ReadU16(c.S4 + 6);
                             if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S4 + 6, c.V0.gprU32());
                             c.V1 = 0x80140000;
                             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
@@ -312,10 +314,10 @@ public static partial class nfs4_nfs4
                             U32 _308 = c.A0;
                             // Both coordinates are shifted right by 8 before fixedatan, and its
                             // result is shifted by 8 again to form the int parameter.
-                            c.A0 = (S32)c.A0.realU32() >> 8;
+                            c.A0 = (U32)((S32)c.A0.realU32() >> 8);
                             if (Pgxp.CpuTracking) PgxpCpu.Sra(4, 4, 8, c.A0, _308);
                             U32 _310 = c.A1;
-                            c.A1 = (S32)c.A1.realU32() >> 8;
+                            c.A1 = (U32)((S32)c.A1.realU32() >> 8);
                             if (Pgxp.CpuTracking) PgxpCpu.Sra(5, 5, 8, c.A1, _310);
                             c.RA = 0x800A607C;
                             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA.realU32());
@@ -326,7 +328,7 @@ public static partial class nfs4_nfs4
                             c.A1 = c.S6 + 172;
                             if (Pgxp.CpuTracking) PgxpCpu.Addi(5, 22, 172, c.A1, _317);
                             U32 _318 = c.V0;
-                            c.A2 = (S32)c.V0.realU32() >> 8;
+                            c.A2 = (U32)((S32)c.V0.realU32() >> 8);
                             if (Pgxp.CpuTracking) PgxpCpu.Sra(6, 2, 8, c.A2, _318);
                             c.A3 = c.S2;
                             if (Pgxp.CpuTracking) PgxpCpu.Move(7, 18, c.A3);
@@ -414,7 +416,7 @@ public static partial class nfs4_nfs4
                         if (animStarted) {
                             // The halfword is read again because every register holding it was
                             // overwritten by the calls.
-                            c.V1 = (S32)(short)memory.ReadU16(c.S3 + 14);
+                            c.V1 = (U32)(S32)(short)memory.ReadU16(c.S3 + 14);
                             if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.S3 + 14, c.V1.gprU32());
                             U32 _343 = c.A0;
                             c.A0 = c.A0 + 0x7018;
@@ -470,3 +472,5 @@ public static partial class nfs4_nfs4
         }
     }
 }
+// Views of a 32-bit register value as u32 (real value, GPR shadow value, stored pointer value): all the value itself.
+file static class RegisterViews { public static uint realU32(this uint v) => v; public static uint gprU32(this uint v) => v; public static uint ptrU32(this uint v) => v; }

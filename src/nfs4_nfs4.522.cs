@@ -212,7 +212,7 @@ if (Pgxp.CpuTracking) { PgxpCpu.Sub(4, 2, 4, c.A0, t4, t5); }
 L_00084588:
             t6 = c.A1;
             t7 = c.A0;
-            c.V0 = (unchecked((int)t6 < (int)t7)) ? 1 : 0;
+            c.V0 = (unchecked((int)t6 < (int)t7)) ? 1u : 0u;
 if (Pgxp.CpuTracking) { PgxpCpu.Slt(2, 5, 4, c.V0, t6, t7); }
             if (c.V0 != 0) {goto L_000845b8;}
             // V1 ends up as the branch index 0, 1 or 2.
@@ -224,7 +224,7 @@ L_000845b8:
 if (Pgxp.CpuTracking) { PgxpCpu.Move(3, 0, c.V1); }
             t8 = c.A0;
             t9 = c.A2;
-            c.V0 = (unchecked((int)t8 < (int)t9)) ? 1 : 0;
+            c.V0 = (unchecked((int)t8 < (int)t9)) ? 1u : 0u;
 if (Pgxp.CpuTracking) { PgxpCpu.Slt(2, 4, 6, c.V0, t8, t9); }
             if (c.V0 != 0) {goto L_000845dc;}
             c.V1 = 1;
@@ -242,7 +242,7 @@ if (Pgxp.CpuTracking) { PgxpCpu.Lw(6, c.S1 + 32, c.A2); }
 if (Pgxp.CpuTracking) { PgxpCpu.Lw(5, c.S1, c.A1); }
             t3 = c.A1;
             t4 = c.A2;
-            c.V0 = (unchecked((int)t3 < (int)t4)) ? 1 : 0;
+            c.V0 = (unchecked((int)t3 < (int)t4)) ? 1u : 0u;
 if (Pgxp.CpuTracking) { PgxpCpu.Slt(2, 5, 6, c.V0, t3, t4); }
             if (c.V0 != 0) {goto L_00084628;}
             c.V0 = 1;
@@ -257,12 +257,12 @@ if (Pgxp.CpuTracking) { PgxpCpu.Const(3, c.V1); }
 L_0008463c:
             if (c.V1 != c.V0) {goto L_00084650;}
             t5 = c.V1;
-            c.V0 = (unchecked((int)c.V1 < 2)) ? 1 : 0;
+            c.V0 = (unchecked((int)c.V1 < 2)) ? 1u : 0u;
 if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 3, unchecked((short)2), c.V0, t5); }
             goto L_000846c0;
 L_00084650:
             t6 = c.V1;
-            c.V0 = (unchecked((int)t6 < 2)) ? 1 : 0;
+            c.V0 = (unchecked((int)t6 < 2)) ? 1u : 0u;
 if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 3, unchecked((short)2), c.V0, t6); }
             if (c.V0 == 0) {goto L_00084670;}
             c.V0 = 2;

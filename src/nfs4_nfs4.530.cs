@@ -2139,3 +2139,4 @@ namespace Recompiled
         }
     }
 }
+file static class Reg { public const int R0 = 0, AT = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, S7 = 23, SP = 29, RA = 31; }

@@ -1,3 +1,4 @@
+using s16 = System.Int16; using s32 = System.Int32; using s64 = System.Int64; using u16 = System.UInt16; using u32 = System.UInt32; using u64 = System.UInt64;
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
@@ -26,7 +27,7 @@ namespace Recompiled
       // The 24-byte frame holds RA and S0, and both are restored before returning, so the caller
       // sees them unchanged.
       c.SP = c.SP - 24u;
-      if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 29, 29, (s16)-24, (u32)c.SP, t76 );
+      if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 29, 29, (s16)(-24), (u32)c.SP, t76 );
       t96.WriteU32( (u32)c.SP + 20u, (u32)c.RA );
       if ( Pgxp.CpuTracking ) PgxpCpu.Sw( 31, (u32)c.SP + 20u, (u32)c.RA );
       t96.WriteU32( (u32)c.SP + 16u, (u32)c.S0 );
@@ -45,7 +46,7 @@ namespace Recompiled
       SimQueue_CleanUp__Fv( c, m );
       t56 = (u32)c.S0;
       c.S0 = c.S0 - 3228u;
-      if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 16, 16, (s16)-3228, (u32)c.S0, t56 );
+      if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 16, 16, (s16)(-3228), (u32)c.S0, t56 );
       // This removes the function at this address from the schedule stored at offset 12, with 0 as
       // its argument.
       c.A1 = 2148007936u;
@@ -146,13 +147,13 @@ namespace Recompiled
         {
         t56 = (u32)c.A0;
         c.V0 = (u32)c.A0 - 17u;
-        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)-17, (u32)c.V0, t56 );
+        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)(-17), (u32)c.V0, t56 );
         }
       else
         {
         t56 = (u32)c.A0;
         c.V0 = (u32)c.A0 - 17u;
-        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)-17, (u32)c.V0, t56 );
+        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)(-17), (u32)c.V0, t56 );
         c.V1 = 2148794368u;
         if ( Pgxp.CpuTracking ) PgxpCpu.Lui( 3, (uint)2148794368u );
         c.V1 = (u32)t96.ReadU32( (u32)c.V1 - 9912u );
@@ -194,7 +195,7 @@ namespace Recompiled
         if ( Pgxp.CpuTracking ) PgxpCpu.Lw( 3, (u32)c.V0 + 17816u, (uint)c.V1 );
         t56 = (u32)c.A0;
         c.V0 = (u32)c.A0 - 16u;
-        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)-16, (u32)c.V0, t56 );
+        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 2, 4, (s16)(-16), (u32)c.V0, t56 );
         }
       else
         {
@@ -204,7 +205,7 @@ namespace Recompiled
         if ( Pgxp.CpuTracking ) PgxpCpu.Lw( 2, (u32)c.V0 + 17816u, (uint)c.V0 );
         t56 = (u32)c.A0;
         c.V1 = (u32)c.A0 - 16u;
-        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 3, 4, (s16)-16, (u32)c.V1, t56 );
+        if ( Pgxp.CpuTracking ) PgxpCpu.Addi( 3, 4, (s16)(-16), (u32)c.V1, t56 );
         t56 = (u32)c.V0;
         c.V0 = (u32)((int)c.V0 >> 2);
         if ( Pgxp.CpuTracking ) PgxpCpu.Sra( 2, 2, 2, (uint)c.V0, t56 );

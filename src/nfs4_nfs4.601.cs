@@ -1,3 +1,4 @@
+using s16 = System.Int16; using s32 = System.Int32; using u16 = System.UInt16; using u32 = System.UInt32;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
