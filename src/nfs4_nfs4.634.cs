@@ -73,6 +73,6 @@ public static partial class nfs4_nfs4
 	{
 		Action<CpuContext, IMemory>? hook = __HookSlots[1383];
 		if (hook != null) { hook(c, m); return; }
-		DrawW_SetUpSubdividFacet__FiP25Draw_tGiveShelbyMoreCache_Orig(c, m);
+		DrawW_SetUpSubdividFacet__FiP25Draw_tGiveDorrivoMoreCache_Orig(c, m);
 	}
 }

@@ -206,7 +206,7 @@ namespace Recompiled {
             // The limit is 320, or 1344 with PGXP enabled. For example, a value of 500 is
             // projected only with PGXP on. A corner that is not projected keeps the copied table
             // word at vertex +8.
-            c.V0 = (uint)((int)c.V0 < (Pgxp.Enabled ? 1344 : 320) ? 1 : 0);
+            c.V0 = (uint)((int)c.V0 < (Pgxp.CpuTracking ? 1344 : 320) ? 1 : 0);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Slti(2, 2, 320, c.V0, prev);
             }
@@ -238,7 +238,7 @@ namespace Recompiled {
                 PgxpCpu.Lw(2, unchecked(c.S0 + 0x000000B0), c.V0);
             }
             prev = c.V0;
-            c.V0 = (uint)((int)c.V0 < (Pgxp.Enabled ? 1344 : 320) ? 1 : 0);
+            c.V0 = (uint)((int)c.V0 < (Pgxp.CpuTracking ? 1344 : 320) ? 1 : 0);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Slti(2, 2, 320, c.V0, prev);
             }
@@ -265,7 +265,7 @@ namespace Recompiled {
                 PgxpCpu.Lw(2, unchecked(c.S0 + 0x000000C0), c.V0);
             }
             prev = c.V0;
-            c.V0 = (uint)((int)c.V0 < (Pgxp.Enabled ? 1344 : 320) ? 1 : 0);
+            c.V0 = (uint)((int)c.V0 < (Pgxp.CpuTracking ? 1344 : 320) ? 1 : 0);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Slti(2, 2, 320, c.V0, prev);
             }
@@ -292,7 +292,7 @@ namespace Recompiled {
                 PgxpCpu.Lw(2, unchecked(c.S0 + 0x000000D0), c.V0);
             }
             prev = c.V0;
-            c.V0 = (uint)((int)c.V0 < (Pgxp.Enabled ? 1344 : 320) ? 1 : 0);
+            c.V0 = (uint)((int)c.V0 < (Pgxp.CpuTracking ? 1344 : 320) ? 1 : 0);
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Slti(2, 2, 320, c.V0, prev);
             }
@@ -778,7 +778,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) {
                 PgxpCpu.Const(31, c.RA);
             }
-            Recompiled.nfs4_nfs4.DrawW_SubdividFacet__FP25Draw_tGiveDorrivoMoreCacheiP12Draw_SVertexN32ss(c, m);
+            Recompiled.nfs4_nfs4.DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss(c, m);
             // Every saved register is restored from the same offsets it was stored at. This is
             // correct only while the frame layout stays in step with the prologue.
             c.RA = mem.ReadU32(c.SP + 0x00000038);

@@ -1289,7 +1289,7 @@ public static partial class nfs4_nfs4
                             if (Pgxp.CpuTracking) PgxpCpu.Move(5, 16, c.A1);
                             c.RA = 2148301408u;
                             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                            DrawW_SetUpSubdividFacet__FiP25Draw_tGiveDorrivoMoreCache(c, m);
+                            DrawW_SetUpSubdividFacet__FiP25Draw_tGiveShelbyMoreCache(c, m);
                             c.A0 = mem.ReadU32(c.GP + 4828);
                             if (Pgxp.CpuTracking) PgxpCpu.Lw(4, c.GP + 4828, c.A0);
                             c.RA = 2148301420u;
@@ -1308,7 +1308,7 @@ public static partial class nfs4_nfs4
                             if (Pgxp.CpuTracking) PgxpCpu.Move(5, 16, c.A1);
                             c.RA = 2148301448u;
                             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                            DrawW_SetUpSubdividFacet__FiP25Draw_tGiveDorrivoMoreCache(c, m);
+                            DrawW_SetUpSubdividFacet__FiP25Draw_tGiveShelbyMoreCache(c, m);
                         }
                         // The matrix set at S0+20 is put back after subdivision, with the same
                         // rule for the translation words.

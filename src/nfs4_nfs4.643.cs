@@ -254,7 +254,7 @@ namespace Recompiled {
                         if (Pgxp.CpuTracking) PgxpCpu.Move(7, 30, c.A3);
                         c.RA = 2148304764;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                        ObjectClipped__FP13DRender_tViewiP8coorddefP25Draw_tGiveDorrivoMoreCache(c, m);
+                        ObjectClipped__FP13DRender_tViewiP8coorddefP25Draw_tGiveShelbyMoreCache(c, m);
                         if (c.V0 != 0) goto L1;
                     }
                     c.T0 = 4294967295;

@@ -220,7 +220,7 @@ namespace Recompiled
                                     // moved.
                                     c.RA = 0x800C9364u;
                                     if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                                    ObjectClipped__FP13DRender_tViewiP8coorddefP25Draw_tGiveDorrivoMoreCache(c, m);
+                                    ObjectClipped__FP13DRender_tViewiP8coorddefP25Draw_tGiveShelbyMoreCache(c, m);
                                     // A zero result from ObjectClipped keeps the object. A nonzero
                                     // result skips it unless its type byte, re-read here, is 2, so
                                     // clipped type 2 objects are still drawn.

@@ -137,4 +137,6 @@ namespace Recompiled
             Draw_kCtrlSkidmark__FP18Draw_tCtrlSkidmark_Orig(c, m);
         }
     }
+    // MIPS register numbers, as this file's PgxpCpu calls name them.
+    file static class PgxpReg { public const int V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7; }
 }

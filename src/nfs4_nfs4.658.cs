@@ -15,7 +15,7 @@ namespace Recompiled
             var __hook = __HookSlots[1407];
             // Returning here skips the original routine entirely.
             if (__hook != null) { __hook(c, m); return; }
-            DrawW_OnyxLinePrim__FP8CCOORD16P8Trk_LineiP25Draw_tGiveShelbyMoreCache_Orig(c, m);
+            DrawW_OnyxLinePrim__FP8CCOORD16P8Trk_LineiP25Draw_tGiveDorrivoMoreCache_Orig(c, m);
         }
     }
 }

@@ -580,7 +580,7 @@ namespace Recompiled
                     c.A0 = c.S1;
                     if (Tracking()) PgxpCpu.Move(4, 17, c.A0);
                     SetRa(2148314436u);
-                    DrawW_SetUpSubdividFacet_Line__FP25Draw_tGiveDorrivoMoreCache(c, m);
+                    DrawW_SetUpSubdividFacet_Line__FP25Draw_tGiveShelbyMoreCache(c, m);
                     c.A0 = Load(4, c.GP + 4828u);
                     SetRa(2148314448u);
                     SetSp(c, m);
@@ -594,7 +594,7 @@ namespace Recompiled
                     c.A0 = c.S1;
                     if (Tracking()) PgxpCpu.Move(4, 17, c.A0);
                     SetRa(2148314476u);
-                    DrawW_SetUpSubdividFacet_Line__FP25Draw_tGiveDorrivoMoreCache(c, m);
+                    DrawW_SetUpSubdividFacet_Line__FP25Draw_tGiveShelbyMoreCache(c, m);
                 }
                 // Subdivision leaves its own matrix in the GTE, so the matrix at S1+20 is loaded
                 // again.

@@ -224,7 +224,7 @@ public static partial class nfs4_nfs4
         c.RA = 0x800CAF48u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         // The drawer gets the endpoint buffer, the entry list, the entry count and the saved S3.
-        DrawW_OnyxLinePrim__FP8CCOORD16P8Trk_LineiP25Draw_tGiveDorrivoMoreCache(c, m);
+        DrawW_OnyxLinePrim__FP8CCOORD16P8Trk_LineiP25Draw_tGiveShelbyMoreCache(c, m);
         c.RA = mem.ReadU32(c.SP + 32);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(31, c.SP + 32, c.RA);
         c.S3 = mem.ReadU32(c.SP + 28);

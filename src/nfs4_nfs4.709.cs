@@ -4,6 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using Nfs4Port;
+using static Recompiled.GprNumbers;
 namespace Recompiled;
 public static partial class nfs4_nfs4 {
     /// <summary>
@@ -1870,3 +1871,5 @@ public static partial class nfs4_nfs4 {
         }
     }
 }
+// MIPS register numbers, as this file's PgxpCpu calls name them.
+file static class GprNumbers { public const int gpr_zero = 0, gpr_v0 = 2, gpr_v1 = 3, gpr_a0 = 4, gpr_a1 = 5, gpr_a2 = 6, gpr_a3 = 7, gpr_t0 = 8, gpr_t1 = 9, gpr_t2 = 10, gpr_t3 = 11, gpr_t4 = 12, gpr_t5 = 13, gpr_t6 = 14, gpr_t7 = 15, gpr_s0 = 16, gpr_s1 = 17, gpr_s2 = 18, gpr_s3 = 19, gpr_s4 = 20, gpr_t8 = 24, gpr_t9 = 25, gpr_sp = 29, gpr_ra = 31; }

@@ -1865,4 +1865,6 @@ namespace Recompiled {
 			return;
 		}
     }
+    // MIPS register numbers, as this file's PgxpCpu calls name them.
+    file static class mipsReg { public const int ZERO = 0, AT = 1, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T2 = 10, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, S7 = 23, SP = 29, S8 = 30, RA = 31; }
 }

@@ -3,6 +3,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Pgxp.Pgxp;
+using static Recompiled.CCasts;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {
@@ -678,4 +679,6 @@ namespace Recompiled {
             return;
         }
     }
+    // The C-style casts this file's code is written with: u32 and i32 reinterpret the 32 bits.
+    file static class CCasts { public static uint u32(uint v) => v; public static uint u32(int v) => unchecked((uint)v); public static int i32(uint v) => unchecked((int)v); }
 }

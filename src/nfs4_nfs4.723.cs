@@ -389,6 +389,23 @@ namespace Recompiled {
                 c.RA = c.RA;
                 Hud_Init_Unreachable();
             }
+
+            // The operations this method is written with. Each gives the result of its MIPS
+            // instruction and, when CPU tracking is on, reports it with its register numbers.
+            uint Lw(int rt, uint address) { uint v = bus.ReadU32(address); if (PgxpState.CpuTracking) PgxpCpu.Lw(rt, address, v); return v; }
+            uint Lh(int rt, uint address) { uint v = (uint)(short)bus.ReadU16(address); if (PgxpState.CpuTracking) PgxpCpu.Lh(rt, address, v); return v; }
+            void Sw(int rt, uint address, uint value) { bus.WriteU32(address, value); if (PgxpState.CpuTracking) PgxpCpu.Sw(rt, address, value); }
+            static uint Const(int rt, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Const(rt, value); return value; }
+            static uint Lui(int rt, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Lui(rt, value); return value; }
+            static uint Move(int rd, int rs, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Move(rd, rs, value); return value; }
+            // Addi, Slti and Sltiu sign-extend the immediate; Ori zero-extends it.
+            static uint Addi(int rt, int rs, short imm, uint source) { uint r = unchecked(source + (uint)imm); if (PgxpState.CpuTracking) PgxpCpu.Addi(rt, rs, imm, r, source); return r; }
+            static uint Ori(int rt, int rs, ushort imm, uint source) { uint r = source | imm; if (PgxpState.CpuTracking) PgxpCpu.Ori(rt, rs, imm, r, source); return r; }
+            static uint Slti(int rt, int rs, short imm, uint source) { uint r = (int)source < imm ? 1u : 0u; if (PgxpState.CpuTracking) PgxpCpu.Slti(rt, rs, imm, r, source); return r; }
+            static uint Sltiu(int rt, int rs, short imm, uint source) { uint r = source < unchecked((uint)imm) ? 1u : 0u; if (PgxpState.CpuTracking) PgxpCpu.Sltiu(rt, rs, imm, r, source); return r; }
+            static uint Sll(int rd, int rt, int sa, uint source) { uint r = source << sa; if (PgxpState.CpuTracking) PgxpCpu.Sll(rd, rt, sa, r, source); return r; }
+            static uint Add(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left + right); if (PgxpState.CpuTracking) PgxpCpu.Add(rd, rs, rt, r, left, right); return r; }
+            static uint Sub(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left - right); if (PgxpState.CpuTracking) PgxpCpu.Sub(rd, rs, rt, r, left, right); return r; }
         }
     }
 }
