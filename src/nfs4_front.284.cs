@@ -5,6 +5,7 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class BinaryOp { public const int SLL = 0x00, ADDU = 0x21; } // MIPS function codes
 
 public static partial class nfs4_front {
     /// <summary>

@@ -5,6 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class RegisterId { public const int V0 = 2, V1 = 3, A0 = 4, A1 = 5, Sp = 29, Ra = 31; }
 
 public static partial class nfs4_front
 {

@@ -1,7 +1,9 @@
+using System;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 

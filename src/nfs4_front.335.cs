@@ -104,7 +104,7 @@ public static partial class nfs4_front
         uint r156 = c.V0;
         // Only the sign-extended low halfword is tested. 150 is clamped to 128 and 100 is kept.
         // 0x10005 tests as 5 and is kept; it is narrowed to 5 before the shape loop.
-        c.V0 = unchecked(((((int)(c.V0)) < ((int)(unchecked((short)((ushort)129))))) ? 1 : 0));
+        c.V0 = unchecked(((((int)(c.V0)) < ((int)(unchecked((short)((ushort)129))))) ? 1u : 0u));
         if (CpuTracking)
         {
             Slti(2, 2, unchecked((short)((ushort)129)), c.V0, r156);
@@ -184,7 +184,7 @@ public static partial class nfs4_front
             Sra(2, 2, 16, c.V0, r173);
         }
         uint r175 = c.V0;
-        c.V0 = unchecked(((((int)(c.V0)) < ((int)(unchecked((short)((ushort)129))))) ? 1 : 0));
+        c.V0 = unchecked(((((int)(c.V0)) < ((int)(unchecked((short)((ushort)129))))) ? 1u : 0u));
         if (CpuTracking)
         {
             Slti(2, 2, unchecked((short)((ushort)129)), c.V0, r175);
@@ -672,7 +672,7 @@ public static partial class nfs4_front
             }
             uint r383 = c.S0;
             // The loop makes 12 calls, with A0 running from 10 through 21.
-            c.V0 = unchecked(((((int)(c.S0)) < ((int)(unchecked((short)((ushort)12))))) ? 1 : 0));
+            c.V0 = unchecked(((((int)(c.S0)) < ((int)(unchecked((short)((ushort)12))))) ? 1u : 0u));
             if (CpuTracking)
             {
                 Slti(2, 16, unchecked((short)((ushort)12)), c.V0, r383);

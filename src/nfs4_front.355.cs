@@ -5,7 +5,9 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static Recompiled.nfs4_nfs4;
+using static Recompiled.GprIndex;
 namespace Recompiled;
+file static class GprIndex { public const int gprIndexZero = 0, gprIndexV0 = 2, gprIndexV1 = 3, gprIndexA0 = 4, gprIndexA1 = 5, gprIndexA2 = 6, gprIndexS0 = 16, gprIndexSp = 29, gprIndexRa = 31; }
 public static unsafe partial class nfs4_front
 {
     // @ 0x80048230

@@ -10,6 +10,7 @@ using RecompOne.Runtime.Modding;
 
 namespace Recompiled
 {
+    file static class Reg { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T3 = 11, S0 = 16, S1 = 17, SP = 29, RA = 31; }
     public static partial class nfs4_front
     {
         /// <summary>

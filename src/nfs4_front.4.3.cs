@@ -5,6 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class RegisterId { public const int Sp = 29, Ra = 31; }
 
 public static partial class nfs4_front
 {

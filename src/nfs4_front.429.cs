@@ -7,6 +7,7 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class PGXP_R { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A2 = 6, A3 = 7, S0 = 16, SP = 29, RA = 31; }
 
 
 public static partial class nfs4_front

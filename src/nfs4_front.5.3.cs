@@ -5,6 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class RegisterId { public const int Zero = 0, V0 = 2, A0 = 4, A1 = 5, A2 = 6, A3 = 7, S0 = 16, S1 = 17, Sp = 29, Ra = 31; }
 
 public static partial class nfs4_front
 {

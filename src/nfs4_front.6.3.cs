@@ -5,6 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
+file static class RegisterId { public const int Zero = 0, V0 = 2, V1 = 3; }
 
 public static partial class nfs4_front
 {

@@ -3,6 +3,7 @@ namespace Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
+file static class HostGprIndex { public const int ZERO = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, SP = 29, RA = 31; }
 
 public static partial class nfs4_front {
     /// <summary>

@@ -5,6 +5,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
+using RecompOne.Runtime;
 using static RecompOne.Runtime.Interrupts;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 

@@ -5,6 +5,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
+file static class RegisterIndex { public const int R0 = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, S0 = 16, S1 = 17, S2 = 18, S3 = 19, SP = 29, RA = 31; }
 
 public static partial class nfs4_nfs4 {
     /// <summary>
