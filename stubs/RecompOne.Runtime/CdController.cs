@@ -14,6 +14,7 @@ namespace RecompOne.Runtime.Cdrom
         {
             Disc = disc;
             this.memory = memory;
+            Current = this;
         }
 
         /// <summary>Copies <paramref name="length"/> bytes of a file from <paramref name="offset"/> into guest memory.</summary>

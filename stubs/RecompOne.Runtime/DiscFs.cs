@@ -71,6 +71,16 @@ namespace RecompOne.Runtime.Cdrom
             bin.ReadExactly(into.Slice(0, SectorSize));
         }
 
+        /// <summary>The subheader of a raw MODE2 sector (file, channel, submode, coding info, then
+        /// the same again), up to 8 bytes; zeros for a track that has none.</summary>
+        internal void ReadSubheader(int lba, Span<byte> into)
+        {
+            var part = into.Slice(0, Math.Min(into.Length, 8));
+            if (rawSize != 2352 || dataOffset != 24) { part.Clear(); return; }
+            bin.Position = (long)lba * rawSize + 16;
+            bin.ReadExactly(part);
+        }
+
         public byte[] ReadSector(int lba)
         {
             var b = new byte[SectorSize];
