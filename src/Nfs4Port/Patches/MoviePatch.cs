@@ -10,7 +10,8 @@ public static class MoviePatch
         {
             uint a0 = c.A0, a1 = c.A1;
             LibCdStream.StGetNext(c, m);
-            // Only a fetched frame (V0 nonzero) is delayed and gets A0/A1 restored.
+            // StGetNext gives 0 for a fetched frame. Only an empty try (V0 nonzero) is delayed and
+            // gets A0/A1 restored for the caller's next try.
             if (c.V0 == 0) return;
 
             System.Threading.Thread.Sleep(1);
