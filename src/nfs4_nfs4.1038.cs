@@ -4,6 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
+using static Recompiled.PgxpRegIndex;
 
 namespace Recompiled;
 
@@ -384,4 +385,10 @@ public static partial class nfs4_nfs4
         if(slot != null) { slot(c, ram); return; }
         func_800FFB14_Orig(c, ram);
     }
+}
+
+// PGXP register numbers (MIPS numbering) used by this file.
+file static class PgxpRegIndex
+{
+    public const int P0i = 0, P2i = 2, P3i = 3, P4i = 4, P5i = 5, P6i = 6, P7i = 7;
 }

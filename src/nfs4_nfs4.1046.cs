@@ -429,4 +429,11 @@ namespace Recompiled
             iSNDplatformfxlevel_Orig(c, m);
         }
     }
+
+    // MIPS register numbers used by this file.
+    file static class Gpr
+    {
+        public const int zero = 0, v0 = 2, v1 = 3, a0 = 4, a1 = 5, a2 = 6, a3 = 7;
+        public const int s0 = 16, s1 = 17, s2 = 18, s3 = 19, s4 = 20, s5 = 21, sp = 29, ra = 31;
+    }
 }

@@ -126,7 +126,7 @@ public static partial class nfs4_nfs4 {
         c.T6 = c.LO;
         if (Pgxp.CpuTracking) PgxpCpu.Mflo(14, c.T6, c.LO);
         uint __t_v07 = c.A0;
-        uint __t_t6 = c.T6;
+        __t_t6 = c.T6;
         c.A0 = __t_v07 + __t_t6;
         if (Pgxp.CpuTracking) PgxpCpu.Add(4, 4, 14, c.A0, __t_v07, __t_t6);
         uint __t_v08 = c.A0;

@@ -742,3 +742,10 @@ public static partial class nfs4_nfs4
         return;
     }
 }
+
+// MIPS register numbers used by this file.
+file static class cpu_reg
+{
+    public const int CPU_REG_ZERO = 0, CPU_REG_AT = 1, CPU_REG_V0 = 2, CPU_REG_V1 = 3, CPU_REG_A0 = 4, CPU_REG_A1 = 5;
+    public const int CPU_REG_S0 = 16, CPU_REG_S1 = 17, CPU_REG_SP = 29, CPU_REG_RA = 31;
+}

@@ -26,7 +26,7 @@ namespace Recompiled {
             c.V1 = 0x80110000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             uint oldV1 = c.V1;
-            c.V1 = unchecked(c.V1 + -12268u);
+            c.V1 = unchecked((uint)(c.V1 + -12268u));
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, -12268, c.V1, oldV1);
             uint oldA2 = c.A2;
             c.V0 = c.A2 << 2;
@@ -166,11 +166,11 @@ namespace Recompiled {
             // 0xFFFFFFFF, the same as after a full clear.
             if (c.A1 == 0) {
                 uint count = c.A1;
-                c.V0 = unchecked(c.A1 + -1u);
+                c.V0 = unchecked((uint)(c.A1 + -1u));
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 5, -1, c.V0, count);
             } else {
                 uint count = c.A1;
-                c.V0 = unchecked(c.A1 + -1u);
+                c.V0 = unchecked((uint)(c.A1 + -1u));
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 5, -1, c.V0, count);
                 c.V1 = 4294967295u;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(3, c.V1);
@@ -184,7 +184,7 @@ namespace Recompiled {
                     mem.WriteU32(c.A0, 0);
                     if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.A0, 0);
                     uint remaining = c.V0;
-                    c.V0 = unchecked(remaining + -1u);
+                    c.V0 = unchecked((uint)(remaining + -1u));
                     if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, -1, c.V0, remaining);
                     if (c.V0 == c.V1) {
                         break;
@@ -346,7 +346,7 @@ namespace Recompiled {
         {
             PSMemory mem = (PSMemory)m;
             uint code = c.A0;
-            c.A1 = unchecked(c.A0 + -32u);
+            c.A1 = unchecked((uint)(c.A0 + -32u));
             if (Pgxp.CpuTracking) PgxpCpu.Addi(5, 4, -32, c.A1, code);
             uint index = c.A1;
             // The unsigned compare also rejects codes below 32, because code - 32 wraps to a huge
@@ -360,7 +360,7 @@ namespace Recompiled {
                 c.V1 = 0x80110000u;
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
                 uint tableBase = c.V1;
-                c.V1 = unchecked(c.V1 + -12224u);
+                c.V1 = unchecked((uint)(c.V1 + -12224u));
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, -12224, c.V1, tableBase);
                 uint tableIndex = c.A1;
                 c.V0 = c.A1 << 1;

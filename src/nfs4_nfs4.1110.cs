@@ -6,6 +6,10 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
+using s16 = System.Int16;
+using s32 = System.Int32;
+using u16 = System.UInt16;
+using u32 = System.UInt32;
 
 
 namespace Recompiled

@@ -95,13 +95,13 @@ public static partial class nfs4_nfs4 {
                         // then 51 + 51×256), and 65536 is then added. For A1 = 5 the result is
                         // 65536 + 65535 = 131071. A negative A1 gives a signed result below 65536.
                         if ((c.V0 == 0)) {
-                            { var __rt = c.A1; c.V0 = (__rt << 1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(2U, 5U, 1U, c.V0, __rt); } }
+                            { var __rt = c.A1; c.V0 = (__rt << 1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(2U, 5U, 1, c.V0, __rt); } }
                         } else {
-                            { var __rt = c.A1; c.V0 = (__rt << 1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(2U, 5U, 1U, c.V0, __rt); } }
+                            { var __rt = c.A1; c.V0 = (__rt << 1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(2U, 5U, 1, c.V0, __rt); } }
                             { var __rs = c.V0; var __rt = c.A1; c.V0 = (__rs + __rt); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Add(2U, 2U, 5U, c.V0, __rs, __rt); } }
-                            { var __rt = c.V0; c.V1 = (__rt << 4); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(3U, 2U, 4U, c.V1, __rt); } }
+                            { var __rt = c.V0; c.V1 = (__rt << 4); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(3U, 2U, 4, c.V1, __rt); } }
                             { var __rs = c.V0; var __rt = c.V1; c.V0 = (__rs + __rt); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Add(2U, 2U, 3U, c.V0, __rs, __rt); } }
-                            { var __rt = c.V0; c.V1 = (__rt << 8); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(3U, 2U, 8U, c.V1, __rt); } }
+                            { var __rt = c.V0; c.V1 = (__rt << 8); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Sll(3U, 2U, 8, c.V1, __rt); } }
                             { var __rs = c.V0; var __rt = c.V1; c.V0 = (__rs + __rt); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Add(2U, 2U, 3U, c.V0, __rs, __rt); } }
                             c.V1 = 65536U; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Lui(3U, c.V1); }
                             { var __rs = c.V0; var __rt = c.V1; c.V0 = (__rs + __rt); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Add(2U, 2U, 3U, c.V0, __rs, __rt); } }

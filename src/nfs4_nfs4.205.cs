@@ -57,7 +57,7 @@ namespace Recompiled {
             // sw $s1,0x14($sp)
             p.WriteU32(c.SP + 0x14, c.S1); if (Pgxp.CpuTracking) PgxpCpu.Sw(17, (uint)((int)(c.SP) + (int)(0x14)), c.S1);
             // lw $v0,0x0($v1)
-            c.V0 = unchecked((uint)(int)p.ReadS32(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V1, c.V0);
+            c.V0 = unchecked((uint)(int)p.ReadU32(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V1, c.V0);
             // move $s1,$a1
             c.S1 = c.A1; if (Pgxp.CpuTracking) PgxpCpu.Move(17, 5, c.S1);
             // beqz $v0
@@ -95,7 +95,7 @@ namespace Recompiled {
                 // addu $v1,$v1,$v0
                 uint __rs28 = c.V1; uint __rt28 = c.V0; c.V1 = unchecked(c.V1 + c.V0); if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs28, __rt28);
                 // lw $v0,0x0($v1)
-                c.V0 = unchecked((uint)(int)p.ReadS32(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V1, c.V0);
+                c.V0 = unchecked((uint)(int)p.ReadU32(c.V1)); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V1, c.V0);
                 // beqz $v0
                 if (c.V0 != 0) {
                     // move $a0,$s0
@@ -140,11 +140,11 @@ namespace Recompiled {
             // pointer passed in reaches the source unchanged.
             AudioClc_InitSource__FP16AudioClc_tSourceP8Car_tObj(c, m);
             // lw $ra,0x18($sp)
-            c.RA = unchecked((uint)(int)p.ReadS32((uint)((int)(c.SP) + (int)(0x18)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(31, (uint)((int)(c.SP) + (int)(0x18)), c.RA);
+            c.RA = unchecked((uint)(int)p.ReadU32((uint)((int)(c.SP) + (int)(0x18)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(31, (uint)((int)(c.SP) + (int)(0x18)), c.RA);
             // lw $s1,0x14($sp)
-            c.S1 = unchecked((uint)(int)p.ReadS32((uint)((int)(c.SP) + (int)(0x14)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(17, (uint)((int)(c.SP) + (int)(0x14)), c.S1);
+            c.S1 = unchecked((uint)(int)p.ReadU32((uint)((int)(c.SP) + (int)(0x14)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(17, (uint)((int)(c.SP) + (int)(0x14)), c.S1);
             // lw $s0,0x10($sp)
-            c.S0 = unchecked((uint)(int)p.ReadS32((uint)((int)(c.SP) + (int)(0x10)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(16, (uint)((int)(c.SP) + (int)(0x10)), c.S0);
+            c.S0 = unchecked((uint)(int)p.ReadU32((uint)((int)(c.SP) + (int)(0x10)))); if (Pgxp.CpuTracking) PgxpCpu.Lw(16, (uint)((int)(c.SP) + (int)(0x10)), c.S0);
             // addiu $sp,$sp,0x20
             c.SP = unchecked(c.SP + (uint)(short)0x20); if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, (short)0x20, c.SP, (c.SP - (uint)(short)0x20));
             // jr $ra

@@ -3,6 +3,7 @@ namespace Recompiled {
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
+using Pgxp = RecompOne.Runtime.Pgxp;
 
 public static partial class nfs4_nfs4 {
 

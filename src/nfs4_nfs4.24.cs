@@ -468,3 +468,9 @@ public static unsafe partial class nfs4_nfs4
         AI_CalculateDesiredLatPosition__FP8Car_tObj_Orig(c, m);
     }
 }
+
+// MIPS register numbers used by this file.
+file static class nfs4_rw
+{
+    public enum PgxpReg { V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9 }
+}

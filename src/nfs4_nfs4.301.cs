@@ -7,6 +7,14 @@ using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
     public static partial class nfs4_nfs4 {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        [RecompOne.Runtime.Modding.HookSlot(658)]
+        public static void Camera_CheckWallCollisions__FiP8coorddef(CpuContext c, IMemory m) {
+            var hook = __HookSlots[658];
+            if (hook != null) { hook(c, m); return; }
+            Camera_CheckWallCollisions__FiP8coorddef_Orig(c, m);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Camera_CheckWallCollisions__FiP8coorddef_Orig(CpuContext c, IMemory m) {
             PSMemory p = (PSMemory)m;
             uint prev, lhs, rhs;

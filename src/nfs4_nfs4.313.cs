@@ -44,7 +44,7 @@ namespace Recompiled
             // S1 is saved before it takes the car pointer. S registers survive the calls made
             // below, which is why the car pointer (S1), the flag word (S3), the per-index entry
             // number (S2) and the table base (S0) are kept in them.
-            memory.WriteU32((ulong)(uint)((c.SP + 20)), (uint)(c.S1));
+            memory.WriteU32((uint)((c.SP + 20)), (uint)(c.S1));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (17,(uint)(c.SP + 20), c.S1);
@@ -73,7 +73,7 @@ namespace Recompiled
             }
             // A2 holds the car counter before the increment, and that value becomes this car's
             // index.
-            c.A2 = memory.ReadU32((ulong)(uint)((c.GP + 684)));
+            c.A2 = memory.ReadU32((uint)((c.GP + 684)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(6,(uint)(c.GP + 684),c.A2);
@@ -85,29 +85,29 @@ namespace Recompiled
                 rzpc.Addi(2,2,unchecked((short)((3232))),c.V0,prev);
             }
             // RA is saved before any call overwrites it. It is restored only in the epilogue.
-            memory.WriteU32((ulong)(uint)((c.SP + 32)), (uint)(c.RA));
+            memory.WriteU32((uint)((c.SP + 32)), (uint)(c.RA));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (31,(uint)(c.SP + 32), c.RA);
             }
-            memory.WriteU32((ulong)(uint)((c.SP + 28)), (uint)(c.S3));
+            memory.WriteU32((uint)((c.SP + 28)), (uint)(c.S3));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (19,(uint)(c.SP + 28), c.S3);
             }
-            memory.WriteU32((ulong)(uint)((c.SP + 24)), (uint)(c.S2));
+            memory.WriteU32((uint)((c.SP + 24)), (uint)(c.S2));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (18,(uint)(c.SP + 24), c.S2);
             }
-            memory.WriteU32((ulong)(uint)((c.SP + 16)), (uint)(c.S0));
+            memory.WriteU32((uint)((c.SP + 16)), (uint)(c.S0));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (16,(uint)(c.SP + 16), c.S0);
             }
             // The record pointer at +648 is read again after every call, because A and V registers
             // are not preserved across calls.
-            c.A1 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+            c.A1 = memory.ReadU32((uint)((c.S1 + 648)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(5,(uint)(c.S1 + 648),c.A1);
@@ -122,7 +122,7 @@ namespace Recompiled
             }
             // S3 is the record's flag word for the rest of the function. Bits 1, 2, 4 and 8/16
             // each choose a list path below, and bits 64 and 16 add extra flag bits.
-            c.S3 = memory.ReadU32((ulong)(uint)((c.A1 + 4)));
+            c.S3 = memory.ReadU32((uint)((c.A1 + 4)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(19,(uint)(c.A1 + 4),c.S3);
@@ -136,7 +136,7 @@ namespace Recompiled
             }
             // The car is stored at the same slot in all three tables. A later lookup by index in
             // any of them finds this car.
-            memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+            memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (17,(uint)(c.V0), c.S1);
@@ -159,7 +159,7 @@ namespace Recompiled
             {
                 rzpc.Add(2,3,2,c.V0,lhs,rhs);
             }
-            memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+            memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (17,(uint)(c.V0), c.S1);
@@ -189,14 +189,14 @@ namespace Recompiled
             {
                 rzpc.Const(2,c.V0);
             }
-            memory.WriteU32((ulong)(uint)((c.V1)), (uint)(c.S1));
+            memory.WriteU32((uint)((c.V1)), (uint)(c.S1));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (17,(uint)(c.V1), c.S1);
             }
             // The index is stored in the car before the counter is bumped, so the first car gets
             // 0. The bump is written back to GP+684 further down.
-            memory.WriteU32((ulong)(uint)((c.S1 + 596)), (uint)(c.A2));
+            memory.WriteU32((uint)((c.S1 + 596)), (uint)(c.A2));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (6,(uint)(c.S1 + 596), c.A2);
@@ -207,7 +207,7 @@ namespace Recompiled
             {
                 rzpc.Addi(6,6,unchecked((short)((1))),c.A2,prev);
             }
-            c.V1 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+            c.V1 = memory.ReadU32((uint)((c.S1 + 648)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(3,(uint)(c.S1 + 648),c.V1);
@@ -219,19 +219,19 @@ namespace Recompiled
             }
             // The flag word at +608 starts at zero. Every later step ORs bits onto the stored
             // value, so it has to be cleared before any list path runs.
-            memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(0));
+            memory.WriteU32((uint)((c.S1 + 608)), (uint)(0));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (0,(uint)(c.S1 + 608), 0);
             }
-            memory.WriteU32((ulong)(uint)((c.S1 + 600)), (uint)(c.V0));
+            memory.WriteU32((uint)((c.S1 + 600)), (uint)(c.V0));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (2,(uint)(c.S1 + 600), c.V0);
             }
             // The first word of the record is a type number. Here it picks a 5-byte entry; further
             // down it chooses how the label is built.
-            c.V1 = memory.ReadU32((ulong)(uint)((c.V1)));
+            c.V1 = memory.ReadU32((uint)((c.V1)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(3,(uint)(c.V1),c.V1);
@@ -242,7 +242,7 @@ namespace Recompiled
             {
                 rzpc.Addi(5,5,unchecked((short)((17148))),c.A1,prev);
             }
-            memory.WriteU32((ulong)(uint)((c.GP + 684)), (uint)(c.A2));
+            memory.WriteU32((uint)((c.GP + 684)), (uint)(c.A2));
             if (rzkp.CpuTracking)
             {
                 rzpc.Sw (6,(uint)(c.GP + 684), c.A2);
@@ -277,12 +277,12 @@ namespace Recompiled
             }
             // Called with A0 = car+576 (set at the start) and A1 = the 5-byte entry.
             func_800E6714(c, m);
-            c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+            c.V0 = memory.ReadU32((uint)((c.S1 + 648)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(2,(uint)(c.S1 + 648),c.V0);
             }
-            c.A0 = memory.ReadU32((ulong)(uint)((c.V0)));
+            c.A0 = memory.ReadU32((uint)((c.V0)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(4,(uint)(c.V0),c.A0);
@@ -393,7 +393,7 @@ namespace Recompiled
                 }
                 // The count at GP+696, before the increment, is passed to the call and then
                 // becomes this car's slot in +3340.
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 696)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 696),c.A0);
@@ -418,7 +418,7 @@ namespace Recompiled
                     }
                     // This is a byte load, so tracking marks register 3 invalid instead of
                     // recording a value.
-                    c.V1 = memory.ReadU8((ulong)(uint)((c.V0 + 22715)));
+                    c.V1 = memory.ReadU8((uint)((c.V0 + 22715)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Invalidate(3);
@@ -448,12 +448,12 @@ namespace Recompiled
                         {
                             rzpc.Move(5,2,c.A1);
                         }
-                        c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                        c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
                         }
-                        c.A2 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                        c.A2 = memory.ReadU32((uint)((c.GP + 696)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(6,(uint)(c.GP + 696),c.A2);
@@ -508,7 +508,7 @@ namespace Recompiled
                     {
                         rzpc.Lui(2,c.V0);
                     }
-                    c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                    c.A0 = memory.ReadU32((uint)((c.GP + 696)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(4,(uint)(c.GP + 696),c.A0);
@@ -526,7 +526,7 @@ namespace Recompiled
                 // two-value sprintf.
                 if (formatLabel)
                 {
-                    c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                    c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
@@ -562,12 +562,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(5,5,unchecked((short)((23612))),c.A1,prev);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                c.V0 = memory.ReadU32((uint)((c.GP + 696)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.GP + 696),c.V0);
@@ -602,7 +602,7 @@ namespace Recompiled
                 {
                     rzpc.Lui(3,c.V1);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 696)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 696),c.A0);
@@ -627,7 +627,7 @@ namespace Recompiled
                 }
                 // +600 gets the player slot, replacing the -1 set earlier. The car goes into +3340
                 // at that slot, and the count at GP+696 is bumped.
-                memory.WriteU32((ulong)(uint)((c.S1 + 600)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.S1 + 600)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.S1 + 600), c.A0);
@@ -645,7 +645,7 @@ namespace Recompiled
                 }
                 // Later tests read flag bit 512 from entry 0 and entry 1 of this +3340 table, so
                 // the order in which cars take slots matters.
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
@@ -653,7 +653,7 @@ namespace Recompiled
                 // Each flag step below re-reads +608 after the previous store and ORs in one bit.
                 // Here bit 4 is set, then the car goes into +3268 (count at GP+688) with bit 1,
                 // then into +3484 (count at GP+712) with bit 256.
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -664,12 +664,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3268))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 696)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 696)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 696), c.A0);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 688)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 688)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 688),c.A0);
@@ -680,7 +680,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)4,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -708,12 +708,12 @@ namespace Recompiled
                 {
                     rzpc.Lui(3,c.V1);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -724,12 +724,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3484))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 688)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 688)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 688), c.A0);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 712)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 712)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 712),c.A0);
@@ -740,7 +740,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)1,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -757,12 +757,12 @@ namespace Recompiled
                 {
                     rzpc.Add(2,2,3,c.V0,lhs,rhs);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V1 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V1 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(3,(uint)(c.S1 + 608),c.V1);
@@ -773,7 +773,7 @@ namespace Recompiled
                 {
                     rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 712)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 712)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 712), c.A0);
@@ -783,7 +783,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,3,(ushort)256,c.V0,c.V1);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -811,7 +811,7 @@ namespace Recompiled
                     {
                         rzpc.Ori(2,3,(ushort)768,c.V0,c.V1);
                     }
-                    memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                    memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -854,7 +854,7 @@ namespace Recompiled
                 {
                     rzpc.Lui(5,c.A1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 596)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 596)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 596),c.V0);
@@ -904,12 +904,12 @@ namespace Recompiled
                 {
                     rzpc.Add(2,2,4,c.V0,lhs,rhs);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
                 }
-                c.S2 = memory.ReadU32((ulong)(uint)((c.V0 + 1060)));
+                c.S2 = memory.ReadU32((uint)((c.V0 + 1060)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(18,(uint)(c.V0 + 1060),c.S2);
@@ -942,7 +942,7 @@ namespace Recompiled
                 func_800E6714(c, m);
                 // The word at +17572 is a mode value. Only the values 1 and 5 run the +3340
                 // bit-512 check.
-                c.V1 = memory.ReadU32((ulong)(uint)((c.S0 + 17572)));
+                c.V1 = memory.ReadU32((uint)((c.S0 + 17572)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(3,(uint)(c.S0 + 17572),c.V1);
@@ -981,12 +981,12 @@ namespace Recompiled
                     {
                         rzpc.Lui(3,c.V1);
                     }
-                    c.V0 = memory.ReadU32((ulong)(uint)((c.V1 + 3340)));
+                    c.V0 = memory.ReadU32((uint)((c.V1 + 3340)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(2,(uint)(c.V1 + 3340),c.V0);
                     }
-                    c.V0 = memory.ReadU32((ulong)(uint)((c.V0 + 608)));
+                    c.V0 = memory.ReadU32((uint)((c.V0 + 608)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(2,(uint)(c.V0 + 608),c.V0);
@@ -1013,7 +1013,7 @@ namespace Recompiled
                         {
                             rzpc.Addi(4,3,unchecked((short)((3340))),c.A0,c.V1);
                         }
-                        c.V1 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                        c.V1 = memory.ReadU32((uint)((c.GP + 696)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(3,(uint)(c.GP + 696),c.V1);
@@ -1025,12 +1025,12 @@ namespace Recompiled
                         }
                         if (c.V1 == c.V0)
                         {
-                            c.V0 = memory.ReadU32((ulong)(uint)((c.A0 + 4)));
+                            c.V0 = memory.ReadU32((uint)((c.A0 + 4)));
                             if (rzkp.CpuTracking)
                             {
                                 rzpc.Lw(2,(uint)(c.A0 + 4),c.V0);
                             }
-                            c.V0 = memory.ReadU32((ulong)(uint)((c.V0 + 608)));
+                            c.V0 = memory.ReadU32((uint)((c.V0 + 608)));
                             if (rzkp.CpuTracking)
                             {
                                 rzpc.Lw(2,(uint)(c.V0 + 608),c.V0);
@@ -1060,7 +1060,7 @@ namespace Recompiled
                         rzpc.Const(31,c.RA);
                     }
                     TextSys_Word__Fi(c, m);
-                    c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                    c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
@@ -1073,7 +1073,7 @@ namespace Recompiled
                 }
                 else
                 {
-                    c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                    c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
@@ -1116,7 +1116,7 @@ namespace Recompiled
                     rzpc.Const(31,c.RA);
                 }
                 func_800E6714(c, m);
-                c.A0 = memory.ReadU32((ulong)(uint)((c.S1 + 648)));
+                c.A0 = memory.ReadU32((uint)((c.S1 + 648)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.S1 + 648),c.A0);
@@ -1146,12 +1146,12 @@ namespace Recompiled
                 }
                 // Every car with bit 2 is appended to +3304 (count at GP+692) with flag 2, to
                 // +3376 (count at GP+700) with flag 8, and to +3268 (count at GP+688) with flag 1.
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 692)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 692)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 692),c.A0);
                 }
-                c.A1 = memory.ReadU32((ulong)(uint)((c.GP + 700)));
+                c.A1 = memory.ReadU32((uint)((c.GP + 700)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(5,(uint)(c.GP + 700),c.A1);
@@ -1179,12 +1179,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3376))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1195,12 +1195,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 692)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 692)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 692), c.A0);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 688)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 688)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 688),c.A0);
@@ -1211,7 +1211,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)2,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1239,12 +1239,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3268))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1255,7 +1255,7 @@ namespace Recompiled
                 {
                     rzpc.Addi(5,5,unchecked((short)((1))),c.A1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 700)), (uint)(c.A1));
+                memory.WriteU32((uint)((c.GP + 700)), (uint)(c.A1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (5,(uint)(c.GP + 700), c.A1);
@@ -1266,7 +1266,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)8,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1283,12 +1283,12 @@ namespace Recompiled
                 {
                     rzpc.Add(2,2,3,c.V0,lhs,rhs);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1304,7 +1304,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)1,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1316,7 +1316,7 @@ namespace Recompiled
                 }
                 // The word at +17572+20 decides whether the car can also go into +3484. A value of
                 // zero skips that list.
-                c.V0 = memory.ReadU32((ulong)(uint)((c.V0 + 20)));
+                c.V0 = memory.ReadU32((uint)((c.V0 + 20)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.V0 + 20),c.V0);
@@ -1327,7 +1327,7 @@ namespace Recompiled
                 {
                     rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 688)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 688)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 688), c.A0);
@@ -1347,7 +1347,7 @@ namespace Recompiled
                     {
                         rzpc.Const(2,c.V0);
                     }
-                    c.V1 = memory.ReadU32((ulong)(uint)((c.V1 + 17572)));
+                    c.V1 = memory.ReadU32((uint)((c.V1 + 17572)));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Lw(3,(uint)(c.V1 + 17572),c.V1);
@@ -1400,12 +1400,12 @@ namespace Recompiled
                         {
                             rzpc.Lui(3,c.V1);
                         }
-                        c.V0 = memory.ReadU32((ulong)(uint)((c.V1 + 3340)));
+                        c.V0 = memory.ReadU32((uint)((c.V1 + 3340)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(2,(uint)(c.V1 + 3340),c.V0);
                         }
-                        c.V0 = memory.ReadU32((ulong)(uint)((c.V0 + 608)));
+                        c.V0 = memory.ReadU32((uint)((c.V0 + 608)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(2,(uint)(c.V0 + 608),c.V0);
@@ -1431,7 +1431,7 @@ namespace Recompiled
                             {
                                 rzpc.Addi(4,3,unchecked((short)((3340))),c.A0,c.V1);
                             }
-                            c.V1 = memory.ReadU32((ulong)(uint)((c.GP + 696)));
+                            c.V1 = memory.ReadU32((uint)((c.GP + 696)));
                             if (rzkp.CpuTracking)
                             {
                                 rzpc.Lw(3,(uint)(c.GP + 696),c.V1);
@@ -1457,12 +1457,12 @@ namespace Recompiled
                                 {
                                     rzpc.Lui(3,c.V1);
                                 }
-                                c.V0 = memory.ReadU32((ulong)(uint)((c.A0 + 4)));
+                                c.V0 = memory.ReadU32((uint)((c.A0 + 4)));
                                 if (rzkp.CpuTracking)
                                 {
                                     rzpc.Lw(2,(uint)(c.A0 + 4),c.V0);
                                 }
-                                c.V0 = memory.ReadU32((ulong)(uint)((c.V0 + 608)));
+                                c.V0 = memory.ReadU32((uint)((c.V0 + 608)));
                                 if (rzkp.CpuTracking)
                                 {
                                     rzpc.Lw(2,(uint)(c.V0 + 608),c.V0);
@@ -1503,7 +1503,7 @@ namespace Recompiled
                     }
                     if (addToList)
                     {
-                        c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 712)));
+                        c.A0 = memory.ReadU32((uint)((c.GP + 712)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(4,(uint)(c.GP + 712),c.A0);
@@ -1526,12 +1526,12 @@ namespace Recompiled
                         {
                             rzpc.Add(2,2,3,c.V0,lhs,rhs);
                         }
-                        memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                        memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Sw (17,(uint)(c.V0), c.S1);
                         }
-                        c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                        c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1542,7 +1542,7 @@ namespace Recompiled
                         {
                             rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                         }
-                        memory.WriteU32((ulong)(uint)((c.GP + 712)), (uint)(c.A0));
+                        memory.WriteU32((uint)((c.GP + 712)), (uint)(c.A0));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Sw (4,(uint)(c.GP + 712), c.A0);
@@ -1553,7 +1553,7 @@ namespace Recompiled
                         {
                             rzpc.Ori(2,2,(ushort)256,c.V0,prev);
                         }
-                        memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                        memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                         if (rzkp.CpuTracking)
                         {
                             rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1589,7 +1589,7 @@ namespace Recompiled
                 }
                 // Three paths append to +3304. A car with several of bits 2, 4 and 8/16 is entered
                 // once per path. Example: bits 2 and 4 give two entries and raise GP+692 by 2.
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 692)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 692)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 692),c.A0);
@@ -1623,12 +1623,12 @@ namespace Recompiled
                 {
                     rzpc.Lui(3,c.V1);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1639,12 +1639,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3412))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 692)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 692)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 692), c.A0);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 704)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 704)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 704),c.A0);
@@ -1655,7 +1655,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)2,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1672,12 +1672,12 @@ namespace Recompiled
                 {
                     rzpc.Add(2,2,3,c.V0,lhs,rhs);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1688,7 +1688,7 @@ namespace Recompiled
                 {
                     rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 704)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 704)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 704), c.A0);
@@ -1699,7 +1699,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)16,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1727,7 +1727,7 @@ namespace Recompiled
                 {
                     rzpc.Lui(3,c.V1);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 692)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 692)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 692),c.A0);
@@ -1761,12 +1761,12 @@ namespace Recompiled
                 {
                     rzpc.Lui(3,c.V1);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V0 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V0 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(2,(uint)(c.S1 + 608),c.V0);
@@ -1777,12 +1777,12 @@ namespace Recompiled
                 {
                     rzpc.Addi(3,3,unchecked((short)((3448))),c.V1,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 692)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 692)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 692), c.A0);
                 }
-                c.A0 = memory.ReadU32((ulong)(uint)((c.GP + 708)));
+                c.A0 = memory.ReadU32((uint)((c.GP + 708)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(4,(uint)(c.GP + 708),c.A0);
@@ -1793,7 +1793,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,2,(ushort)2,c.V0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1810,12 +1810,12 @@ namespace Recompiled
                 {
                     rzpc.Add(2,2,3,c.V0,lhs,rhs);
                 }
-                memory.WriteU32((ulong)(uint)((c.V0)), (uint)(c.S1));
+                memory.WriteU32((uint)((c.V0)), (uint)(c.S1));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (17,(uint)(c.V0), c.S1);
                 }
-                c.V1 = memory.ReadU32((ulong)(uint)((c.S1 + 608)));
+                c.V1 = memory.ReadU32((uint)((c.S1 + 608)));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Lw(3,(uint)(c.S1 + 608),c.V1);
@@ -1826,7 +1826,7 @@ namespace Recompiled
                 {
                     rzpc.Addi(4,4,unchecked((short)((1))),c.A0,prev);
                 }
-                memory.WriteU32((ulong)(uint)((c.GP + 708)), (uint)(c.A0));
+                memory.WriteU32((uint)((c.GP + 708)), (uint)(c.A0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (4,(uint)(c.GP + 708), c.A0);
@@ -1836,7 +1836,7 @@ namespace Recompiled
                 {
                     rzpc.Ori(2,3,(ushort)32,c.V0,c.V1);
                 }
-                memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                 if (rzkp.CpuTracking)
                 {
                     rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1863,7 +1863,7 @@ namespace Recompiled
                     {
                         rzpc.Ori(2,3,(ushort)96,c.V0,c.V1);
                     }
-                    memory.WriteU32((ulong)(uint)((c.S1 + 608)), (uint)(c.V0));
+                    memory.WriteU32((uint)((c.S1 + 608)), (uint)(c.V0));
                     if (rzkp.CpuTracking)
                     {
                         rzpc.Sw (2,(uint)(c.S1 + 608), c.V0);
@@ -1872,27 +1872,27 @@ namespace Recompiled
             }
             // The epilogue restores RA and S0 to S3 from the offsets they were saved to and
             // releases the 40-byte frame. SP must be back at its value on entry.
-            c.RA = memory.ReadU32((ulong)(uint)((c.SP + 32)));
+            c.RA = memory.ReadU32((uint)((c.SP + 32)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(31,(uint)(c.SP + 32),c.RA);
             }
-            c.S3 = memory.ReadU32((ulong)(uint)((c.SP + 28)));
+            c.S3 = memory.ReadU32((uint)((c.SP + 28)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(19,(uint)(c.SP + 28),c.S3);
             }
-            c.S2 = memory.ReadU32((ulong)(uint)((c.SP + 24)));
+            c.S2 = memory.ReadU32((uint)((c.SP + 24)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(18,(uint)(c.SP + 24),c.S2);
             }
-            c.S1 = memory.ReadU32((ulong)(uint)((c.SP + 20)));
+            c.S1 = memory.ReadU32((uint)((c.SP + 20)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(17,(uint)(c.SP + 20),c.S1);
             }
-            c.S0 = memory.ReadU32((ulong)(uint)((c.SP + 16)));
+            c.S0 = memory.ReadU32((uint)((c.SP + 16)));
             if (rzkp.CpuTracking)
             {
                 rzpc.Lw(16,(uint)(c.SP + 16),c.S0);

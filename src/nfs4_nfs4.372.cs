@@ -8,6 +8,15 @@ namespace Recompiled;
 
 public static partial class nfs4_nfs4
 {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [RecompOne.Runtime.Modding.HookSlot(797)]
+    public static void CalculateBankSize__6SpeechPcPQ26Speech11CarBankNamePlT3(CpuContext c, IMemory m)
+    {
+        var hook = __HookSlots[797];
+        if (hook != null) { hook(c, m); return; }
+        CalculateBankSize__6SpeechPcPQ26Speech11CarBankNamePlT3_Orig(c, m);
+    }
+
     /// <summary>
     /// Walks the archive's directory and returns a running size total. It also stores at A0+880 how
     /// many entries CheckMultiBank accepted. Arguments are A0 (kept in S7), the archive in A1, an
