@@ -23,5 +23,6 @@ namespace RecompOne.Runtime.Sdk
         public static void MemCardSync(CpuContext c, IMemory m) => throw new NotImplementedException("LibMcrd.MemCardSync");
         public static void MemCardUnformat(CpuContext c, IMemory m) => throw new NotImplementedException("LibMcrd.MemCardUnformat");
         public static void MemCardWriteData(CpuContext c, IMemory m) => throw new NotImplementedException("LibMcrd.MemCardWriteData");
+        public static void MemCardWriteFile(CpuContext c, IMemory m) => throw new NotImplementedException("LibMcrd.MemCardWriteFile");
     }
 }
