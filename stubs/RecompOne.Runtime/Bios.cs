@@ -8,21 +8,26 @@ namespace RecompOne.Runtime.Bios
 {
     public static partial class Bios
     {
-        /// <summary>Lays out in RAM what the BIOS calls need.</summary>
-        public static void Init(IMemory m) { }
+        /// <summary>Lays out in RAM what the BIOS calls need: the kernel variables, the C0 table,
+        /// the event control blocks and the interrupt chains (see BiosCore.cs).</summary>
+        public static void Init(IMemory m) => InitCore(m);
 
         /// <summary>The break instruction: the compiler's trap for a division by zero or an
         /// overflowing division. The console's BIOS has no handler for it and stops.</summary>
         public static void Break(CpuContext c, IMemory m) =>
             throw new InvalidOperationException($"break: division trap (RA 0x{c.RA:X8})");
 
-        /// <summary>The syscall instruction: A0 = 1 EnterCriticalSection, 2 ExitCriticalSection.</summary>
+        /// <summary>The syscall instruction: A0 = 1 EnterCriticalSection, 2 ExitCriticalSection.
+        /// On the console the BIOS changes the saved status's previous-enable bit, which the
+        /// return from the exception makes current; here the call returns at once, so the
+        /// caller's SR gets the result directly: IEc (bit 0) and IM2 (bit 10).</summary>
         public static void Syscall(CpuContext c, IMemory m)
         {
+            const uint enabled = 0x401;
             switch (c.A0)
             {
-                case 1: c.V0 = (c.SR & 0x404) == 0x404 ? 1u : 0u; c.SR &= ~0x404u; break;
-                case 2: c.SR |= 0x404; break;
+                case 1: c.V0 = (c.SR & enabled) == enabled ? 1u : 0u; c.SR &= ~enabled; break;
+                case 2: c.SR |= enabled; break;
                 default: throw new NotImplementedException($"syscall {c.A0}");
             }
         }

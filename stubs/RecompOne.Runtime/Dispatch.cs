@@ -47,6 +47,16 @@ namespace RecompOne.Runtime.Dispatch
         /// <summary>Forgets every table and resident overlay.</summary>
         public static void Reset() { registered.Clear(); resident.Clear(); }
 
+        /// <summary>Whether <see cref="Call"/> finds something at this address (a BIOS vector or a
+        /// resident function).</summary>
+        internal static bool Resolves(uint address)
+        {
+            if (address == 0xA0 || address == 0xB0 || address == 0xC0) return true;
+            foreach (var overlay in resident.Values)
+                if (overlay.Functions.ContainsKey(address)) return true;
+            return false;
+        }
+
         public static void Call(CpuContext c, IMemory m, uint address)
         {
             switch (address)
