@@ -35,6 +35,8 @@ namespace RecompOne.Runtime
                 delivered = due;
                 (m as PSMemory)?.RaiseInterrupt(VBlankLine);
             }
+            // The disc drive: a pending read completes, the next sector arrives, callbacks run.
+            Sdk.LibCd.OnPoll(c, m);
             // A handler's own polls take nothing: it runs with interrupts disabled.
             if ((c.SR & EnableBits) != EnableBits || BiosKernel.InException) return;
             uint pending = m is PSMemory ps ? ps.PendingInterrupts : m.ReadU32(0x1F801070) & m.ReadU32(0x1F801074);

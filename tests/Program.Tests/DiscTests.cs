@@ -75,13 +75,8 @@ namespace Program.Tests
         [Fact]
         public void Boot_Load_puts_the_executable_text_at_its_base_and_its_entry_point_is_dispatched()
         {
-            // The main executable's data as the boot reads it: the stack top (0x801D04B4) and stack
-            // size (0x801D6AE0) for the heap, the two image rectangles (0x801D6C08, 0x801D6C10)
-            // empty, and at 0x801D52E0 the name of the executable to load.
+            // At 0x801D52E0 in the main executable, the name of the executable to load.
             var main = TestDisc.MainExecutable();
-            BitConverter.TryWriteBytes(main.AsSpan(0x800 + 0x4B4), 0x001FFFF0u);
-            BitConverter.TryWriteBytes(main.AsSpan(0x800 + 0x6AE0), 0x8000u);
-            Array.Clear(main, 0x800 + 0x6C08, 16);
             Encoding.ASCII.GetBytes("cdrom:\\FE.EXE;1\0").CopyTo(main, 0x800 + 0x52E0);
             var front = Numbered(0x1000, 3);
             Encoding.ASCII.GetBytes("PS-X EXE").CopyTo(front, 0);

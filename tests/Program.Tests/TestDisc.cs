@@ -97,11 +97,16 @@ namespace Program.Tests
             return cue;
         }
 
-        /// <summary>A main executable: 0x800 bytes of header, then 0x7000 bytes of numbered text.</summary>
+        /// <summary>A main executable: 0x800 bytes of header, then 0x7000 bytes of numbered text,
+        /// with the data words the boot reads: the stack top (0x801D04B4) and stack size
+        /// (0x801D6AE0) for the heap, and the two image rectangles (0x801D6C08, 0x801D6C10) empty.</summary>
         public static byte[] MainExecutable()
         {
             var exe = new byte[0x7800];
             for (int i = 0x800; i < exe.Length; i++) exe[i] = (byte)(i * 7);
+            BitConverter.TryWriteBytes(exe.AsSpan(0x800 + 0x4B4), 0x001FFFF0u);
+            BitConverter.TryWriteBytes(exe.AsSpan(0x800 + 0x6AE0), 0x8000u);
+            Array.Clear(exe, 0x800 + 0x6C08, 16);
             return exe;
         }
 
