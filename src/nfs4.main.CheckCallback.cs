@@ -26,9 +26,9 @@ public static partial class nfs4_main
     public static void CheckCallback_main_Orig(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
 
-        // Returns the halfword at 0x8011582A, two bytes past the flag func_801D0904 sets at
-        // 0x80115828; no frame is needed since nothing is called.
-        c.V0 = 0x80110000u;
+        // Returns the halfword at 0x801D582A, two bytes past the flag func_801D0904 sets at
+        // 0x801D5828; no frame is needed since nothing is called.
+        c.V0 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
         c.V0 = mem.ReadU16(c.V0 + 22570u);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, (uint)(Int32)((c.V0 + 22570u)), c.V0);

@@ -26,9 +26,9 @@ public static partial class nfs4_main
     public static void GetIntrMask_Orig(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
 
-        // The word at 0x801168B8 (26808) is a pointer; the mask is the 16-bit value it points to,
+        // The word at 0x801D68B8 (26808) is a pointer; the mask is the 16-bit value it points to,
         // returned zero-extended in V0.
-        c.V0 = 0x80110000u;
+        c.V0 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
         c.V0 = mem.ReadU32(c.V0 + 26808u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 26808u)), c.V0);

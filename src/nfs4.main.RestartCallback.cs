@@ -26,7 +26,7 @@ public static partial class nfs4_main
     public static void RestartCallback_main_Orig(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
 
-        c.V0 = 0x80110000u;
+        c.V0 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
         c.V0 = mem.ReadU32(c.V0 + 26800u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 26800u)), c.V0);
@@ -35,13 +35,13 @@ public static partial class nfs4_main
         if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, (Int16)(-24), c.SP, _3320__tmp_1);
         mem.WriteU32(c.SP + 16u, c.RA);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(31, (UInt32)(Int32)((c.SP + 16u)), c.RA);
-        // Calls through offset 24 of the table at 0x801168B0; whatever the target leaves in V0 is
+        // Calls through offset 24 of the table at 0x801D68B0; whatever the target leaves in V0 is
         // returned unchanged.
         c.V0 = mem.ReadU32(c.V0 + 24u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 24u)), c.V0);
         // Return address handed to the dispatched routine; the caller's RA is reloaded from SP+16
         // afterwards.
-        c.RA = 0x801108B4u;
+        c.RA = 0x801D08B4u;
         Dispatcher.Call(c, mem, c.V0);
         c.RA = mem.ReadU32(c.SP + 16u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(31, (UInt32)(Int32)((c.SP + 16u)), c.RA);

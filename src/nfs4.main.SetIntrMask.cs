@@ -26,7 +26,7 @@ public static partial class nfs4_main
     public static void SetIntrMask_main_Orig(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
 
-        c.V1 = 0x80110000u;
+        c.V1 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V1, c.V1);
         c.V1 = mem.ReadU32(c.V1 + 26808u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(3, (uint)(Int32)((c.V1 + 26808u)), c.V1);

@@ -15,9 +15,9 @@ public static partial class nfs4_main
     public static void VSyncCallbacks_main_Orig(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
 
-        // The word at 0x801168B0 (0x80110000 + 26800) points to the callback table shared with
+        // The word at 0x801D68B0 (0x801D0000 + 26800) points to the callback table shared with
         // StopCallback and RestartCallback.
-        c.V0 = 0x80110000u;
+        c.V0 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
         c.V0 = mem.ReadU32(c.V0 + 26800u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 26800u)), c.V0);
@@ -30,7 +30,7 @@ public static partial class nfs4_main
         // Offset 20 is the entry func_801D0904 fills with startIntrVSync's result.
         c.V0 = mem.ReadU32(c.V0 + 20u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 20u)), c.V0);
-        c.RA = 0x80110854u;
+        c.RA = 0x801D0854u;
         Dispatcher.Call(c, mem, c.V0);
         c.RA = mem.ReadU32(c.SP + 16u);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(31, (UInt32)(Int32)((c.SP + 16u)), c.RA);

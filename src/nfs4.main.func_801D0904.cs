@@ -23,7 +23,7 @@ public static partial class nfs4_main
     }
 
     /// <summary>
-    /// One-time set-up: returns 0 at once if the flag at 0x80115828 is nonzero, otherwise runs the
+    /// One-time set-up: returns 0 at once if the flag at 0x801D5828 is nonzero, otherwise runs the
     /// set-up and returns the flag's address.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ public static partial class nfs4_main
         // the calls below keeping it.
         mem.WriteU32(c.SP + 16u, c.S0);
         if (Pgxp.CpuTracking) PgxpCpu.Sw(16, (UInt32)(Int32)((c.SP + 16u)), c.S0);
-        c.S0 = 0x80110000u;
+        c.S0 = 0x801D0000u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.S0, c.S0);
         uint _5783__tmp_1 = c.S0;
         c.S0 = (UInt32)(c.S0 + 22568u);
@@ -56,30 +56,30 @@ public static partial class nfs4_main
         {
             c.V0 = 0u;
             if (Pgxp.CpuTracking) PgxpCpu.Move(CpuRegister.V0, CpuRegister.R0, c.V0);
-            c.V1 = 0x80110000u;
+            c.V1 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V1, c.V1);
             c.V1 = mem.ReadU32(c.V1 + 26804u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(3, (uint)(Int32)((c.V1 + 26804u)), c.V1);
-            c.V0 = 0x80110000u;
+            c.V0 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
             c.V0 = mem.ReadU32(c.V0 + 26808u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 26808u)), c.V0);
             c.A1 = 858980352u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.A1, c.A1);
             // The mask is cleared to 0 and read back; the read-back value is what goes to the
-            // address held at 0x801168B4.
+            // address held at 0x801D68B4.
             mem.WriteU16(c.V0, (UInt16)(UInt32)(0));
             if (Pgxp.CpuTracking) PgxpCpu.Sh((UInt32)(0u & 0x1Fu), (uint)(Int32)(c.V0), (UInt32)(0));
             c.V0 = mem.ReadU16(c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Lh(2, (uint)(Int32)(c.V0), c.V0);
             uint _5838__tmp_1 = c.A1;
             // A1 becomes 0x33330000 | 0x3333 = 0x33333333, stored through the pointer at
-            // 0x801168BC.
+            // 0x801D68BC.
             c.A1 = (UInt32)(c.A1 | 13107u);
             if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 5, (UInt16)13107, c.A1, _5838__tmp_1);
             mem.WriteU16(c.V1, (UInt16)(UInt32)(c.V0));
             if (Pgxp.CpuTracking) PgxpCpu.Sh(2, (uint)(Int32)(c.V1), c.V0);
-            c.V0 = 0x80110000u;
+            c.V0 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V0, c.V0);
             c.V0 = mem.ReadU32(c.V0 + 26812u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, (uint)(Int32)((c.V0 + 26812u)), c.V0);
@@ -89,28 +89,28 @@ public static partial class nfs4_main
             if (Pgxp.CpuTracking) PgxpCpu.Sw(5, (uint)(Int32)(c.V0), c.A1);
             c.A1 = 1050u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.A1, c.A1);
-            c.RA = 0x80110964u;
+            c.RA = 0x801D0964u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             func_801D0E0C(c, mem);
             uint _5873__tmp_1 = c.S0;
             c.A0 = (UInt32)(c.S0 + 56u);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, (Int16)56, c.A0, _5873__tmp_1);
-            c.RA = 0x8011096Cu;
+            c.RA = 0x801D096Cu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             func_801D0E80(c, mem);
-            // func_801D09DC runs only when func_801D0E80, given A0 = 0x80115860, returns nonzero.
+            // func_801D09DC runs only when func_801D0E80, given A0 = 0x801D5860, returns nonzero.
             if (c.V0 != 0u)
             {
-                c.RA = 0x8011097Cu;
+                c.RA = 0x801D097Cu;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
                 func_801D09DC(c, mem);
             }
-            c.S0 = 0x80110000u;
+            c.S0 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.S0, c.S0);
             uint _5896__tmp_1 = c.S0;
             c.S0 = (UInt32)(c.S0 + 22628u);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(16, 16, (Int16)22628, c.S0, _5896__tmp_1);
-            // A0 = 0x80115860, and the word at 0x80115864 is set to 0x80116840 (S0 + 4060) before
+            // A0 = 0x801D5860, and the word at 0x801D5864 is set to 0x801D6840 (S0 + 4060) before
             // func_801D0E50 is called.
             c.A0 = (UInt32)(c.S0 - 4u);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 16, (Int16)(-4), c.A0, c.S0);
@@ -118,19 +118,19 @@ public static partial class nfs4_main
             if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 16, (Int16)4060, c.V0, c.S0);
             mem.WriteU32(c.S0, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, (uint)(Int32)(c.S0), c.V0);
-            c.RA = 0x80110994u;
+            c.RA = 0x801D0994u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             func_801D0E50(c, mem);
             c.V0 = 1u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.V0, c.V0);
-            // S0 - 60 is 0x80115828: the flag is set here, before the interrupt handlers start, so
+            // S0 - 60 is 0x801D5828: the flag is set here, before the interrupt handlers start, so
             // a later call takes the early-return path.
             mem.WriteU16((UInt32)((UInt32)(c.S0 - 60)), (UInt16)(UInt32)(c.V0));
             if (Pgxp.CpuTracking) PgxpCpu.Sh(2, (uint)(Int32)((c.S0 - 60u)), c.V0);
-            c.RA = 0x801109A0u;
+            c.RA = 0x801D09A0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             startIntrVSync_main(c, mem);
-            c.V1 = 0x80110000u;
+            c.V1 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.V1, c.V1);
             c.V1 = mem.ReadU32(c.V1 + 26800u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(3, (uint)(Int32)((c.V1 + 26800u)), c.V1);
@@ -138,17 +138,17 @@ public static partial class nfs4_main
             // calls through.
             mem.WriteU32(c.V1 + 20u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, (uint)(Int32)((c.V1 + 20u)), c.V0);
-            c.RA = 0x801109B0u;
+            c.RA = 0x801D09B0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             startIntrDMA_main(c, mem);
-            c.A0 = 0x80110000u;
+            c.A0 = 0x801D0000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(CpuRegister.A0, c.A0);
             c.A0 = mem.ReadU32(c.A0 + 26800u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(4, (uint)(Int32)((c.A0 + 26800u)), c.A0);
             // startIntrDMA's result goes to offset 4 of the same table.
             mem.WriteU32(c.A0 + 4u, c.V0);
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, (uint)(Int32)((c.A0 + 4u)), c.V0);
-            c.RA = 0x801109C0u;
+            c.RA = 0x801D09C0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             func_801D0508(c, mem);
             uint _5959__tmp_1 = c.S0;
@@ -156,7 +156,7 @@ public static partial class nfs4_main
             // ExitCriticalSection.
             c.S0 = (UInt32)(c.S0 - 60u);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(16, 16, (Int16)(-60), c.S0, _5959__tmp_1);
-            c.RA = 0x801109C8u;
+            c.RA = 0x801D09C8u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(CpuRegister.RA, c.RA);
             ExitCriticalSection_main(c, mem);
             c.V0 = c.S0;

@@ -28,6 +28,9 @@ namespace RecompOne.Runtime.Sdk
         internal static void Refresh(IMemory m)
         {
             if (!communicating) return;
+            // The host reads its keyboard into State at each refresh; with no window (stand-in)
+            // no key is held, so only the Forced buttons stay pressed.
+            Controller.State = 0xFFFF;
             if (buffer1 != 0)
             {
                 m.WriteU8(buffer1, StatusOk);
