@@ -21,7 +21,7 @@ namespace RecompOne.Runtime.Bios
         /// fields from pc0 on into headerbuf; 1, or 0 when the disc lacks it.</summary>
         static void CdLoad(CpuContext c, IMemory m)
         {
-            string name = Sdk.LibCd.GuestString(m, c.A0);
+            string name = Guest.CString(m, c.A0);
             c.V0 = CdController.For(m).LoadExecutable(name, c.A1) ? 1u : 0u;
             if (c.V0 == 0) Log.Cd($"Load {name}: not on the disc");
         }

@@ -57,7 +57,7 @@ namespace RecompOne.Runtime.Bios
             b[0x17] = Core.ReturnFromException;
             b[0x18] = (x, m) => m.WriteU32(Core.VarCustomExit, 0);
             b[0x19] = (x, m) => m.WriteU32(Core.VarCustomExit, x.A0);
-            b[0x3F] = (x, m) => Console.Out.Write(Core.ReadString(m, x.A0) + "\n");
+            b[0x3F] = (x, m) => Console.Out.Write(Guest.CString(m, x.A0, Core.MaxString) + "\n");
             b[0x56] = (x, m) => x.V0 = Core.C0Table;
 
             c[0x02] = Core.SysEnqIntRP;
@@ -125,19 +125,6 @@ namespace RecompOne.Runtime.Bios
             }
 
             // ---- Strings and memory ----
-
-            internal static string ReadString(IMemory m, uint addr, int max = MaxString)
-            {
-                if (addr == 0) return "";
-                var sb = new StringBuilder();
-                for (int i = 0; i < max; i++)
-                {
-                    byte ch = m.ReadU8(addr + (uint)i);
-                    if (ch == 0) break;
-                    sb.Append((char)ch);
-                }
-                return sb.ToString();
-            }
 
             internal static uint Length(IMemory m, uint addr)
             {
@@ -463,7 +450,7 @@ namespace RecompOne.Runtime.Bios
                         case 's':
                             {
                                 uint s = Next();
-                                body = s == 0 ? "(null)" : ReadString(m, s, precision >= 0 ? precision : MaxString);
+                                body = s == 0 ? "(null)" : Guest.CString(m, s, precision >= 0 ? precision : MaxString);
                                 numeric = false;
                                 break;
                             }

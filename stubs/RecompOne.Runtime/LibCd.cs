@@ -19,19 +19,6 @@ namespace RecompOne.Runtime.Sdk
 
         static CdController Drive(IMemory m) => CdController.For(m);
 
-        /// <summary>A zero-terminated string in guest memory.</summary>
-        internal static string GuestString(IMemory m, uint address, int max = 256)
-        {
-            var sb = new StringBuilder();
-            for (int i = 0; i < max; i++)
-            {
-                byte b = m.ReadU8(address + (uint)i);
-                if (b == 0) break;
-                sb.Append((char)b);
-            }
-            return sb.ToString();
-        }
-
         static string Bytes(IMemory m, uint address, int n)
         {
             if (address == 0) return "-";
@@ -79,7 +66,7 @@ namespace RecompOne.Runtime.Sdk
         public static void CdSearchFile(CpuContext c, IMemory m)
         {
             uint fp = c.A0;
-            string name = GuestString(m, c.A1);
+            string name = Guest.CString(m, c.A1);
             var drive = Drive(m);
             if (!drive.Disc.TryFind(name, out int lba, out int size))
             {
