@@ -111,7 +111,7 @@ namespace Program.Tests
         [Fact]
         public void VSync_n_returns_after_n_blanks_and_runs_the_callback_set_through_VSyncCallback()
         {
-            const uint Callback = 0x80180000, Table = 0x80100000;
+            const uint Callback = 0x80180000;
             int calls = 0;
             Dispatcher.Reset();
             Dispatcher.Register("main", new MainDispatchTable());
@@ -119,13 +119,9 @@ namespace Program.Tests
             Dispatcher.Register("test-callback", new OneFunction(Callback, (_, _) => calls++));
             Dispatcher.Load("test-callback");
             var (m, c) = NewConsole();
-            // What the executable's data holds for its interrupt module: the table of its routines
-            // (InterruptCallback's at +8, ResetCallback's at +12) and the interrupt status and mask ports.
-            m.WriteU32(0x801D68B0, Table);
-            m.WriteU32(Table + 8, 0x801D0BAC);
-            m.WriteU32(Table + 12, 0x801D0904);
-            m.WriteU32(0x801D68B4, 0x1F801070);
-            m.WriteU32(0x801D68B8, 0x1F801074);
+            // The main executable's image as the start copies it: its interrupt module's table, ports
+            // and the code after the setjmp that the BIOS's custom exit resumes in.
+            TestDisc.MainExecutable().AsSpan(0x800).CopyTo(m.RamSpan(0x801D0000, 0x7000));
 
             nfs4_main.ResetCallback_main(c, m);
             c.A0 = Callback;
