@@ -28,7 +28,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Memcpy_CopiesTheBytesAndReturnsTheDestination()
+        public void Memcpy_copies_the_bytes_and_returns_the_destination()
         {
             Put(0x80100000, "racer");
             c.A0 = 0x80100100; c.A1 = 0x80100000; c.A2 = 5;
@@ -40,7 +40,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Strcmp_OrdersTwoStrings()
+        public void Strcmp_orders_two_strings()
         {
             Put(0x80100000, "TRACK1");
             Put(0x80100100, "TRACK2");
@@ -50,7 +50,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Strlen_CountsUpToTheTerminator()
+        public void Strlen_counts_up_to_the_terminator()
         {
             Put(0x80100000, "SLUS_008.26");
             c.A0 = 0x80100000;
@@ -59,7 +59,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Event_OpenedEnabledAndDelivered_IsTestedReadyOnce()
+        public void Event_opened_enabled_and_delivered_is_tested_ready_once()
         {
             c.A0 = 0xF4000001; c.A1 = 4; c.A2 = 0x2000; c.A3 = 0;   // card event, "ready" mode
             nfs4_nfs4.func_801077CC(c, m);                           // OpenEvent
@@ -94,7 +94,7 @@ namespace Program.Tests
         };
 
         [Fact]
-        public void HandlerQueuedWithSysEnqIntRP_RunsOnTheNextVBlank_AndTheInterruptedRegistersAreUnchanged()
+        public void A_handler_queued_with_SysEnqIntRP_runs_on_the_next_blank_and_the_interrupted_registers_are_unchanged()
         {
             int ran = 0;
             Dispatcher.Register("bios-tests", new HandlerOverlay

@@ -42,7 +42,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void RtpsProjectsVertexByTheFormula()
+        public void Rtps_projects_vertex_by_the_formula()
         {
             Project(100, 50, 24);
             // MAC = TR + RT*V >> 12 = (110, -80, 1024); H/SZ3 = 512/1024 = 0.5;
@@ -58,7 +58,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void RtpsSaturatesScreenXAndFlagsIt()
+        public void Rtps_saturates_screen_X_and_flags_it()
         {
             Project(3000, 0, 24);
             // SX = 160 + 3010/2 = 1665 is past 0x3FF; SY = 120 + (20 - 1500)/2 = -620 fits.
@@ -67,7 +67,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void NclipSignFollowsWinding()
+        public void Nclip_sign_follows_winding()
         {
             // Screen points (165,130), (215,105), (165,80): twice the signed area is -2500.
             Project(0, 0, 24, 100, 0, 24, 0, 100, 24);
@@ -79,7 +79,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Avsz3AveragesTheLastThreeDepths()
+        public void Avsz3_averages_the_last_three_depths()
         {
             Project(0, 0, 24, 0, 0, 524, 0, 0, 1024);
             Gte.WriteControl(29, 0x555);
@@ -90,7 +90,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void MvmvaRotatesIrWithoutTranslation()
+        public void Mvmva_rotates_IR_without_translation()
         {
             Gte.Write(9, 100); Gte.Write(10, 50); Gte.Write(11, 24);
             Gte.MvmvaOp(12, false, 0, 3, 3);
