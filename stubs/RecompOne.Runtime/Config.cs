@@ -42,7 +42,7 @@ namespace RecompOne.Runtime.Config
         public static string SettingsPath = Path.Combine(AppContext.BaseDirectory, "settings.ini");
         public static readonly ConfigDefaults Defaults = new ConfigDefaults();
         public static GameConfig Game = new GameConfig();
-        public static KeyBindings Keys = KeyBindings.Default();
+        internal static KeyBindings Keys = KeyBindings.Default();
 
         static Dictionary<string, string> values = new Dictionary<string, string>();
 
