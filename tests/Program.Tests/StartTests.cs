@@ -79,9 +79,9 @@ namespace Program.Tests
             System.Threading.Thread.Sleep(500);
 
             Assert.True(main.IsAlive);
-            Assert.Null(ConfigManager.Get("cd.path"));
-            ConfigManager.Game.CdPath = Path.Combine(DiscDir, "b.cue");
-            ConfigManager.SaveGame();
+            Assert.Contains("cd.path = \n", File.ReadAllText(ConfigManager.SettingsPath));
+            // Configured by hand while the start waits (a later line wins).
+            File.AppendAllText(ConfigManager.SettingsPath, $"cd.path = {Path.Combine(DiscDir, "b.cue")}\n");
             Assert.True(main.Join(TimeSpan.FromSeconds(30)));
             Assert.True(reached);
         }
