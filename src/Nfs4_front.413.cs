@@ -282,7 +282,7 @@ public static partial class nfs4_front
         // 572 bytes spans every word this routine fills in the block.
         nfs4_nfs4.func_800F24D4(c, m);
         // 0x8006ADA8: beqz    $s1, .L8006ADD8
-        if ((c.S1) != 0u)
+        if ((c.S1) == 0u)
         {
             // 0x8006ADC0: sw      $s2, 0x3468($s0)
             M.WriteU32(c.S0 + 13400u, c.S2);
@@ -295,7 +295,7 @@ public static partial class nfs4_front
             if (Pgxp.CpuTracking) { PgxpCpu.Sw(18, c.S0 + 13400u, c.S2); }
             // 0x8006ADB4: addiu   $a0, $s3, 0x4
             uint t74 = c.S3;
-            // Only a zero A2 reaches this call, with destination block+4. The source, block-604,
+            // Only a nonzero A2 reaches this call, with destination block+4. The source, block-604,
             // is 0x800931FC, which is header+4 of MCRD_setopts_Orig: the byte set there, then the
             // +5 byte, then the field from +6 ending in the zero at +16.
             c.A0 = c.S3 + 4u;
