@@ -691,9 +691,9 @@ public static partial class nfs4_nfs4
             c.S0 = c.S4;
             if (Pgxp.CpuTracking) { PgxpCpu.Move(16, 20, c.S0); }
             uint tS32 = c.S3;
-            // The 72N table offset moves 64 per section, and the 112N slot offset moves 112.
-            c.S3 = c.S3 + 64;
-            if (Pgxp.CpuTracking) { PgxpCpu.Addi(19, 19, unchecked((short)((ushort)64)), c.S3, tS32); }
+            // The 72N table offset moves 72 per section, and the 112N slot offset moves 112.
+            c.S3 = c.S3 + 72;
+            if (Pgxp.CpuTracking) { PgxpCpu.Addi(19, 19, unchecked((short)((ushort)72)), c.S3, tS32); }
             uint tS51 = c.S5;
             c.S5 = c.S5 + 112;
             if (Pgxp.CpuTracking) { PgxpCpu.Addi(21, 21, unchecked((short)((ushort)112)), c.S5, tS51); }
