@@ -249,5 +249,21 @@ public static partial class nfs4_nfs4
         {
         }
         mem.WriteU32(c.S0, c.V0);
+        c.RA = mem.ReadU32(c.SP + 20);
+        if (Pgxp.CpuTracking)
+        {
+            PgxpCpu.Lw(31, c.SP + 20, c.RA);
+        }
+        c.S0 = mem.ReadU32(c.SP + 16);
+        if (Pgxp.CpuTracking)
+        {
+            PgxpCpu.Lw(16, c.SP + 16, c.S0);
+        }
+        oldSp = c.SP;
+        c.SP = c.SP + 24;
+        if (Pgxp.CpuTracking)
+        {
+            PgxpCpu.Addi(29, 29, 24, c.SP, oldSp);
+        }
     }
 }
