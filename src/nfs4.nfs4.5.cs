@@ -127,15 +127,15 @@ public static partial class nfs4_nfs4 {
             if (Pgxp.CpuTracking) { PgxpCpu.Sw(5, c.SP + 16, c.A1); }
             c.A0 = (b.ReadU32(c.S0 + 164));
             if (Pgxp.CpuTracking) { PgxpCpu.Lw(4, c.S0 + 164, c.A0); }
-            c.V0 = (b.ReadU32(c.V1));
-            if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.V1, c.V0); }
+            c.V0 = (b.ReadU32(c.V1 + 4));
+            if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.V1 + 4, c.V0); }
             lhs = c.A0; rhs = c.V0; c.T0 = lhs - rhs; if (Pgxp.CpuTracking) { PgxpCpu.Sub(8, 4, 2, c.T0, lhs, rhs); }
             b.WriteU32(c.SP + 20, c.T0);
             if (Pgxp.CpuTracking) { PgxpCpu.Sw(8, c.SP + 20, c.T0); }
             c.A0 = (b.ReadU32(c.S0 + 168));
             if (Pgxp.CpuTracking) { PgxpCpu.Lw(4, c.S0 + 168, c.A0); }
-            c.V0 = (b.ReadU32(c.V1));
-            if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.V1, c.V0); }
+            c.V0 = (b.ReadU32(c.V1 + 8));
+            if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.V1 + 8, c.V0); }
             lhs = c.A0; rhs = c.V0; c.T2 = lhs - rhs; if (Pgxp.CpuTracking) { PgxpCpu.Sub(10, 4, 2, c.T2, lhs, rhs); }
             b.WriteU32(c.SP + 24, c.T2);
             if (Pgxp.CpuTracking) { PgxpCpu.Sw(10, c.SP + 24, c.T2); }
