@@ -270,7 +270,7 @@ public static partial class nfs4_nfs4 {
                 if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 2, 2, c.V0, _a);
             }
             // >>> 0x2010F4E4: 10400030 beqz v0, 0x2010f5a8
-            if (c.V0 == 0u) {
+            if (c.V0 != 0u) {
                 // >>> 0x2010F4E8: 8CE20014 lw v0, 20(a3)
                 c.V0 = _m.ReadU32(c.A3 + 20);
                 if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A3 + 20, c.V0);
