@@ -163,8 +163,9 @@ public static partial class nfs4_front
             uint matchTable = c.V1;
             c.V0 = matchOffset + matchTable;
             if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, matchOffset, matchTable);
-            c.V0 = rdram.ReadU32(c.V0 + 4u);
-            if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 + 4u, c.V0);
+            uint matchAddr = c.V0 + 4u;
+            c.V0 = rdram.ReadU32(matchAddr);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(2, matchAddr, c.V0);
         }
         else
         {
