@@ -50,7 +50,7 @@ namespace Recompiled {
                 // bits and its top byte.
                 uint ___l1 = c.T1; c.T1 = c.T1 | 65535; if (Pgxp.CpuTracking) PgxpCpu.Ori(9, 9, 65535, c.T1, ___l1);
                 c.T4 = 4278190080; if (Pgxp.CpuTracking) PgxpCpu.Lui(12, c.T4);
-                c.T9 = 57; if (Pgxp.CpuTracking) PgxpCpu.Const(25, c.T9);
+                c.T9 = 58; if (Pgxp.CpuTracking) PgxpCpu.Const(25, c.T9);
                 c.T8 = 8; if (Pgxp.CpuTracking) PgxpCpu.Const(24, c.T8);
                 uint ___l2 = c.A1;
                 c.T3 = c.A1 << 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(11, 5, 16, c.T3, ___l2);
