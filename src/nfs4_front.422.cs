@@ -580,10 +580,13 @@ namespace Recompiled
             {
                 PgxpCpu.Const(3, c.V1);
             }
-            memory.WriteU32(c.S0, 0);
-            if (Pgxp.CpuTracking)
+            if (!formatFailed)
             {
-                PgxpCpu.Sw(0, c.S0, (uint)0);
+                memory.WriteU32(c.S0, 0);
+                if (Pgxp.CpuTracking)
+                {
+                    PgxpCpu.Sw(0, c.S0, (uint)0);
+                }
             }
             memory.WriteU32(c.S0 + 0xC, c.V1);
             if (Pgxp.CpuTracking)
