@@ -167,9 +167,9 @@ namespace Recompiled
             c.RA = 0x8003D5D0u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
             Initialize__10tVideoWallP9tTVConfigP18tTexture_ShapeInfossPss(c, m);
-            // 0x8003D5D0: addu $a0, $s1, $zero
-            c.A0 = (c.S1);
-            if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
+            // 0x8003D5D0: addu $a0, $s0, $zero
+            c.A0 = (c.S0);
+            if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             // 0x8003D5D4: addiu $a1, $zero, 0xF9
             c.A1 = (249u);
             if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
