@@ -370,8 +370,9 @@ namespace Recompiled
                 c.V0 = _t381 + _t382;
                 if (Pgxp.CpuTracking) { PgxpCpu.Add(2, 2, 6, c.V0, _t381, _t382); }
                 // c.V1 = ptr<u32>(c.V1 - 29648)
-                c.V1 = mem.ReadU32(c.V1 - 29648u);
-                if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, c.V1 - 29648u, c.V1); }
+                uint _t447 = c.V1 - 29648u;
+                c.V1 = mem.ReadU32(_t447);
+                if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, _t447, c.V1); }
                 // c.V0 = c.V0 << 2
                 uint _t383 = c.V0;
                 c.V0 = c.V0 << 2;
@@ -428,8 +429,9 @@ namespace Recompiled
                 mem.WriteU8(c.A1 + 11u, 0);
                 if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.A1 + 11u, 0u); }
                 // c.V0 = ptr<u32>(c.V0 + 68)
-                c.V0 = mem.ReadU32(c.V0 + 68u);
-                if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.V0 + 68u, c.V0); }
+                uint _t448 = c.V0 + 68u;
+                c.V0 = mem.ReadU32(_t448);
+                if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, _t448, c.V0); }
                 // ptr<u32>(c.A1 + 16) = c.V0
                 mem.WriteU32(c.A1 + 16u, c.V0);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sw(2, c.A1 + 16u, c.V0); }
