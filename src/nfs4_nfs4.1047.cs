@@ -396,7 +396,7 @@ namespace Recompiled {
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                         RecompOne.Runtime.Pgxp.PgxpCpu.Addi(6, 29, (short)24, c.A2, before);
                     }
-                    c.A0 = b.ReadU16((uint)(c.S0 + (short)24));
+                    c.A0 = unchecked((uint)(short)b.ReadU16((uint)(c.S0 + (short)24)));
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                         RecompOne.Runtime.Pgxp.PgxpCpu.Lh(4, c.S0 + 24u, c.A0);
                     }
