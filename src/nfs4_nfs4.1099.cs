@@ -371,7 +371,7 @@ namespace Recompiled {
                 if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, offset, table);
                 // Each entry is a halfword at index*2. Code 65 gives index 33 and offset 66 into
                 // the table at 0x80110000 - 12224.
-                c.A0 = mem.ReadU16(c.V0);
+                c.A0 = unchecked((uint)(short)mem.ReadU16(c.V0));
                 if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.V0, c.A0);
             }
             // Codes outside 32..127 are returned unchanged.
