@@ -255,11 +255,12 @@ public static partial class nfs4_nfs4 {
         if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
         c.V0 = 0x2u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        uint quadrant = c.V1;
         uint scaled = c.A0;
         c.V1 = c.A0 << 1;
         if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 4, 1, c.V1, scaled);
 
-        if (c.V1 != c.V0) {
+        if (quadrant != c.V0) {
             c.V0 = 0x8014u << 16;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             uint tableHigh = c.V0;
