@@ -223,16 +223,16 @@ var rdram = (PSMemory)m;
 uint __t;
 if ((int)c.A0 < 0) {
 var cha = c.A0;
-c.V0 = c.A0 - 1;
-if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 4, (short)-1, c.V0, cha);
+c.V0 = c.A0 + 63;
+if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 4, (short)63, c.V0, cha);
 var lo_1 = c.V0;
 c.A0 = (uint) ((int)c.V0 >>6);
 if (Pgxp.CpuTracking) PgxpCpu.Sra(4, 2, 6, c.A0, lo_1);
 }
 else {
 var cha_1 = c.A0;
-c.V0 = c.A0 - 1;
-if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 4, (short)-1, c.V0, cha_1);
+c.V0 = c.A0 + 63;
+if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 4, (short)63, c.V0, cha_1);
 var lo = c.A0;
 // The arithmetic shift divides a non-negative input by 64, so an input of 640 is compared as 10.
 c.A0 = (uint) ((int)c.A0 >>6);
