@@ -81,7 +81,7 @@ namespace Recompiled
             // lui $v0, 0x8029
             c.V0 = 2148597760u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0);
             // addiu $s0, $v0, -0x440
-            { uint __prev = c.V0; c.S0 = c.V0 + 4294966848u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(16, 2, (short)(-1088), c.S0, __prev); }
+            { uint __prev = c.V0; c.S0 = c.V0 + 4294966208u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(16, 2, (short)(-1088), c.S0, __prev); }
             // The slot table starts at 0x80290000 - 0x440 = 0x8028FBC0 and holds 71 entries of 8
             // bytes each. S1 counts 0..70, so the last entry is at 0x8028FBC0 + 70*8 = 0x8028FDF0.
             // S0 advances only when the loop continues.
@@ -162,7 +162,7 @@ namespace Recompiled
             // lw $a0, 0x108($gp)
             c.A0 = ms.ReadU32(c.GP + 264u); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, c.GP + 264u, c.A0);
             // addiu $v0, $v0, 0x448c
-            { uint __prev = c.V0; c.V0 = c.V0 + 17572u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(2, 2, (short)17572, c.V0, __prev); }
+            { uint __prev = c.V0; c.V0 = c.V0 + 17548u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(2, 2, (short)17548, c.V0, __prev); }
             // sw $v1, 0xf4($v0)
             ms.WriteU32(c.V0 + 244u, c.V1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sw(3, c.V0 + 244u, c.V1);
             // sw $a0, 0xf0($v0)
