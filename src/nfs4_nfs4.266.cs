@@ -138,8 +138,8 @@ namespace Recompiled
             // Turns that XOR into 0 or 1: old 5 and new 7 give 2, which stores as 1.
             c.V0 = (uint)(_t94 < _t95 ? 1 : 0);
             if (CpuTracking) PgxpCpu.Sltu(2, 0, 2, c.V0, _t94, _t95);
-            mb.WriteU8(unchecked(c.S0 + 89), (byte)(c.V0 & 0xFF));
-            if (CpuTracking) PgxpCpu.InvalidateMem(c.S0 + 89, c.V0);
+            mb.WriteU8(unchecked(c.S0 + 89), (byte)(c.V1 & 0xFF));
+            if (CpuTracking) PgxpCpu.InvalidateMem(c.S0 + 89, c.V1);
             // 0x80039DC8: sb         $v0, 0x58($s0)
             mb.WriteU8(unchecked(c.S0 + 88), (byte)(c.V0 & 0xFF));
             if (CpuTracking) PgxpCpu.InvalidateMem(c.S0 + 88, c.V0);
