@@ -423,7 +423,7 @@ public static partial class nfs4_nfs4
 
                 if (c.V0 == c.T0)
                 {
-                    c.V1 = psm.ReadU8(c.A1);
+                    c.V1 = ( uint ) ( int ) ( sbyte ) psm.ReadU8(c.A1);
                     if (Pgxp.CpuTracking)
                     {
                         PgxpCpu.Invalidate(3);
