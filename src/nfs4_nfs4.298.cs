@@ -116,8 +116,9 @@ public static partial class nfs4_nfs4
       // word.
       mem.WriteU32(c.A1, c.A0);
       if (Pgxp.CpuTracking) PgxpCpu.Sw(4, c.A1, c.A0);
-      c.V0 = mem.ReadU32(c.V0);
-      if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0, c.V0);
+      __v0 = c.V0;
+      c.V0 = mem.ReadU32(__v0);
+      if (Pgxp.CpuTracking) PgxpCpu.Lw(2, __v0, c.V0);
       // A0 is reset to the player index because it held the table word until the store above.
       c.A0 = c.S0;
       if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
@@ -193,8 +194,9 @@ public static partial class nfs4_nfs4
           if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, __v0, __v1);
           mem.WriteU32(c.A1, c.A0);
           if (Pgxp.CpuTracking) PgxpCpu.Sw(4, c.A1, c.A0);
-          c.V0 = mem.ReadU32(c.V0);
-          if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0, c.V0);
+          __v0 = c.V0;
+          c.V0 = mem.ReadU32(__v0);
+          if (Pgxp.CpuTracking) PgxpCpu.Lw(2, __v0, c.V0);
           c.A0 = c.S0;
           if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
           mem.WriteU32(c.A1 + 4, c.V0);
@@ -239,8 +241,9 @@ public static partial class nfs4_nfs4
     if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0); // lui
     
     // lw          $v0, -3224($v0)
-    c.V0 = mem.ReadU32(c.V0 - 3224);
-    if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 3224, c.V0);
+    __v0 = c.V0;
+    c.V0 = mem.ReadU32(__v0 - 3224);
+    if (Pgxp.CpuTracking) PgxpCpu.Lw(2, __v0 - 3224, c.V0);
     __a0 = c.A0;
     c.A0 += c.V1;
     if (Pgxp.CpuTracking) PgxpCpu.Add(4, 4, 3, c.A0, __a0, c.V1);
