@@ -9,7 +9,7 @@ namespace Recompiled;
 public static partial class nfs4_nfs4
 {
     /// <summary>
-    /// With 1794 slots, 0x701 (1793) is the highest valid index.
+    /// With 2626 slots, 0xA41 (2625) is the highest valid index.
     /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[1794];
+    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2626];
 }

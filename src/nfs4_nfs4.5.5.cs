@@ -10,5 +10,5 @@ namespace Recompiled;
 public static partial class nfs4_nfs4
 {
     // Auto-generated per-function hook slots (single-cast). Only methods marked with [HookSlot] are hookable.
-    public static readonly System.Action<CpuContext, IMemory>[] __HookSlots = new System.Action<CpuContext, IMemory>[1890];
+    public static readonly System.Action<CpuContext, IMemory>[] __HookSlots = new System.Action<CpuContext, IMemory>[2626];
 }

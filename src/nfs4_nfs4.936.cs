@@ -14,8 +14,8 @@ namespace Recompiled;
 public static partial class nfs4_nfs4
 {
     /// <summary>
-    /// Indexed by the HookSlot number, 0 to 2080. A null entry runs the original routine.
+    /// Indexed by the HookSlot number, 0 to 2625. A null entry runs the original routine.
     /// </summary>
-    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2081];
+    public static readonly Action<CpuContext, IMemory>[] __HookSlots = new Action<CpuContext, IMemory>[2626];
 
 }
