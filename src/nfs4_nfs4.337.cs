@@ -176,9 +176,10 @@ namespace Recompiled
                     PgxpCpu.Mult(5, 2, c.HI, c.LO, _a, _b, true);
             }
             // The base address is no longer needed after this, so V1 is overwritten with M[8].
-            c.V1 = b.ReadU32(c.V1 + 32U);
+            uint m8Addr = c.V1 + 32U;
+            c.V1 = b.ReadU32(m8Addr);
             if (Pgxp.CpuTracking)
-                PgxpCpu.Lw(3, c.V1 + 32U, c.V1);
+                PgxpCpu.Lw(3, m8Addr, c.V1);
             // The sums from here on are interleaved with the last multiply. LO is not read again
             // until the camera-z sum needs z * M[8], so no multiply may be placed between the one
             // issued below and that read.

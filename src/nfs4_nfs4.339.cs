@@ -148,8 +148,11 @@ public static partial class nfs4_nfs4 {
         }
         // V1 stops being the matrix pointer here and becomes M[8]. Any new load from the matrix
         // after this line would need its own base.
-        c.V1 = b.ReadU32(c.V1 + 32);
-        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 + 32, c.V1);
+        {
+            uint addr = c.V1 + 32;
+            c.V1 = b.ReadU32(addr);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(3, addr, c.V1);
+        }
         {
             uint op1 = c.A0;
             uint op2 = c.T7;

@@ -200,9 +200,10 @@ namespace Recompiled
             // This load writes its result into V1, so the base address that V1 held is gone
             // afterwards. The offset vector's address is therefore rebuilt from the constant at
             // 182 instead of being taken from V1.
-            c.V1 = b.ReadU32(c.V1 + 32u);
+            uint m8Addr = c.V1 + 32u;
+            c.V1 = b.ReadU32(m8Addr);
             if (Pgxp.CpuTracking) {
-                PgxpCpu.Lw(3, c.V1 + 32u, c.V1);
+                PgxpCpu.Lw(3, m8Addr, c.V1);
             }
             // The row 0 sum is assembled in V0 as x*M[0] + y*M[1], then + z*M[2] at 189. The
             // offset word T[0] is added at 212.

@@ -112,8 +112,9 @@ namespace Recompiled
             }
             // V1 stops holding the matrix base here. Every other matrix word must already be
             // loaded before this line.
-            c.V1 = mem.ReadU32(c.V1 + 32u);
-            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw(3, c.V1 + 32u, c.V1);
+            uint m8Addr = c.V1 + 32u;
+            c.V1 = mem.ReadU32(m8Addr);
+            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw(3, m8Addr, c.V1);
             {
                 uint lhs = c.A0;
                 uint rhs = c.T7;
