@@ -21,18 +21,19 @@ public static partial class nfs4_nfs4
             c.V0 = (uint)unchecked((short)mem.ReadU16(c.A0 + 14u));
             if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 14u, c.V0);
             var pv0 = c.V1;
-            c.V1 = c.V1 + 0x7070u;
+            c.V1 = c.V1 + 0x7018u;
             if (Pgxp.CpuTracking) PgxpCpu.Addi(3, 3, unchecked((short)28696), c.V1, pv0);
             var pv1 = c.V0;
             c.V0 = c.V0 << 2;
             if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 2, c.V0, pv1);
             var pv2 = c.V0;
             var pv3 = c.V1;
-            // The table starts at 0x80117070 with 4-byte entries; index 3 reads 0x8011707C.
+            // The table starts at 0x80117018 with 4-byte entries; index 3 reads 0x80117024.
             c.V0 = pv2 + pv3;
             if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, pv2, pv3);
-            c.V0 = mem.ReadU32(c.V0);
-            if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0, c.V0);
+            var pv4 = c.V0;
+            c.V0 = mem.ReadU32(pv4);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(2, pv4, c.V0);
             return;
         }
         // A null object still leaves V1 holding the table's high half, matching the non-null path.
