@@ -2136,6 +2136,57 @@ namespace Recompiled
                     R3DCar_GetFileName__FPcN20(c, m);
                 }
             }
+            c.RA = psm.ReadU32(c.SP + 0x108U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.RA, c.SP + 0x108U, c.RA);
+            }
+            c.S7 = psm.ReadU32(c.SP + 0x104U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S7, c.SP + 0x104U, c.S7);
+            }
+            c.S6 = psm.ReadU32(c.SP + 0x100U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S6, c.SP + 0x100U, c.S6);
+            }
+            c.S5 = psm.ReadU32(c.SP + 0xfcU);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S5, c.SP + 0xfcU, c.S5);
+            }
+            c.S4 = psm.ReadU32(c.SP + 0xf8U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S4, c.SP + 0xf8U, c.S4);
+            }
+            c.S3 = psm.ReadU32(c.SP + 0xf4U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S3, c.SP + 0xf4U, c.S3);
+            }
+            c.S2 = psm.ReadU32(c.SP + 0xf0U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S2, c.SP + 0xf0U, c.S2);
+            }
+            c.S1 = psm.ReadU32(c.SP + 0xecU);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S1, c.SP + 0xecU, c.S1);
+            }
+            c.S0 = psm.ReadU32(c.SP + 0xe8U);
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Lw(Reg.S0, c.SP + 0xe8U, c.S0);
+            }
+            prev = c.SP;
+            c.SP = c.SP + 0x110U;
+            if (Pgxp.CpuTracking)
+            {
+                PgxpCpu.Addi(Reg.SP, Reg.SP, (short)0x110, c.SP, prev);
+            }
         }
     }
 }
