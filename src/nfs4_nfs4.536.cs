@@ -471,10 +471,12 @@ namespace Recompiled
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
             // Copies from A0 to [GP+0xE30] + S2. S2 steps 36 bytes per part.
             R3DCar_MATRIX3DT_Copy__FPiT0(c, m);
+
+            func_800B2B58(c, m);
         }
 
         /// <summary>
-        /// Loop step taken by skipped parts. It advances the copy offset by 36, the output offset
+        /// Loop step taken after every part, skipped or processed. It advances the copy offset by 36, the output offset
         /// by 12 and the part index by 1, then re-enters the loop head. The jump is a C# call, so
         /// every pass through here adds a stack frame, up to one per remaining index below 57.
         /// </summary>
