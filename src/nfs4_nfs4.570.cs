@@ -614,6 +614,7 @@ public static partial class nfs4_nfs4 {
                             if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
                             v.WriteU32(c.GP + 3796U, c.V0);
                             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.GP + 3796U, c.V0);
+                            simulated = false;
                         }
                     }
                 }
