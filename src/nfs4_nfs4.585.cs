@@ -262,10 +262,11 @@ namespace Recompiled {
                 {
                     RecompOne.Runtime.Pgxp.PgxpCpu.Lui(4, c.A0);
                 }
-                c.A0 = pSMemory.ReadU32(c.A0 - 6984u);
+                oldA0 = c.A0;
+                c.A0 = c.A0 - 6984u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                 {
-                    RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, c.A0 - 6984u, c.A0);
+                    RecompOne.Runtime.Pgxp.PgxpCpu.Addi(4, 4, -6984, c.A0, oldA0);
                 }
                 // The entry address is base + count * 16. For example, count 5 and base 0x80100000
                 // give 0x80100050. The count is reloaded from S0+8 rather than taken from a
