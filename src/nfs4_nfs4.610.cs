@@ -173,7 +173,7 @@ public static partial class nfs4_nfs4 {
             var temp_v0_9 = c.V0;
             // Subtracting 416 uses the same wraparound as above. A0 here is the plain position
             // used unless the centred one is chosen.
-            c.A0 = (uint)(c.V0 + 18446744073709551296UL);
+            c.A0 = (uint)(c.V0 + 18446744073709551200UL);
             if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 2, -416, c.A0, temp_v0_9);
         
             // 0x800BEE30: lui         $v0, 0x8020
