@@ -29,9 +29,10 @@ public static partial class nfs4_nfs4
 		c.V1 = oMem.ReadU32(c.A1 + 4);
 		if (Pgxp.CpuTracking)
 			PgxpCpu.Lw(3, c.A1 + 4, c.V1);
-		c.A1 = oMem.ReadU32(c.A1 + 8);
+		uint addr_a1 = c.A1 + 8;
+		c.A1 = oMem.ReadU32(addr_a1);
 		if (Pgxp.CpuTracking)
-			PgxpCpu.Lw(5, c.A1 + 8, c.A1);
+			PgxpCpu.Lw(5, addr_a1, c.A1);
 		uint old_v0 = c.V0;
 		// Each coordinate is scaled by 4. The 16-bit mask that follows keeps the scaled x in the
 		// low half so it cannot spill into y's half.
