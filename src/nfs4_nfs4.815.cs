@@ -38,8 +38,9 @@ public static partial class nfs4_nfs4 {
         c.A0 = unchecked((uint)(short)mem.ReadU16(unchecked(c.V0 + 0x8)));
         if (Pgxp.CpuTracking) { Lh(4, unchecked(c.V0 + 0x8), c.A0); }
         // The address is computed from V0 before V0 is overwritten with the loaded value.
-        c.V0 = unchecked((uint)(short)mem.ReadU16(unchecked(c.V0 + 0x2)));
-        if (Pgxp.CpuTracking) { Lh(2, unchecked(c.V0 + 0x2), c.V0); }
+        uint _pgxp_addr2 = unchecked(c.V0 + 0x2);
+        c.V0 = unchecked((uint)(short)mem.ReadU16(_pgxp_addr2));
+        if (Pgxp.CpuTracking) { Lh(2, _pgxp_addr2, c.V0); }
         uint _pgxp_t6 = c.V1;
         c.V1 = unchecked(c.V1 + 0x44A4);
         if (Pgxp.CpuTracking) { Addi(3, 3, unchecked((short)0x44A4), c.V1, _pgxp_t6); }
