@@ -78,11 +78,11 @@ public static partial class nfs4_nfs4 {
                 c.A1 = c.V0;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
                 uint t12 = c.S4;
-                c.A2 = c.S4 ^ 16u;
+                c.A2 = c.S4 | 16u;
                 if (Pgxp.CpuTracking) PgxpCpu.Ori(6, 20, unchecked((ushort) 16), c.A2, t12);
                 c.RA = 0x800E68B4;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-                // This reservation receives S4 with bit 16 toggled, unlike the later reservation,
+                // This reservation receives S4 with flag 0x10 set, unlike the later reservation,
                 // which passes S4 unchanged.
                 reservememadr(c, m);
                 c.A0 = c.S1;
