@@ -505,7 +505,7 @@ namespace Recompiled
                             PgxpCpu.Lw(4, c.SP + 16, c.A0);
                         }
                         // lh        $a1, 0x62($s0)
-                        c.A1 = b.ReadU16(c.S0 + 98u);
+                        c.A1 = unchecked((uint)(short)b.ReadU16(c.S0 + 98u));
                         // +0x62 is read only after iSNDcalcpitch, so it reflects whatever that
                         // call stored.
                         if (Pgxp.CpuTracking)

@@ -180,7 +180,7 @@ namespace Recompiled
                                 c.RA = 2148445352u;
                                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                                 iSNDcalcpitch(c, m);
-                                c.A1 = mem.ReadU16(c.S0 + 98u);
+                                c.A1 = unchecked((uint) ((short) mem.ReadU16(c.S0 + 98u)));
                                 if (Pgxp.CpuTracking) PgxpCpu.Lh(5, c.S0 + 98u, c.A1);
                                 c.A0 = c.S1;
                                 if (Pgxp.CpuTracking) PgxpCpu.Move(4, 17, c.A0);
