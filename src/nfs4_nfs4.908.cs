@@ -233,13 +233,15 @@ public static partial class nfs4_nfs4
             if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.S2 + 12u, c.V0);
         }
         // S0 still being zero means the match was the first node. 0x80140000 - 0x218 is the same
-        // word as table base + 36, the head read at entry, and it is zeroed here.
+        // word as table base + 36, the head read at entry, and it is set to the matched node's next here.
         if (c.S0 == 0)
         {
             c.V0 = 0x80140000u;
             if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
-            p.WriteU32(c.V0 - 0x218u, 0u);
-            if (Pgxp.CpuTracking) PgxpCpu.Sw(0, c.V0 - 0x218u, 0u);
+            c.V1 = p.ReadU32(c.S1 + 12u);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S1 + 12u, c.V1);
+            p.WriteU32(c.V0 - 0x218u, c.V1);
+            if (Pgxp.CpuTracking) PgxpCpu.Sw(3, c.V0 - 0x218u, c.V1);
         }
         else
         {
