@@ -50,7 +50,7 @@ public static partial class nfs4_nfs4 {
 			// 1024, which is byte offset 4096.
 			c.T9 = mem.ReadU32(c.T9 - 28656);
 			if (Pgxp.CpuTracking) {
-				PgxpCpu.Lw(25, c.T9 - 28656, c.T9);
+				PgxpCpu.Lw(25, tableBasePos + tableOffsetPos - 28656, c.T9);
 			}
 			uint sinCosWordPos = c.T9;
 			c.T8 = c.T9 << 16;
@@ -115,7 +115,7 @@ public static partial class nfs4_nfs4 {
 			}
 			c.T9 = mem.ReadU32(c.T9 - 28656);
 			if (Pgxp.CpuTracking) {
-				PgxpCpu.Lw(25, c.T9 - 28656, c.T9);
+				PgxpCpu.Lw(25, tableBase + tableOffset - 28656, c.T9);
 			}
 			sinCosWord = c.T9;
 			c.T6 = c.T9 << 16;
