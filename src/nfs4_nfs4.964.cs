@@ -218,7 +218,7 @@ namespace Recompiled {
                             c.V0 = dirLength + dirBase;
                             if (Pgxp.CpuTracking) { PgxpCpu.Add(2, 2, 16, c.V0, dirLength, dirBase);
  }
-                            c.V1 = mem.ReadU8(c.V0);
+                            c.V1 = mem.ReadU8(c.V0 - 1u);
                             if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(3);
  }
                             // 92 is the ASCII backslash. Nothing is appended when the byte read
