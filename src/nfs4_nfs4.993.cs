@@ -129,7 +129,8 @@ namespace Recompiled {
             var mem = (PSMemory)m;
             c.V0 = 2148794368; if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
             // 0x80140000 - 11712 = 0x8013D240. This 32-bit read is the value handed back in V0.
-            c.V0 = mem.ReadU32(c.V0 -11712); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 -11712, c.V0);
+            uint addr_v0 = c.V0 -11712;
+            c.V0 = mem.ReadU32(addr_v0); if (Pgxp.CpuTracking) PgxpCpu.Lw(2, addr_v0, c.V0);
             // At serves as a scratch base register so that V0, which already holds the old value,
             // is not clobbered.
             c.At = 2148794368; if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
