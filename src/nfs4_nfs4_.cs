@@ -212,7 +212,7 @@ namespace Recompiled {
                     _t1 = c.V1; c.V0 = (uint)((int)c.V1 < 148 ? 1 : 0); if (Pgxp.CpuTracking) PgxpCpu.Slti(2,3,148,c.V0,_t1);
                     if (c.V0 == 0) {
                         c.V0 = 0x80140000; if (Pgxp.CpuTracking) PgxpCpu.Lui(2,c.V0);
-                        c.V0 = b.ReadU32(c.V0 - 5092); if (Pgxp.CpuTracking) PgxpCpu.Lw(2,c.V0-5092,c.V0);
+                        c.V0 = b.ReadU32(c.V0 - 9092); if (Pgxp.CpuTracking) PgxpCpu.Lw(2,c.V0-9092,c.V0);
                         if (c.V0 == 0) goto calc_doppler;
                     }
                     // S0 is set before the call because it is preserved across it, while A0 is
