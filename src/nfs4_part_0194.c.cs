@@ -60,6 +60,7 @@ namespace Recompiled {
                 // by later moves.
                 c.S2 = p.ReadU32((uint)(c.S2 + 8)); if (Pgxp.CpuTracking) PgxpCpu.Lw(18, c.S2 + 8, c.S2);
                 p.WriteU32(c.S3 + 8, c.S2); if (Pgxp.CpuTracking) PgxpCpu.Sw(18, c.S3 + 8, c.S2);
+                p.WriteU32(c.S2 + 12, c.S3); if (Pgxp.CpuTracking) PgxpCpu.Sw(19, c.S2 + 12, c.S3);
             }
             c.S0 = c.S4; if (Pgxp.CpuTracking) PgxpCpu.Move(16, 20, c.S0);
             ulong _257875 = c.S0;
