@@ -1371,7 +1371,7 @@ namespace Recompiled
                         c.V1 = t + u;
                         if (Pgxp.CpuTracking) PgxpCpu.Add(3, 29, 2, c.V1, t, u);
                         // The status label is 161 when the byte at SP+244 shares a bit with the
-                        // SP+280 entry chosen by the same halfword. Otherwise it is 160 when the
+                        // SP+288 entry chosen by the same halfword. Otherwise it is 160 when the
                         // byte at 0x80140000 - 1111 is 35, and 159 for any other value.
                         c.V0 = b.ReadU8(c.SP + 244);
                         if (Pgxp.CpuTracking) PgxpCpu.Invalidate(2);

@@ -482,16 +482,16 @@ namespace Recompiled
             if (c.V0 == 0)
             {
                 c.A0 = 2147811328U;
-                // Track: lui $a0, 0x8002
+                // Track: lui $a0, 0x8005
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
             }
             else
             {
                 c.A0 = 2147811328U;
-                // Track: lui $a0, 0x8002
+                // Track: lui $a0, 0x8005
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
                 var _backup_28 = c.A0;
-                // A0 = 0x80020000 − 2916 = 0x8001F49C.
+                // A0 = 0x80050000 − 2916 = 0x8004F49C.
                 c.A0 = c.A0 - 2916;
 
                 // Track: addiu $a0, $a0, -0xB64

@@ -210,7 +210,7 @@ public static partial class nfs4_front {
         // 0x80031E2C: lw $v0, 0x552C($v0)
         c.V0 = mem.ReadU32((c.V0 + 21804));
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2 /* v0 */, c.V0 + 21804, c.V0);
-        // 0x80031E30: addiu $v1, $v1, 0x5878
+        // 0x80031E30: addiu $v1, $v1, 0x58B8
         _t = c.V1;
         c.V1 = (uint)(int)((uint)(int)c.V1 + 22712);
         if (Pgxp.CpuTracking) PgxpCpu.Addi(3 /* v1 */, 3 /* v1 */, (short)22712, c.V1, _t);
