@@ -78,12 +78,12 @@ namespace Recompiled
             c.A0 = 0u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Move(4, 0, c.A0);
             c.RA = 2147985492u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
             AudioMus_StopSong__Fi(c, ms);
-            // lui $v0, 0x8029
+            // lui $v0, 0x8011
             c.V0 = 2148597760u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0);
             // addiu $s0, $v0, -0x440
             { uint __prev = c.V0; c.S0 = c.V0 + 4294966208u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(16, 2, (short)(-1088), c.S0, __prev); }
-            // The slot table starts at 0x80290000 - 0x440 = 0x8028FBC0 and holds 71 entries of 8
-            // bytes each. S1 counts 0..70, so the last entry is at 0x8028FBC0 + 70*8 = 0x8028FDF0.
+            // The slot table starts at 0x80110000 - 0x440 = 0x8010FBC0 and holds 71 entries of 8
+            // bytes each. S1 counts 0..70, so the last entry is at 0x8010FBC0 + 70*8 = 0x8010FDF0.
             // S0 advances only when the loop continues.
             while (true)
             {
@@ -143,18 +143,18 @@ namespace Recompiled
             // recording a value.
             if (c.V0 == 0u)
             {
-                // lui $v0, 0x8029
+                // lui $v0, 0x8011
                 c.V0 = 2148597760u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0);
             }
             else
             {
-                // lui $v0, 0x8029
+                // lui $v0, 0x8011
                 c.V0 = 2148597760u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0);
                 c.RA = 2147985600u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-                // V0 is loaded with 0x80290000 again after the call, because the call may
+                // V0 is loaded with 0x80110000 again after the call, because the call may
                 // overwrite V0. The stores below depend on that base.
                 AudioCmn_ReverbOff__Fv(c, ms);
-                // lui $v0, 0x8029
+                // lui $v0, 0x8011
                 c.V0 = 2148597760u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(2, c.V0);
             }
             // lw $v1, 0x10c($gp)
@@ -167,8 +167,8 @@ namespace Recompiled
             ms.WriteU32(c.V0 + 244u, c.V1); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sw(3, c.V0 + 244u, c.V1);
             // sw $a0, 0xf0($v0)
             ms.WriteU32(c.V0 + 240u, c.A0); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sw(4, c.V0 + 240u, c.A0);
-            // The words from GP+264 and GP+268 have just been copied to 0x8029457C and 0x80294580
-            // (0x80290000 + 0x448C + 0xF0 and + 0xF4). Both stores happen before AudioCmn_Init is
+            // The words from GP+264 and GP+268 have just been copied to 0x8011457C and 0x80114580
+            // (0x80110000 + 0x448C + 0xF0 and + 0xF4). Both stores happen before AudioCmn_Init is
             // called.
             c.RA = 2147985628u; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
             AudioCmn_Init__Fv(c, ms);
