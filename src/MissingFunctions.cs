@@ -9,21 +9,21 @@ namespace Recompiled;
 
 public static partial class nfs4_front
 {
-    // No file holds SetState__11tScreenMain16tScreenMainState_Orig (called from NFS4_FRONT.246.cs:213).
+    // No file holds SetState__11tScreenMain16tScreenMainState_Orig (called from nfs4_front.DoneLoadingBackground__11tScreenMain_Orig.cs:213).
     public static void SetState__11tScreenMain16tScreenMainState_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "SetState__11tScreenMain16tScreenMainState_Orig");
-    // No file holds Increment__18tListIteratorTrack7tPlayer_Orig (called from nfs4_front.119.cs:463).
+    // No file holds Increment__18tListIteratorTrack7tPlayer_Orig (called from nfs4_front.ReleaseDescription__13tTrackManager_Orig.cs:463).
     public static void Increment__18tListIteratorTrack7tPlayer_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "Increment__18tListIteratorTrack7tPlayer_Orig");
-    // No file holds MainLoop__14tFEApplicationP5tMenu_Orig (called from nfs4_front.13.cs:17).
+    // No file holds MainLoop__14tFEApplicationP5tMenu_Orig (called from nfs4_front.MainLoop__14tFEApplicationP5tMenu.cs:17).
     public static void MainLoop__14tFEApplicationP5tMenu_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "MainLoop__14tFEApplicationP5tMenu_Orig");
-    // No file holds Front_BuildStream__FPi_Orig (called from nfs4_front.181.cs:384).
+    // No file holds Front_BuildStream__FPi_Orig (called from nfs4_front.Front_AppendTrackData__FPiR9tFEStream.cs:384).
     public static void Front_BuildStream__FPi_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "Front_BuildStream__FPi_Orig");
-    // No file holds func_8002E504_Orig (called from nfs4_front.202.cs:342).
+    // No file holds func_8002E504_Orig (called from nfs4_front.MenuExtended_ExitPinkSlipsEarly__FR12tMenuCommand_Orig.cs:342).
     public static void func_8002E504_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "func_8002E504_Orig");
-    // No file holds func_80038D60_Orig (called from src/nfs4_front.252.cs:144).
+    // No file holds func_80038D60_Orig (called from src/nfs4_front.Cleanup__11tScreenMain.cs:144).
     public static void func_80038D60_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "func_80038D60_Orig");
-    // No file holds Decrement__18tListIteratorTrack7tPlayer (called from src/nfs4_front.254.cs:87, src/nfs4_front.314.cs:86).
+    // No file holds Decrement__18tListIteratorTrack7tPlayer (called from src/nfs4_front.Initialize__16tScreenPinkSlips_Orig.cs:87, src/nfs4_front.Initialize__18tScreenTrackSelect_Orig.cs:86).
     public static void Decrement__18tListIteratorTrack7tPlayer(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "Decrement__18tListIteratorTrack7tPlayer");
-    // No file holds PSXTransDrawBrightEndLine__Fiiiiiiiii_Orig (called from src/nfs4_front.383.cs:82).
+    // No file holds PSXTransDrawBrightEndLine__Fiiiiiiiii_Orig (called from src/nfs4_front.PSXDrawBrightEndLine__Fiiiiiiii.cs:82).
     public static void PSXTransDrawBrightEndLine__Fiiiiiiiii_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_front", "PSXTransDrawBrightEndLine__Fiiiiiiiii_Orig");
 }
 

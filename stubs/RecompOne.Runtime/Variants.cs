@@ -3,7 +3,7 @@
 
 namespace RecompOne.Runtime.Pgxp
 {
-    // nfs4_front.284.cs: the PGXP operations as Pgxp.Track*, called without the CpuTracking
+    // nfs4_front.GetCar__25tScreenCarSelectTwoPlayerR8tCarInfo.cs: the PGXP operations as Pgxp.Track*, called without the CpuTracking
     // test. Stand-ins like the PgxpCpu operations: they keep nothing.
     public static partial class Pgxp
     {
@@ -25,7 +25,7 @@ namespace RecompOne.Runtime.Memory
 {
     public partial class PSMemory
     {
-        // nfs4_front.355.cs: a word load read as signed.
+        // nfs4_front.func_80048230_Orig.cs: a word load read as signed.
         public int ReadI32(uint addr) => (int)ReadU32(addr);
     }
 }
