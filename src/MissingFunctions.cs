@@ -29,41 +29,41 @@ public static partial class nfs4_front
 
 public static partial class nfs4_nfs4
 {
-    // No file holds AIPhysic_CalcAcceleration__FP8Car_tObji_Orig (called from nfs4_nfs4.113.cs:396).
+    // No file holds AIPhysic_CalcAcceleration__FP8Car_tObji_Orig (called from nfs4_nfs4.AIPhysic_CalculateGear__FP8Car_tObj_Orig.cs:396).
     public static void AIPhysic_CalcAcceleration__FP8Car_tObji_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "AIPhysic_CalcAcceleration__FP8Car_tObji_Orig");
-    // No file holds AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig (called from nfs4_nfs4.14.cs:23).
+    // No file holds AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig (called from nfs4_nfs4.AI_CalcMeritsBasedOnSpeed__FP8Car_tObj.cs:23).
     public static void AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig");
-    // No file holds Camera_TooSteep__FiP12BWorldSm_Pos_Orig (called from nfs4_nfs4.300.cs:285).
+    // No file holds Camera_TooSteep__FiP12BWorldSm_Pos_Orig (called from nfs4_nfs4.Camera_Kill__Fv.cs:285).
     public static void Camera_TooSteep__FiP12BWorldSm_Pos_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Camera_TooSteep__FiP12BWorldSm_Pos_Orig");
     // No file holds Car_TireSkiddingStuff__FP8Car_tObj_Orig (called from nfs4_nfs4.320.cs:22).
     public static void Car_TireSkiddingStuff__FP8Car_tObj_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Car_TireSkiddingStuff__FP8Car_tObj_Orig");
-    // No file holds Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig (called from nfs4_nfs4.347.cs:23).
+    // No file holds Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig (called from nfs4_nfs4.Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2.cs:23).
     public static void Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig");
-    // No file holds Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig (called from nfs4_nfs4.348.cs:25).
+    // No file holds Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig (called from nfs4_nfs4.Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2.cs:25).
     public static void Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig");
-    // No file holds CheckIfCaught__16AIHigh_BasicPerp_Orig (called from nfs4_nfs4.35.cs:380).
+    // No file holds CheckIfCaught__16AIHigh_BasicPerp_Orig (called from nfs4_nfs4.CheckForCrimes__16AIHigh_BasicPerp_Orig.cs:380).
     public static void CheckIfCaught__16AIHigh_BasicPerp_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CheckIfCaught__16AIHigh_BasicPerp_Orig");
     // No file holds CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig (called from nfs4_nfs4.371.cs:255).
     public static void CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig");
-    // No file holds CopSpeak_Skip__Fv_Orig (called from nfs4_nfs4.409.cs:328).
+    // No file holds CopSpeak_Skip__Fv_Orig (called from nfs4_nfs4.CopSpeak_GetEnginePatch__Fii.cs:328).
     public static void CopSpeak_Skip__Fv_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CopSpeak_Skip__Fv_Orig");
-    // No file holds CopSpeak_BankVolume__FP17CopSpeak_tRequest (called from nfs4_nfs4.410.cs:207).
+    // No file holds CopSpeak_BankVolume__FP17CopSpeak_tRequest (called from nfs4_nfs4.func_8009B21C_Orig.cs:207).
     public static void CopSpeak_BankVolume__FP17CopSpeak_tRequest(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CopSpeak_BankVolume__FP17CopSpeak_tRequest");
-    // No file holds func_8009B09C (called from nfs4_nfs4.212.cs:334, nfs4_nfs4.216.cs:648, :795, :936, :1079, :1124).
+    // No file holds func_8009B09C (called from nfs4_nfs4.AudioCmn_GetAsyncSfx__Fiib_Orig.cs:334, nfs4_nfs4.AudioCmn_CheckState__FP8Car_tObj_Orig.cs:648, :795, :936, :1079, :1124).
     public static void func_8009B09C(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "func_8009B09C");
     // No file holds func_800ACDF8_Orig (called from nfs4_nfs4.518.cs:365).
     public static void func_800ACDF8_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "func_800ACDF8_Orig");
-    // No file holds func_800B0868_Orig (called from nfs4_nfs4.532.cs:186).
+    // No file holds func_800B0868_Orig (called from nfs4_nfs4.R3DCar_TurnHeadLightOn__FP8Car_tObji.cs:186).
     public static void func_800B0868_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "func_800B0868_Orig");
-    // No file holds R3DCar_InsertCarFacetMenu__FP8Car_tObjP13DRender_tView_Orig (called from nfs4_nfs4.535.cs:14).
+    // No file holds R3DCar_InsertCarFacetMenu__FP8Car_tObjP13DRender_tView_Orig (called from nfs4_nfs4.R3DCar_InsertCarFacetMenu__FP8Car_tObjP13DRender_tView.cs:14).
     public static void R3DCar_InsertCarFacetMenu__FP8Car_tObjP13DRender_tView_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "R3DCar_InsertCarFacetMenu__FP8Car_tObjP13DRender_tView_Orig");
-    // No file holds DrawC_PrimStart__FP12Draw_tVertexP8Car_tObjiP13Draw_CarCache_Orig (called from nfs4_nfs4.619.cs:18).
+    // No file holds DrawC_PrimStart__FP12Draw_tVertexP8Car_tObjiP13Draw_CarCache_Orig (called from nfs4_nfs4.DrawC_PrimStart__FP12Draw_tVertexP8Car_tObjiP13Draw_CarCache.cs:18).
     public static void DrawC_PrimStart__FP12Draw_tVertexP8Car_tObjiP13Draw_CarCache_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "DrawC_PrimStart__FP12Draw_tVertexP8Car_tObjiP13Draw_CarCache_Orig");
-    // No file holds DrawC_Prim__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig (called from nfs4_nfs4.620.cs:303).
+    // No file holds DrawC_Prim__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig (called from nfs4_nfs4.DrawC_PrimStop__FP8Car_tObjP13Draw_CarCache.cs:303).
     public static void DrawC_Prim__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "DrawC_Prim__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig");
-    // No file holds func_800C22E0_Orig (called from nfs4_nfs4.621.cs:477).
+    // No file holds func_800C22E0_Orig (called from nfs4_nfs4.DrawC_DividePrim__FP7COORD16N20PUsN23P12Draw_tPixMapP13Draw_CarCache.cs:477).
     public static void func_800C22E0_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "func_800C22E0_Orig");
-    // No file holds DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig (called from nfs4_nfs4.633.cs:354).
+    // No file holds DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig (called from nfs4_nfs4.DrawW_DivVertice__FP12Draw_SVertexN20_Orig.cs:354).
     public static void DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig");
     // No file holds Hud_Init_Unreachable (called from nfs4_nfs4.723.cs:390, with no arguments): the rest of Hud_Init__Fv_Orig's panel loop.
     public static void Hud_Init_Unreachable() => throw new System.MissingMethodException("nfs4_nfs4", "Hud_Init_Unreachable");

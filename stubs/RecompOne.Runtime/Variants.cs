@@ -34,7 +34,7 @@ namespace RecompOne.Runtime.Pgxp
 {
     public static partial class PgxpCpu
     {
-        // Register numbers as PgxpCpu.Reg.X; used by src/nfs4_nfs4.623.cs.
+        // Register numbers as PgxpCpu.Reg.X; used by src/nfs4_nfs4.DrawC_PrimMenu__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig.cs.
         public static class Reg { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T2 = 10, T3 = 11, T4 = 12, T5 = 13, T6 = 14, T7 = 15, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, T8 = 24, T9 = 25, SP = 29, RA = 31; }
     }
 }
@@ -61,7 +61,7 @@ namespace RecompOne.Runtime.Pgxp
 {
     public static partial class Pgxp
     {
-        // MIPS register numbers used by nfs4_nfs4.975.cs.
+        // MIPS register numbers used by nfs4_nfs4.__extendsfdf2.cs.
         public const int GPR_ZERO = 0, GPR_V0 = 2, GPR_V1 = 3, GPR_A0 = 4, GPR_A1 = 5, GPR_A2 = 6, GPR_A3 = 7,
             GPR_S0 = 16, GPR_S1 = 17, GPR_S2 = 18, GPR_S3 = 19, GPR_S4 = 20, GPR_S5 = 21, GPR_SP = 29, GPR_RA = 31;
     }
