@@ -41,18 +41,18 @@ public static unsafe partial class nfs4_front
         // lui $v0, 0x8005
         c.V0 = 2147811328u; if (pgxpCpu) PgxpCpu.Lui(gprIndexV0, c.V0);
         // 0x80050000 + 11720 addresses 0x80052DC8.
-        c.A0 = (uint)(memory.ReadI32(c.V0 + 11720u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexA0, c.V0 + 11720u, c.A0);
+        c.A0 = memory.ReadU32(c.V0 + 11720u); if (pgxpCpu) PgxpCpu.Lw(gprIndexA0, c.V0 + 11720u, c.A0);
         // lui $v0, 0x8005
         c.V0 = 2147811328u; if (pgxpCpu) PgxpCpu.Lui(gprIndexV0, c.V0);
         // A1 points to a structure whose words at +0x3054 and +0x3080 get bit 0 cleared with the
         // 0xFFFFFFFE mask held in A2. For example, 0x7 becomes 0x6 and 0x6 stays 0x6.
-        c.A1 = (uint)(memory.ReadI32(c.V0 + 7904u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexA1, c.V0 + 7904u, c.A1);
+        c.A1 = memory.ReadU32(c.V0 + 7904u); if (pgxpCpu) PgxpCpu.Lw(gprIndexA1, c.V0 + 7904u, c.A1);
         // la $a2, 0xFFFFFFFE
         c.A2 = 4294967294u; if (pgxpCpu) PgxpCpu.Const(gprIndexA2, c.A2);
         // lw $v0, 0x3054($a1)
-        c.V0 = (uint)(memory.ReadI32(c.A1 + 12372u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexV0, c.A1 + 12372u, c.V0);
+        c.V0 = memory.ReadU32(c.A1 + 12372u); if (pgxpCpu) PgxpCpu.Lw(gprIndexV0, c.A1 + 12372u, c.V0);
         // lw $v1, 0x3080($a1)
-        c.V1 = (uint)(memory.ReadI32(c.A1 + 12416u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexV1, c.A1 + 12416u, c.V1);
+        c.V1 = memory.ReadU32(c.A1 + 12416u); if (pgxpCpu) PgxpCpu.Lw(gprIndexV1, c.A1 + 12416u, c.V1);
         // and $v0, $v0, $a2
         uint _vsav48; uint _vsav32; _vsav48 = c.V0; _vsav32 = c.A2; c.V0 = _vsav48 & _vsav32; if (pgxpCpu) PgxpCpu.Bitwise(gprIndexV0, gprIndexV0, gprIndexA2, c.V0, _vsav48, _vsav32);
         // and $v1, $v1, $a2
@@ -106,9 +106,9 @@ public static unsafe partial class nfs4_front
             continue;
         }
         // lw $s0, 0x10($sp)
-        c.S0 = (uint)(memory.ReadI32(c.SP + 16u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexS0, c.SP + 16u, c.S0);
+        c.S0 = memory.ReadU32(c.SP + 16u); if (pgxpCpu) PgxpCpu.Lw(gprIndexS0, c.SP + 16u, c.S0);
         // lw $ra, 0x14($sp)
-        c.RA = (uint)(memory.ReadI32(c.SP + 20u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 20u, c.RA);
+        c.RA = memory.ReadU32(c.SP + 20u); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 20u, c.RA);
         // addiu $sp, $sp, 0x18
         uint old_sp_916 = c.SP;
         c.SP = c.SP + 24u;
@@ -146,7 +146,7 @@ public static unsafe partial class nfs4_front
         // through unchanged.
         ___7tScreen(c, m);
         // lw $ra, 0x10($sp)
-        c.RA = (uint)(memory.ReadI32(c.SP + 16u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 16u, c.RA);
+        c.RA = memory.ReadU32(c.SP + 16u); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 16u, c.RA);
         // addiu $sp, $sp, 0x18
         uint old_sp_660 = c.SP;
         c.SP = c.SP + 24u;
@@ -193,9 +193,9 @@ public static unsafe partial class nfs4_front
         c.RA = 2147779324u; if (pgxpCpu) PgxpCpu.Const(gprIndexRa, c.RA);
         Cleanup__7tScreen(c, m);
         // lw $ra, 0x14($sp)
-        c.RA = (uint)(memory.ReadI32(c.SP + 20u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 20u, c.RA);
+        c.RA = memory.ReadU32(c.SP + 20u); if (pgxpCpu) PgxpCpu.Lw(gprIndexRa, c.SP + 20u, c.RA);
         // lw $s0, 0x10($sp)
-        c.S0 = (uint)(memory.ReadI32(c.SP + 16u)); if (pgxpCpu) PgxpCpu.Lw(gprIndexS0, c.SP + 16u, c.S0);
+        c.S0 = memory.ReadU32(c.SP + 16u); if (pgxpCpu) PgxpCpu.Lw(gprIndexS0, c.SP + 16u, c.S0);
         // addiu $sp, $sp, 0x18
         uint old_sp_544 = c.SP;
         c.SP = c.SP + 24u;

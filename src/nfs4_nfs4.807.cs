@@ -20,7 +20,7 @@ namespace Recompiled {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void TextureProcess_ColorClut__FiiPciii_Orig(CpuContext c, IMemory m) {
     PSMemory psm = (PSMemory)m;
-    uint temp_sp = c.GetSP();
+    uint temp_sp = c.SP;
     // The 576-byte frame holds three things. The converted entries sit at SP+16..SP+527, which is
     // 512 bytes, so at most 256 entries. The four halfwords passed to LoadImage_nfs4 sit at
     // SP+528..SP+534. The saved registers sit at SP+536..SP+572.
@@ -131,8 +131,8 @@ namespace Recompiled {
         Poll(c, m);
         c.T0 = psm.ReadU32(c.SP + 588u);
         if (Pgxp.CpuTracking) { PgxpCpu.Lw(8, c.SP + 588u, c.T0); }
-        uint temp_s6 = c.GetS6();
-        uint temp_t0 = c.GetT0();
+        uint temp_s6 = c.S6;
+        uint temp_t0 = c.T0;
         c.V0 = ((int)temp_s6 < (int)temp_t0) ? 1u : 0u;
         if (Pgxp.CpuTracking) { PgxpCpu.Slt(2, 22, 8, c.V0, temp_s6, temp_t0); }
         if (c.V0 == c.ZERO) {
@@ -152,7 +152,7 @@ namespace Recompiled {
         c.S3 = psm.ReadU16(c.S7);
         if (Pgxp.CpuTracking) { PgxpCpu.Lh(19, c.S7, c.S3); }
         {
-            uint temp_s3 = c.GetS3();
+            uint temp_s3 = c.S3;
             c.V1 = c.S3 & (uint)65535u;
             if (Pgxp.CpuTracking) { PgxpCpu.Andi(3, 19, 65535, c.V1, temp_s3); }
         }
@@ -160,7 +160,7 @@ namespace Recompiled {
         // re-tinted.
         if (c.V1 != c.ZERO) {
             {
-                uint temp_v1 = c.GetV1();
+                uint temp_v1 = c.V1;
                 // Each 5-bit field is widened to 0..248 by moving it into bits 3-7. Bits 10-14 go
                 // to S0, bits 5-9 to S2 and bits 0-4 to S1. Example: 0x7FFF gives 248 in all
                 // three.
@@ -168,27 +168,27 @@ namespace Recompiled {
                 if (Pgxp.CpuTracking) { PgxpCpu.Srl(2, 3, 7, c.V0, temp_v1); }
             }
             {
-                uint temp_v0 = c.GetV0();
+                uint temp_v0 = c.V0;
                 c.S0 = c.V0 & (uint)248u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(16, 2, 248, c.S0, temp_v0); }
             }
             {
-                uint temp_v1 = c.GetV1();
+                uint temp_v1 = c.V1;
                 c.V0 = temp_v1 >> 2;
                 if (Pgxp.CpuTracking) { PgxpCpu.Srl(2, 3, 2, c.V0, temp_v1); }
             }
             {
-                uint temp_v0 = c.GetV0();
+                uint temp_v0 = c.V0;
                 c.S2 = c.V0 & (uint)248u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(18, 2, 248, c.S2, temp_v0); }
             }
             {
-                uint temp_s3 = c.GetS3();
+                uint temp_s3 = c.S3;
                 c.V0 = c.S3 & (uint)31u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(2, 19, 31, c.V0, temp_s3); }
             }
             {
-                ushort temp_v0 = (ushort)c.GetV0();
+                ushort temp_v0 = (ushort)c.V0;
                 c.S1 = c.V0 << 3;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sll(17, 2, 3, c.S1, (uint)temp_v0); }
             }
@@ -199,8 +199,8 @@ namespace Recompiled {
             c.A1 = c.S5;
             if (Pgxp.CpuTracking) { PgxpCpu.Move(5, 21, c.A1); }
             {
-                uint temp_s1 = c.GetS1();
-                uint temp_a0 = c.GetA0();
+                uint temp_s1 = c.S1;
+                uint temp_a0 = c.A0;
                 c.A0 = temp_s1 - temp_a0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(4, 17, 4, c.A0, temp_s1, temp_a0); }
             }
@@ -208,8 +208,8 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             fixedmult(c, m);
             {
-                uint temp_s1 = c.GetS1();
-                uint temp_v0 = c.GetV0();
+                uint temp_s1 = c.S1;
+                uint temp_v0 = c.V0;
                 c.V0 = temp_s1 - temp_v0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(2, 17, 2, c.V0, temp_s1, temp_v0); }
             }
@@ -223,7 +223,7 @@ namespace Recompiled {
                 c.S1 = c.V0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(17, 2, c.S1); }
                 {
-                    uint temp_s1 = c.GetS1();
+                    uint temp_s1 = c.S1;
                     c.V0 = ((int)temp_s1 < 256) ? 1u : 0u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 17, 256, c.V0, temp_s1); }
                 }
@@ -242,8 +242,8 @@ namespace Recompiled {
             c.A1 = c.S5;
             if (Pgxp.CpuTracking) { PgxpCpu.Move(5, 21, c.A1); }
             {
-                uint temp_s2 = c.GetS2();
-                uint temp_a0 = c.GetA0();
+                uint temp_s2 = c.S2;
+                uint temp_a0 = c.A0;
                 c.A0 = temp_s2 - temp_a0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(4, 18, 4, c.A0, temp_s2, temp_a0); }
             }
@@ -251,8 +251,8 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             fixedmult(c, m);
             {
-                uint temp_s2 = c.GetS2();
-                uint temp_v0 = c.GetV0();
+                uint temp_s2 = c.S2;
+                uint temp_v0 = c.V0;
                 c.V0 = temp_s2 - temp_v0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(2, 18, 2, c.V0, temp_s2, temp_v0); }
             }
@@ -264,7 +264,7 @@ namespace Recompiled {
                 c.S2 = c.V0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(18, 2, c.S2); }
                 {
-                    uint temp_s2 = c.GetS2();
+                    uint temp_s2 = c.S2;
                     c.V0 = ((int)temp_s2 < 256) ? 1u : 0u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 18, 256, c.V0, temp_s2); }
                 }
@@ -283,8 +283,8 @@ namespace Recompiled {
             c.A1 = c.S5;
             if (Pgxp.CpuTracking) { PgxpCpu.Move(5, 21, c.A1); }
             {
-                uint temp_s0 = c.GetS0();
-                uint temp_a0 = c.GetA0();
+                uint temp_s0 = c.S0;
+                uint temp_a0 = c.A0;
                 c.A0 = temp_s0 - temp_a0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(4, 16, 4, c.A0, temp_s0, temp_a0); }
             }
@@ -292,8 +292,8 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             fixedmult(c, m);
             {
-                uint temp_s0 = c.GetS0();
-                uint temp_v0 = c.GetV0();
+                uint temp_s0 = c.S0;
+                uint temp_v0 = c.V0;
                 c.V0 = temp_s0 - temp_v0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sub(2, 16, 2, c.V0, temp_s0, temp_v0); }
             }
@@ -305,25 +305,25 @@ namespace Recompiled {
                 c.S0 = c.V0;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(16, 2, c.S0); }
                 {
-                    uint temp_s0 = c.GetS0();
+                    uint temp_s0 = c.S0;
                     c.V0 = ((int)temp_s0 < 256) ? 1u : 0u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 16, 256, c.V0, temp_s0); }
                 }
                 if (c.V0 != c.ZERO) {
-                    uint temp_s0 = c.GetS0();
+                    uint temp_s0 = c.S0;
                     c.V0 = ((int)temp_s0 < 8) ? 1u : 0u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 16, 8, c.V0, temp_s0); }
                 }
                 else {
                     {
-                        uint temp_s0 = c.GetS0();
+                        uint temp_s0 = c.S0;
                         c.V0 = ((int)temp_s0 < 8) ? 1u : 0u;
                         if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 16, 8, c.V0, temp_s0); }
                     }
                     c.S0 = (uint)255u;
                     if (Pgxp.CpuTracking) { PgxpCpu.Const(16, c.S0); }
                     {
-                        uint temp_s0 = c.GetS0();
+                        uint temp_s0 = c.S0;
                         c.V0 = ((int)temp_s0 < 8) ? 1u : 0u;
                         if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 16, 8, c.V0, temp_s0); }
                     }
@@ -332,7 +332,7 @@ namespace Recompiled {
             else {
                 c.S0 = c.ZERO;
                 if (Pgxp.CpuTracking) { PgxpCpu.Move(16, 0, c.S0); }
-                uint temp_s0 = c.GetS0();
+                uint temp_s0 = c.S0;
                 c.V0 = ((int)temp_s0 < 8) ? 1u : 0u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Slti(2, 16, 8, c.V0, temp_s0); }
             }
@@ -340,13 +340,13 @@ namespace Recompiled {
             // non-zero source entry therefore never packs to 0x0000, the value the zero branch
             // writes.
             if (c.V0 == c.ZERO) {
-                uint temp_s0 = c.GetS0();
+                uint temp_s0 = c.S0;
                 c.V0 = (uint)((int)temp_s0 >> 3);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sra(2, 16, 3, c.V0, temp_s0); }
             }
             else {
                 {
-                    uint temp_s0 = c.GetS0();
+                    uint temp_s0 = c.S0;
                     c.V0 = (uint)((int)temp_s0 >> 3);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sra(2, 16, 3, c.V0, temp_s0); }
                 }
@@ -355,7 +355,7 @@ namespace Recompiled {
                     if (Pgxp.CpuTracking) { PgxpCpu.Const(16, c.S0); }
                 }
                 {
-                    uint temp_s0 = c.GetS0();
+                    uint temp_s0 = c.S0;
                     c.V0 = (uint)((int)temp_s0 >> 3);
                     if (Pgxp.CpuTracking) { PgxpCpu.Sra(2, 16, 3, c.V0, temp_s0); }
                 }
@@ -363,62 +363,62 @@ namespace Recompiled {
             {
                 // The clamped 0..255 values return to 5 bits by shifting right 3. Example: 200 >>
                 // 3 = 25.
-                uint temp_v0 = c.GetV0();
+                uint temp_v0 = c.V0;
                 c.S0 = c.V0 & (uint)31u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(16, 2, 31, c.S0, temp_v0); }
             }
             {
-                uint temp_s2 = c.GetS2();
+                uint temp_s2 = c.S2;
                 c.V0 = (uint)((int)temp_s2 >> 3);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sra(2, 18, 3, c.V0, temp_s2); }
             }
             {
-                uint temp_v0 = c.GetV0();
+                uint temp_v0 = c.V0;
                 c.S2 = c.V0 & (uint)31u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(18, 2, 31, c.S2, temp_v0); }
             }
             {
-                uint temp_s1 = c.GetS1();
+                uint temp_s1 = c.S1;
                 c.V0 = (uint)((int)temp_s1 >> 3);
                 if (Pgxp.CpuTracking) { PgxpCpu.Sra(2, 17, 3, c.V0, temp_s1); }
             }
             {
-                uint temp_v0 = c.GetV0();
+                uint temp_v0 = c.V0;
                 c.S1 = c.V0 & (uint)31u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(17, 2, 31, c.S1, temp_v0); }
             }
             {
-                uint temp_s3 = c.GetS3();
+                uint temp_s3 = c.S3;
                 // Bit 15 of the source entry is carried over unchanged. The fields are repacked
                 // into bits 10-14, 5-9 and 0-4.
                 c.V0 = c.S3 & (uint)32768u;
                 if (Pgxp.CpuTracking) { PgxpCpu.Andi(2, 19, 32768, c.V0, temp_s3); }
             }
             {
-                ushort temp_s0 = (ushort)c.GetS0();
+                ushort temp_s0 = (ushort)c.S0;
                 c.V1 = c.S0 << 10;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sll(3, 16, 10, c.V1, (uint)temp_s0); }
             }
             {
-                uint temp_v0 = c.GetV0();
-                uint temp_v1 = c.GetV1();
+                uint temp_v0 = c.V0;
+                uint temp_v1 = c.V1;
                 c.V0 = temp_v0 | temp_v1;
                 if (Pgxp.CpuTracking) { PgxpCpu.Bitwise(2, 2, 3, c.V0, temp_v0, temp_v1); }
             }
             {
-                ushort temp_s2 = (ushort)c.GetS2();
+                ushort temp_s2 = (ushort)c.S2;
                 c.V1 = c.S2 << 5;
                 if (Pgxp.CpuTracking) { PgxpCpu.Sll(3, 18, 5, c.V1, (uint)temp_s2); }
             }
             {
-                uint temp_v0 = c.GetV0();
-                uint temp_v1 = c.GetV1();
+                uint temp_v0 = c.V0;
+                uint temp_v1 = c.V1;
                 c.V0 = temp_v0 | temp_v1;
                 if (Pgxp.CpuTracking) { PgxpCpu.Bitwise(2, 2, 3, c.V0, temp_v0, temp_v1); }
             }
             {
-                uint temp_v0 = c.GetV0();
-                uint temp_s1 = c.GetS1();
+                uint temp_v0 = c.V0;
+                uint temp_s1 = c.S1;
                 c.V0 = temp_v0 | temp_s1;
                 if (Pgxp.CpuTracking) { PgxpCpu.Bitwise(2, 2, 17, c.V0, temp_v0, temp_s1); }
             }
@@ -426,7 +426,7 @@ namespace Recompiled {
             if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.S4, c.V0); }
         }
         else {
-            uint temp_v1 = c.GetV1();
+            uint temp_v1 = c.V1;
             c.V0 = temp_v1 >> 7;
             if (Pgxp.CpuTracking) { PgxpCpu.Srl(2, 3, 7, c.V0, temp_v1); }
             psm.WriteU16(c.S4, (ushort)(uint)c.ZERO);
@@ -439,7 +439,7 @@ namespace Recompiled {
         c.S4 = c.S4 + 2u;
         if (Pgxp.CpuTracking) { PgxpCpu.Addi(20, 20, 2, c.S4, c.S4 - 2u); }
         {
-            uint prev_s6 = c.GetS6();
+            uint prev_s6 = c.S6;
             c.S6 = c.S6 + 1u;
             if (Pgxp.CpuTracking) { PgxpCpu.Addi(22, 22, 1, c.S6, prev_s6); }
         }
@@ -456,26 +456,26 @@ namespace Recompiled {
         if (Pgxp.CpuTracking) { PgxpCpu.Addi(5, 29, 16, c.A1, temp); }
     }
     {
-        uint temp_v0 = c.GetV0();
+        uint temp_v0 = c.V0;
         psm.WriteU16(c.SP + 528u, (ushort)temp_v0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.SP + 528u, temp_v0); }
     }
     c.V0 = psm.ReadU32(c.SP + 596u);
     if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.SP + 596u, c.V0); }
     {
-        uint temp_t0 = c.GetT0();
+        uint temp_t0 = c.T0;
         psm.WriteU16(c.SP + 532u, (ushort)temp_t0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sh(8, c.SP + 532u, temp_t0); }
     }
     {
-        uint temp_v0 = c.GetV0();
+        uint temp_v0 = c.V0;
         psm.WriteU16(c.SP + 530u, (ushort)temp_v0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.SP + 530u, temp_v0); }
     }
     c.V0 = 1u;
     if (Pgxp.CpuTracking) { PgxpCpu.Const(2, c.V0); }
     {
-        uint temp_v0 = c.GetV0();
+        uint temp_v0 = c.V0;
         psm.WriteU16(c.SP + 534u, (ushort)temp_v0);
         if (Pgxp.CpuTracking) { PgxpCpu.Sh(2, c.SP + 534u, temp_v0); }
     }

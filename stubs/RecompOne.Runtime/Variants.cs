@@ -3,8 +3,9 @@
 
 namespace RecompOne.Runtime.Pgxp
 {
-    // nfs4_front.GetCar__25tScreenCarSelectTwoPlayerR8tCarInfo.cs: the PGXP operations as Pgxp.Track*, called without the CpuTracking
-    // test. Stand-ins like the PgxpCpu operations: they keep nothing.
+    // nfs4_front.GetCar__25tScreenCarSelectTwoPlayerR8tCarInfo.cs: the PGXP operations as
+    // Pgxp.Track*, called without the CpuTracking test. Stand-ins like the PgxpCpu operations:
+    // they keep nothing.
     public static partial class Pgxp
     {
         public static void TrackConst(int rt, uint v) { }
@@ -21,39 +22,13 @@ namespace RecompOne.Runtime.Pgxp
     }
 }
 
-namespace RecompOne.Runtime.Memory
-{
-    public partial class PSMemory
-    {
-        // nfs4_front.func_80048230_Orig.cs: a word load read as signed.
-        public int ReadI32(uint addr) => (int)ReadU32(addr);
-    }
-}
-
 namespace RecompOne.Runtime.Pgxp
 {
     public static partial class PgxpCpu
     {
-        // Register numbers as PgxpCpu.Reg.X; used by src/nfs4_nfs4.DrawC_PrimMenu__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig.cs.
+        // Register numbers as PgxpCpu.Reg.X; used by
+        // src/nfs4_nfs4.DrawC_PrimMenu__FP10matrixtdefP8coorddefP16Transformer_zObjP20Transformer_zOverlayiP13Draw_CarCache_Orig.cs.
         public static class Reg { public const int Zero = 0, V0 = 2, V1 = 3, A0 = 4, A1 = 5, A2 = 6, A3 = 7, T0 = 8, T1 = 9, T2 = 10, T3 = 11, T4 = 12, T5 = 13, T6 = 14, T7 = 15, S0 = 16, S1 = 17, S2 = 18, S3 = 19, S4 = 20, S5 = 21, S6 = 22, T8 = 24, T9 = 25, SP = 29, RA = 31; }
-    }
-}
-
-namespace RecompOne.Runtime.Context
-{
-    public sealed partial class CpuContext
-    {
-        // Register getters used by nfs4_nfs4.807.cs.
-        public uint GetV0() => V0;
-        public uint GetV1() => V1;
-        public uint GetA0() => A0;
-        public uint GetT0() => T0;
-        public uint GetS0() => S0;
-        public uint GetS1() => S1;
-        public uint GetS2() => S2;
-        public uint GetS3() => S3;
-        public uint GetS6() => S6;
-        public uint GetSP() => SP;
     }
 }
 
