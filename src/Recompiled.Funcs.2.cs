@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using PS = RecompOne.Runtime.Memory.PSMemory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
@@ -20,7 +19,7 @@ public static partial class nfs4_nfs4
     {
         // PS is needed for the unaligned word reads and writes below. This cast is only valid when
         // the memory passed in is a PSMemory.
-        var ps = (PS)m;
+        var ps = (PSMemory)m;
         uint tSP = c.SP;
         c.SP = c.SP - 184;
         // Each Pgxp line repeats the operation just before it, with register numbers (29 = SP, 4 =

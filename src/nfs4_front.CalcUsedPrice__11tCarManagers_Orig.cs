@@ -1,7 +1,6 @@
 namespace Recompiled;
 
 using System.Runtime.CompilerServices;
-using NanoRecomp = RecompOne.Runtime.Memory.PSMemory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Interrupts;
@@ -15,7 +14,7 @@ public static partial class nfs4_front {
     /// index. Out-of-range or empty entries, or a failed record lookup, give 0.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void CalcUsedPrice__11tCarManagers_Orig(CpuContext c, IMemory m) { var b = (NanoRecomp)m;
+    public static void CalcUsedPrice__11tCarManagers_Orig(CpuContext c, IMemory m) { var b = (PSMemory)m;
 	{ uint __p = c.SP; c.SP = unchecked(c.SP + 4294967264u); if (CpuTracking) { PgxpCpu.Addi(29, 29, -32, c.SP, __p); } }
 	// S0–S2 and RA are saved in this 32-byte frame and restored from the same slots before SP is
 	// released.
@@ -133,7 +132,7 @@ public static partial class nfs4_front {
     /// 0 if all 32 slots are taken.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void PurchaseCar__11tCarManagersss_Orig(CpuContext c, IMemory m) { var b = (NanoRecomp)m;
+    public static void PurchaseCar__11tCarManagersss_Orig(CpuContext c, IMemory m) { var b = (PSMemory)m;
 	{ uint __p = c.SP; c.SP = unchecked(c.SP + 4294967256u); if (CpuTracking) { PgxpCpu.Addi(29, 29, -40, c.SP, __p); } }
 	b.WriteU32(c.SP + 20u, c.S1); if (CpuTracking) { PgxpCpu.Sw(17, c.SP + 20u, c.S1); }
 	c.S1 = c.A0; if (CpuTracking) { PgxpCpu.Move(17, 4, c.S1); }

@@ -3,8 +3,6 @@ namespace Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using C = RecompOne.Runtime.Context.CpuContext;
-using M = RecompOne.Runtime.Memory.IMemory;
 
 public static partial class nfs4_front
 {
@@ -14,7 +12,7 @@ public static partial class nfs4_front
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [RecompOne.Runtime.Modding.HookSlot(763)]
-    public static void DrawForeground__12tScreenAudio(C c, M m)
+    public static void DrawForeground__12tScreenAudio(CpuContext c, IMemory m)
     {
         var __slot = __HookSlots[763];
         if (__slot != null) { __slot(c, m); return; }
@@ -22,7 +20,7 @@ public static partial class nfs4_front
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void DrawForeground__12tScreenAudio_Orig(C c, M _mem)
+    public static void DrawForeground__12tScreenAudio_Orig(CpuContext c, IMemory _mem)
     {
         var m = (PSMemory)_mem;
         c.V0 = 2147811328u;
@@ -187,7 +185,7 @@ public static partial class nfs4_front
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [RecompOne.Runtime.Modding.HookSlot(764)]
-    public static void DrawBackground__12tScreenAudio(C c, M m)
+    public static void DrawBackground__12tScreenAudio(CpuContext c, IMemory m)
     {
         var __slot = __HookSlots[764];
         if (__slot != null) { __slot(c, m); return; }

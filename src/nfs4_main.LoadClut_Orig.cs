@@ -3,14 +3,12 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using ContextT = RecompOne.Runtime.Context.CpuContext;
-using MemoryT = RecompOne.Runtime.Memory.IMemory;
 
 namespace Recompiled;
 
 public static partial class nfs4_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void LoadClut_Orig(ContextT c, MemoryT m) {
+    public static void LoadClut_Orig(CpuContext c, IMemory m) {
         var mem = (PSMemory)m;
         // This holds SP from before the 40-byte frame is allocated, for the tracker. Each
         // Pgxp.CpuTracking block mirrors the step just before it using MIPS register numbers (2
@@ -84,7 +82,7 @@ public static partial class nfs4_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [HookSlot(46)]
-    public static void LoadClut2(ContextT c, MemoryT m) {
+    public static void LoadClut2(CpuContext c, IMemory m) {
         // A hook in slot 46 replaces the whole routine. When one is set, LoadClut2_Orig never
         // runs, and the hook gets the same context and memory.
         var __hook__ = __HookSlots[46];
@@ -93,7 +91,7 @@ public static partial class nfs4_main {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void LoadClut2_Orig(ContextT c, MemoryT m) {
+    public static void LoadClut2_Orig(CpuContext c, IMemory m) {
         var mem = (PSMemory)m;
         uint sAfter = c.SP;
             c.SP = (uint)(c.SP - 40);
@@ -155,14 +153,14 @@ public static partial class nfs4_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [HookSlot(47)]
-    public static void SetDefDrawEnv_main(ContextT c, MemoryT m) {
+    public static void SetDefDrawEnv_main(CpuContext c, IMemory m) {
         var __hook__ = __HookSlots[47];
         if (__hook__ != null) { __hook__(c, m); return; }
         SetDefDrawEnv_main_Orig(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void SetDefDrawEnv_main_Orig(ContextT c, MemoryT m) {
+    public static void SetDefDrawEnv_main_Orig(CpuContext c, IMemory m) {
         var mem = (PSMemory)m;
         uint sAfter = c.SP;
             // The frame holds S0 at +16, S1 at +20, S2 at +24, S3 at +28, S4 at +32 and RA at +36.
@@ -278,14 +276,14 @@ public static partial class nfs4_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [HookSlot(48)]
-    public static void SetDefDispEnv_main(ContextT c, MemoryT m) {
+    public static void SetDefDispEnv_main(CpuContext c, IMemory m) {
         var __hook__ = __HookSlots[48];
         if (__hook__ != null) { __hook__(c, m); return; }
         SetDefDispEnv_main_Orig(c, m);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void SetDefDispEnv_main_Orig(ContextT c, MemoryT m) {
+    public static void SetDefDispEnv_main_Orig(CpuContext c, IMemory m) {
         var mem = (PSMemory)m;
         // No frame is allocated here, so the fifth argument (the height stored at +6) is read
         // directly from the caller's SP+16.
@@ -324,7 +322,7 @@ public static partial class nfs4_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [HookSlot(49)]
-    public static void func_801D1500(ContextT c, MemoryT m) {
+    public static void func_801D1500(CpuContext c, IMemory m) {
         // When slot 49 is null the original routine runs. Otherwise only the hook runs, and it
         // receives the same context.
         var __hook__ = __HookSlots[49];

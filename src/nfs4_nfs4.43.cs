@@ -3,8 +3,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
-using P = RecompOne.Runtime.Pgxp.PgxpCpu;
-using PG = RecompOne.Runtime.Pgxp.Pgxp;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
@@ -21,28 +20,28 @@ namespace Recompiled
             // Reserves a 24-byte frame; the entry SP is kept so the tracker sees both the old and
             // the new value.
             c.SP = c.SP - 24u;
-            if (PG.CpuTracking) P.Addi(29, 29, (short)(-24), c.SP, sp);
+            if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, (short)(-24), c.SP, sp);
             // sw $ra, 16($sp)
             rdram.WriteU32(c.SP + 16, c.RA);
-            if (PG.CpuTracking) P.Sw(31, c.SP + 16, c.RA);
+            if (Pgxp.CpuTracking) PgxpCpu.Sw(31, c.SP + 16, c.RA);
             // lw $v0, 28($a0)
             c.V0 = rdram.ReadU32(c.A0 + 28);
-            if (PG.CpuTracking) P.Lw(2, c.A0 + 28, c.V0);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A0 + 28, c.V0);
             if (c.V0 == 0)
             {
                 // Setting RA to this call site's guest return address overwrites the caller's RA,
                 // which is why it was stored at sp+16 first.
                 c.RA = 0x8005D714;
-                if (PG.CpuTracking) P.Const(31, c.RA);
+                if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
                 func_800DA3D0(c, m);
             }
             // lw $ra, 16($sp)
             c.RA = rdram.ReadU32(c.SP + 16);
-            if (PG.CpuTracking) P.Lw(31, c.SP + 16, c.RA);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(31, c.SP + 16, c.RA);
             uint as_0 = c.SP;
             // Pops exactly the 24 bytes reserved above, so SP leaves equal to its entry value.
             c.SP = c.SP + 24u;
-            if (PG.CpuTracking) P.Addi(29, 29, (short)24, c.SP, as_0);
+            if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, (short)24, c.SP, as_0);
             return;
         }
 

@@ -6,7 +6,6 @@ using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
-using RXM = RecompOne.Runtime.Memory;
 namespace Recompiled {
 	public static partial class nfs4_nfs4 {
 		[MethodImpl(MethodImplOptions.NoInlining), HookSlot(983)]

@@ -1,8 +1,8 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using PgxpState = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled {
@@ -107,12 +107,12 @@ namespace Recompiled {
                 c.V0 = bus.ReadU32(c.V0 + 14824u);
                 // The load is mirrored only when CPU tracking is on, so the tracker's copy of
                 // register 2 matches the value just read.
-                if (PgxpState.CpuTracking) PgxpCpu.Lw(2, c.V0 + 14824u, c.V0);
+                if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 + 14824u, c.V0);
                 uint playerCount = c.V0;
                 // The compare is signed, so the loop exits once FP exceeds the stored count, and a
                 // negative count exits at FP = 0.
                 c.V0 = (int)playerCount < (int)c.FP ? 1u : 0u;
-                if (PgxpState.CpuTracking) PgxpCpu.Slt(2, 2, 30, c.V0, playerCount, c.FP);
+                if (Pgxp.CpuTracking) PgxpCpu.Slt(2, 2, 30, c.V0, playerCount, c.FP);
                 if (c.V0 != 0u) {
                     c.V0 = Lui(2, 8388608u);
                     break;
@@ -376,7 +376,7 @@ namespace Recompiled {
                     c.T0 = Addi(8, 8, 17572, c.T0);
                     c.V0 = Add(2, 9, 8, c.T1, c.T0);
                     c.V0 = bus.ReadU32(c.V0 + 192u);
-                    if (PgxpState.CpuTracking) PgxpCpu.Lw(2, c.V0 + 192u, c.V0);
+                    if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 + 192u, c.V0);
                     c.S3 = Const(19, 50u);
                     if (c.V0 == 0u) {
                         c.S3 = Const(19, 61u);
@@ -392,20 +392,20 @@ namespace Recompiled {
 
             // The operations this method is written with. Each gives the result of its MIPS
             // instruction and, when CPU tracking is on, reports it with its register numbers.
-            uint Lw(int rt, uint address) { uint v = bus.ReadU32(address); if (PgxpState.CpuTracking) PgxpCpu.Lw(rt, address, v); return v; }
-            uint Lh(int rt, uint address) { uint v = (uint)(short)bus.ReadU16(address); if (PgxpState.CpuTracking) PgxpCpu.Lh(rt, address, v); return v; }
-            void Sw(int rt, uint address, uint value) { bus.WriteU32(address, value); if (PgxpState.CpuTracking) PgxpCpu.Sw(rt, address, value); }
-            static uint Const(int rt, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Const(rt, value); return value; }
-            static uint Lui(int rt, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Lui(rt, value); return value; }
-            static uint Move(int rd, int rs, uint value) { if (PgxpState.CpuTracking) PgxpCpu.Move(rd, rs, value); return value; }
+            uint Lw(int rt, uint address) { uint v = bus.ReadU32(address); if (Pgxp.CpuTracking) PgxpCpu.Lw(rt, address, v); return v; }
+            uint Lh(int rt, uint address) { uint v = (uint)(short)bus.ReadU16(address); if (Pgxp.CpuTracking) PgxpCpu.Lh(rt, address, v); return v; }
+            void Sw(int rt, uint address, uint value) { bus.WriteU32(address, value); if (Pgxp.CpuTracking) PgxpCpu.Sw(rt, address, value); }
+            static uint Const(int rt, uint value) { if (Pgxp.CpuTracking) PgxpCpu.Const(rt, value); return value; }
+            static uint Lui(int rt, uint value) { if (Pgxp.CpuTracking) PgxpCpu.Lui(rt, value); return value; }
+            static uint Move(int rd, int rs, uint value) { if (Pgxp.CpuTracking) PgxpCpu.Move(rd, rs, value); return value; }
             // Addi, Slti and Sltiu sign-extend the immediate; Ori zero-extends it.
-            static uint Addi(int rt, int rs, short imm, uint source) { uint r = unchecked(source + (uint)imm); if (PgxpState.CpuTracking) PgxpCpu.Addi(rt, rs, imm, r, source); return r; }
-            static uint Ori(int rt, int rs, ushort imm, uint source) { uint r = source | imm; if (PgxpState.CpuTracking) PgxpCpu.Ori(rt, rs, imm, r, source); return r; }
-            static uint Slti(int rt, int rs, short imm, uint source) { uint r = (int)source < imm ? 1u : 0u; if (PgxpState.CpuTracking) PgxpCpu.Slti(rt, rs, imm, r, source); return r; }
-            static uint Sltiu(int rt, int rs, short imm, uint source) { uint r = source < unchecked((uint)imm) ? 1u : 0u; if (PgxpState.CpuTracking) PgxpCpu.Sltiu(rt, rs, imm, r, source); return r; }
-            static uint Sll(int rd, int rt, int sa, uint source) { uint r = source << sa; if (PgxpState.CpuTracking) PgxpCpu.Sll(rd, rt, sa, r, source); return r; }
-            static uint Add(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left + right); if (PgxpState.CpuTracking) PgxpCpu.Add(rd, rs, rt, r, left, right); return r; }
-            static uint Sub(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left - right); if (PgxpState.CpuTracking) PgxpCpu.Sub(rd, rs, rt, r, left, right); return r; }
+            static uint Addi(int rt, int rs, short imm, uint source) { uint r = unchecked(source + (uint)imm); if (Pgxp.CpuTracking) PgxpCpu.Addi(rt, rs, imm, r, source); return r; }
+            static uint Ori(int rt, int rs, ushort imm, uint source) { uint r = source | imm; if (Pgxp.CpuTracking) PgxpCpu.Ori(rt, rs, imm, r, source); return r; }
+            static uint Slti(int rt, int rs, short imm, uint source) { uint r = (int)source < imm ? 1u : 0u; if (Pgxp.CpuTracking) PgxpCpu.Slti(rt, rs, imm, r, source); return r; }
+            static uint Sltiu(int rt, int rs, short imm, uint source) { uint r = source < unchecked((uint)imm) ? 1u : 0u; if (Pgxp.CpuTracking) PgxpCpu.Sltiu(rt, rs, imm, r, source); return r; }
+            static uint Sll(int rd, int rt, int sa, uint source) { uint r = source << sa; if (Pgxp.CpuTracking) PgxpCpu.Sll(rd, rt, sa, r, source); return r; }
+            static uint Add(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left + right); if (Pgxp.CpuTracking) PgxpCpu.Add(rd, rs, rt, r, left, right); return r; }
+            static uint Sub(int rd, int rs, int rt, uint left, uint right) { uint r = unchecked(left - right); if (Pgxp.CpuTracking) PgxpCpu.Sub(rd, rs, rt, r, left, right); return r; }
         }
     }
 }

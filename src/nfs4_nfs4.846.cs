@@ -6,8 +6,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
 
-using M = RecompOne.Runtime.Memory.PSMemory;
-
 namespace Recompiled
 {
     public static partial class nfs4_nfs4
@@ -20,7 +18,7 @@ namespace Recompiled
             // any failure. A0 is kept in S4 and A1 in S0. S0 points at a block whose words at +0
             // and +8 are passed to every reservation. The 56-byte frame saves S0–S4 and RA at
             // SP+32..52 and restores them before returning.
-            var p = (M)m;
+            var p = (PSMemory)m;
             c.SP = c.SP - 56;
             // When tracking is on, each Pgxp line repeats the operation above it using MIPS
             // register numbers (29 = SP, 31 = RA, 4–7 = A0–A3). Keep every pair together and in
@@ -274,7 +272,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800E6668_Orig(CpuContext c, IMemory m)
         {
-            var p = (M)m;
+            var p = (PSMemory)m;
             c.V0 = (0x8014u << 16);
             if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, c.V0); }
             // This reads the word at 0x80140000 - 4172 = 0x8013EFB4. The value is stored as the
@@ -337,7 +335,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void xformy_Orig(CpuContext c, IMemory m)
         {
-            var p = (M)m;
+            var p = (PSMemory)m;
             c.SP = c.SP - 32;
             if (Pgxp.CpuTracking) { PgxpCpu.Addi(29, 29, unchecked((short)-32), c.SP, c.SP + 32); }
             p.WriteU32(c.SP + 24, c.S0);

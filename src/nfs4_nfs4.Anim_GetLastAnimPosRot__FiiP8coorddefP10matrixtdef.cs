@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using RuntimeContext = RecompOne.Runtime.Context.CpuContext;
-using RuntimeMemory = RecompOne.Runtime.Memory.IMemory;
+using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Memory;
@@ -11,7 +10,7 @@ namespace Recompiled {
         // Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef
 [MethodImpl(MethodImplOptions.NoInlining)]
 [HookSlot(464)]
-public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef(RuntimeContext c, RuntimeMemory m) {
+public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef(CpuContext c, IMemory m) {
     // An installed hook replaces the whole routine, so the original body does not run at all.
     var hook = __HookSlots[464];
     if (hook != null) { hook(c, m); return; }
@@ -19,7 +18,7 @@ public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef(RuntimeCon
 }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef_Orig(RuntimeContext c, RuntimeMemory m) {
+        public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef_Orig(CpuContext c, IMemory m) {
             var mem = (PSMemory)m;
 
             // Frame of 32 bytes: S0 goes to +16, S1 to +20 and RA to +24, and all three are
@@ -124,7 +123,7 @@ public static void Anim_GetLastAnimPosRot__FiiP8coorddefP10matrixtdef(RuntimeCon
         // Anim_GetRotPos__FP15Trk_AnimateInstiiP8coorddefP10matrixtdef
 [MethodImpl(MethodImplOptions.NoInlining)]
 [HookSlot(465)]
-public static void Anim_GetRotPos__FP15Trk_AnimateInstiiP8coorddefP10matrixtdef(RuntimeContext c, RuntimeMemory m) {
+public static void Anim_GetRotPos__FP15Trk_AnimateInstiiP8coorddefP10matrixtdef(CpuContext c, IMemory m) {
     // The same rule applies to slot 465: a hook, if present, runs instead of the original.
     var hook = __HookSlots[465];
     if (hook != null) { hook(c, m); return; }

@@ -1,7 +1,6 @@
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using CPUMemory = RecompOne.Runtime.Memory.IMemory;
 
 namespace Recompiled;
 
@@ -15,7 +14,7 @@ public static partial class nfs4_nfs4 {
     /// written directly.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void ApproachTargeting__13AIState_Chasei_Orig(CpuContext c, CPUMemory m) {
+    public static void ApproachTargeting__13AIState_Chasei_Orig(CpuContext c, IMemory m) {
         // The runtime memory must be a PSMemory, or this cast throws InvalidCastException before
         // any register is touched.
         PSMemory b = (PSMemory)m;

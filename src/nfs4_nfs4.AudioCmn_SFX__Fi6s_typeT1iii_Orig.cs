@@ -4,7 +4,6 @@ namespace Recompiled
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Pgxp;
     using System.Runtime.CompilerServices;
-    using Cpu = RecompOne.Runtime.Context.CpuContext;
     
     public static partial class nfs4_nfs4
     {
@@ -15,7 +14,7 @@ namespace Recompiled
         /// the fifth sets the base level.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void AudioCmn_SFX__Fi6s_typeT1iii_Orig(Cpu c, IMemory m)
+        public static void AudioCmn_SFX__Fi6s_typeT1iii_Orig(CpuContext c, IMemory m)
         {
             PSMemory b = (PSMemory)m;
             uint src, lhs, rhs;

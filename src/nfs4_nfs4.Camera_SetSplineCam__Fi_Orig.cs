@@ -1,6 +1,6 @@
 namespace Recompiled;
 
-using Context = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using IMemory = RecompOne.Runtime.Memory.IMemory;
 using RecompOne.Runtime.Memory;
 
@@ -10,7 +10,7 @@ using static RecompOne.Runtime.Pgxp.PgxpCpu;
 public static partial class nfs4_nfs4
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void Camera_SetSplineCam__Fi_Orig(Context c, IMemory m)
+    public static void Camera_SetSplineCam__Fi_Orig(CpuContext c, IMemory m)
     {
         var b = (PSMemory)m;
 
