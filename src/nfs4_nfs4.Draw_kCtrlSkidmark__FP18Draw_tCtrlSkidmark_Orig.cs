@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using GTE = RecompOne.Runtime.Gte;
 
 
 namespace Recompiled
@@ -637,8 +636,8 @@ namespace Recompiled
                 {
                     Lw(13, c.V0 + 0x4, c.T5);
                 }
-                GTE.WriteControl(0, c.T4);
-                GTE.WriteControl(1, c.T5);
+                Gte.WriteControl(0, c.T4);
+                Gte.WriteControl(1, c.T5);
                 c.T4 = b.ReadU32(c.V0 + 0x8);
                 if (Pgxp.CpuTracking)
                 {
@@ -654,9 +653,9 @@ namespace Recompiled
                 {
                     Lw(14, c.V0 + 0x10, c.T6);
                 }
-                GTE.WriteControl(2, c.T4);
-                GTE.WriteControl(3, c.T5);
-                GTE.WriteControl(4, c.T6);
+                Gte.WriteControl(2, c.T4);
+                Gte.WriteControl(3, c.T5);
+                Gte.WriteControl(4, c.T6);
                 c.T4 = b.ReadU32(c.V0 + 0x14);
                 if (Pgxp.CpuTracking)
                 {
@@ -667,14 +666,14 @@ namespace Recompiled
                 {
                     Lw(13, c.V0 + 0x18, c.T5);
                 }
-                GTE.WriteControl(5, c.T4);
+                Gte.WriteControl(5, c.T4);
                 c.T6 = b.ReadU32(c.V0 + 0x1C);
                 if (Pgxp.CpuTracking)
                 {
                     Lw(14, c.V0 + 0x1C, c.T6);
                 }
-                GTE.WriteControl(6, c.T5);
-                GTE.WriteControl(7, c.T6);
+                Gte.WriteControl(6, c.T5);
+                Gte.WriteControl(7, c.T6);
                 // T7 counts marks from 0, and T1 walks the mark records starting at the section
                 // base.
                 c.T7 = 0;
@@ -758,12 +757,12 @@ namespace Recompiled
                                 Add(3, 18, 11, c.V1, ___local_temp__ = c.S2, ___local_temp2__ = c.T3);
                             }
                             ___local_temp__ = b.ReadU32(c.V1);
-                            GTE.Write(0, ___local_temp__);
+                            Gte.Write(0, ___local_temp__);
                             Lwc2(0, c.V1, ___local_temp__);
                             ___local_temp__ = b.ReadU32(c.V1 + 0x4);
-                            GTE.Write(1, ___local_temp__);
+                            Gte.Write(1, ___local_temp__);
                             Lwc2(1, c.V1 + 0x4, ___local_temp__);
-                            GTE.Rtps(12, false);
+                            Gte.Rtps(12, false);
                             c.V0 = c.S1 + 0x98;
                             if (Pgxp.CpuTracking)
                             {
@@ -772,13 +771,13 @@ namespace Recompiled
                             // GTE registers 25–27 (MAC1–MAC3) give the view-space x, y, z of the
                             // vertex just projected. They are saved 16 bytes apart per vertex at
                             // 0x98, 0xA8, 0xB8 and 0xC8, and only x and z are read later.
-                            ___local_temp__ = GTE.Read(25);
+                            ___local_temp__ = Gte.Read(25);
                             b.WriteU32(c.V0, ___local_temp__);
                             Swc2(25, c.V0, ___local_temp__);
-                            ___local_temp__ = GTE.Read(26);
+                            ___local_temp__ = Gte.Read(26);
                             b.WriteU32(c.V0 + 0x4, ___local_temp__);
                             Swc2(26, c.V0 + 0x4, ___local_temp__);
-                            ___local_temp__ = GTE.Read(27);
+                            ___local_temp__ = Gte.Read(27);
                             b.WriteU32(c.V0 + 0x8, ___local_temp__);
                             Swc2(27, c.V0 + 0x8, ___local_temp__);
                             c.A2 = 0x1F800000;
@@ -802,7 +801,7 @@ namespace Recompiled
                             // first and second Rtps. After three more projections it has been
                             // shifted out of the screen-coordinate FIFO. The other three are only
                             // read after the fourth Rtps, from SXY0..SXY2.
-                            ___local_temp__ = GTE.Read(14);
+                            ___local_temp__ = Gte.Read(14);
                             b.WriteU32(c.V0, ___local_temp__);
                             Swc2(14, c.V0, ___local_temp__);
                             ___local_temp__ = c.V1;
@@ -812,24 +811,24 @@ namespace Recompiled
                                 Addi(3, 3, unchecked((short)(0x8)), c.V1, ___local_temp__);
                             }
                             ___local_temp__ = b.ReadU32(c.V1);
-                            GTE.Write(0, ___local_temp__);
+                            Gte.Write(0, ___local_temp__);
                             Lwc2(0, c.V1, ___local_temp__);
                             ___local_temp__ = b.ReadU32(c.V1 + 0x4);
-                            GTE.Write(1, ___local_temp__);
+                            Gte.Write(1, ___local_temp__);
                             Lwc2(1, c.V1 + 0x4, ___local_temp__);
-                            GTE.Rtps(12, false);
+                            Gte.Rtps(12, false);
                             c.V0 = c.S1 + 0xA8;
                             if (Pgxp.CpuTracking)
                             {
                                 Addi(2, 17, unchecked((short)(0xA8)), c.V0, ___local_temp__ = c.S1);
                             }
-                            ___local_temp__ = GTE.Read(25);
+                            ___local_temp__ = Gte.Read(25);
                             b.WriteU32(c.V0, ___local_temp__);
                             Swc2(25, c.V0, ___local_temp__);
-                            ___local_temp__ = GTE.Read(26);
+                            ___local_temp__ = Gte.Read(26);
                             b.WriteU32(c.V0 + 0x4, ___local_temp__);
                             Swc2(26, c.V0 + 0x4, ___local_temp__);
-                            ___local_temp__ = GTE.Read(27);
+                            ___local_temp__ = Gte.Read(27);
                             b.WriteU32(c.V0 + 0x8, ___local_temp__);
                             Swc2(27, c.V0 + 0x8, ___local_temp__);
                             // The third and fourth corners come from the linked record: its +8
@@ -847,24 +846,24 @@ namespace Recompiled
                                 Addi(2, 2, unchecked((short)(0x8)), c.V0, ___local_temp__);
                             }
                             ___local_temp__ = b.ReadU32(c.V0);
-                            GTE.Write(0, ___local_temp__);
+                            Gte.Write(0, ___local_temp__);
                             Lwc2(0, c.V0, ___local_temp__);
                             ___local_temp__ = b.ReadU32(c.V0 + 0x4);
-                            GTE.Write(1, ___local_temp__);
+                            Gte.Write(1, ___local_temp__);
                             Lwc2(1, c.V0 + 0x4, ___local_temp__);
-                            GTE.Rtps(12, false);
+                            Gte.Rtps(12, false);
                             c.V0 = c.S1 + 0xB8;
                             if (Pgxp.CpuTracking)
                             {
                                 Addi(2, 17, unchecked((short)(0xB8)), c.V0, ___local_temp__ = c.S1);
                             }
-                            ___local_temp__ = GTE.Read(25);
+                            ___local_temp__ = Gte.Read(25);
                             b.WriteU32(c.V0, ___local_temp__);
                             Swc2(25, c.V0, ___local_temp__);
-                            ___local_temp__ = GTE.Read(26);
+                            ___local_temp__ = Gte.Read(26);
                             b.WriteU32(c.V0 + 0x4, ___local_temp__);
                             Swc2(26, c.V0 + 0x4, ___local_temp__);
-                            ___local_temp__ = GTE.Read(27);
+                            ___local_temp__ = Gte.Read(27);
                             b.WriteU32(c.V0 + 0x8, ___local_temp__);
                             Swc2(27, c.V0 + 0x8, ___local_temp__);
                             c.T8 = b.ReadU32(c.T1 + 0x28);
@@ -873,24 +872,24 @@ namespace Recompiled
                                 Lw(24, c.T1 + 0x28, c.T8);
                             }
                             ___local_temp__ = b.ReadU32(c.T8);
-                            GTE.Write(0, ___local_temp__);
+                            Gte.Write(0, ___local_temp__);
                             Lwc2(0, c.T8, ___local_temp__);
                             ___local_temp__ = b.ReadU32(c.T8 + 0x4);
-                            GTE.Write(1, ___local_temp__);
+                            Gte.Write(1, ___local_temp__);
                             Lwc2(1, c.T8 + 0x4, ___local_temp__);
-                            GTE.Rtps(12, false);
+                            Gte.Rtps(12, false);
                             c.V0 = c.S1 + 0xC8;
                             if (Pgxp.CpuTracking)
                             {
                                 Addi(2, 17, unchecked((short)(0xC8)), c.V0, ___local_temp__ = c.S1);
                             }
-                            ___local_temp__ = GTE.Read(25);
+                            ___local_temp__ = Gte.Read(25);
                             b.WriteU32(c.V0, ___local_temp__);
                             Swc2(25, c.V0, ___local_temp__);
-                            ___local_temp__ = GTE.Read(26);
+                            ___local_temp__ = Gte.Read(26);
                             b.WriteU32(c.V0 + 0x4, ___local_temp__);
                             Swc2(26, c.V0 + 0x4, ___local_temp__);
-                            ___local_temp__ = GTE.Read(27);
+                            ___local_temp__ = Gte.Read(27);
                             b.WriteU32(c.V0 + 0x8, ___local_temp__);
                             Swc2(27, c.V0 + 0x8, ___local_temp__);
                             // Off-screen test on view-space x and z only, y is never looked at.
@@ -1150,20 +1149,20 @@ namespace Recompiled
                                 // this mark's +0x18 vertex, +0x20 gets the linked record's +0
                                 // vertex and +0x2C gets its +8 vertex. Keep this slot mapping if
                                 // the projection order changes.
-                                ___local_temp__ = GTE.Read(12);
+                                ___local_temp__ = Gte.Read(12);
                                 b.WriteU32(c.A1, ___local_temp__);
                                 Swc2(12, c.A1, ___local_temp__);
-                                ___local_temp__ = GTE.Read(13);
+                                ___local_temp__ = Gte.Read(13);
                                 b.WriteU32(c.A0, ___local_temp__);
                                 Swc2(13, c.A0, ___local_temp__);
-                                ___local_temp__ = GTE.Read(14);
+                                ___local_temp__ = Gte.Read(14);
                                 b.WriteU32(c.V0, ___local_temp__);
                                 Swc2(14, c.V0, ___local_temp__);
                                 // Averages the four screen depths left by the four Rtps calls. It
                                 // depends on no other projection having run since, and the result
                                 // (register 7) is parked at [FP], 0x1F800094.
-                                GTE.Avsz4();
-                                ___local_temp__ = GTE.Read(7);
+                                Gte.Avsz4();
+                                ___local_temp__ = Gte.Read(7);
                                 b.WriteU32(c.FP, ___local_temp__);
                                 Swc2(7, c.FP, ___local_temp__);
                                 c.V0 = b.ReadU32(c.S1 + 0x94);

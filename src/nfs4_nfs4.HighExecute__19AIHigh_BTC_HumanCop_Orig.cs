@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using Cpu = RecompOne.Runtime.Context;
-using MemoryDomain = RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
 using Pgxp = RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
@@ -13,8 +13,8 @@ public static partial class nfs4_nfs4 {
 	/// sees what the earlier ones wrote.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static void HighExecute__19AIHigh_BTC_HumanCop_Orig(Cpu.CpuContext c, MemoryDomain.IMemory m) {
-		var b = (MemoryDomain.PSMemory)m;
+	public static void HighExecute__19AIHigh_BTC_HumanCop_Orig(CpuContext c, IMemory m) {
+		var b = (PSMemory)m;
 		uint initial_sp = c.SP;
 		// The 48-byte frame holds S0 at 32, S1 at 36 and RA at 40, and the chase position buffer
 		// at 16..31. The bottom 16 bytes are the argument area MIPS o32 callees may spill into.
@@ -437,7 +437,7 @@ public static partial class nfs4_nfs4 {
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	[RecompOne.Runtime.Modding.HookSlot(135)]
-	public static void HudOn__19AIHigh_BTC_HumanCopP15AIHigh_BTC_PerpiP8Car_tObj(Cpu.CpuContext c, MemoryDomain.IMemory m) {
+	public static void HudOn__19AIHigh_BTC_HumanCopP15AIHigh_BTC_PerpiP8Car_tObj(CpuContext c, IMemory m) {
 		var hook = __HookSlots[135];
 		if (hook != null) {
 			hook(c, m);
@@ -451,8 +451,8 @@ public static partial class nfs4_nfs4 {
 	/// rebuilt in the (int, char*, bool, short) order of Hud_BustedOverlayOn.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public static void HudOn__19AIHigh_BTC_HumanCopP15AIHigh_BTC_PerpiP8Car_tObj_Orig(Cpu.CpuContext c, MemoryDomain.IMemory m) {
-		var b = (MemoryDomain.PSMemory)m;
+	public static void HudOn__19AIHigh_BTC_HumanCopP15AIHigh_BTC_PerpiP8Car_tObj_Orig(CpuContext c, IMemory m) {
+		var b = (PSMemory)m;
 		uint initial_sp = c.SP;
 		c.SP -= 24u;
 		if (Pgxp.Pgxp.CpuTracking) {
@@ -572,7 +572,7 @@ public static partial class nfs4_nfs4 {
 	/// </summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	[RecompOne.Runtime.Modding.HookSlot(136)]
-	public static void __18AIHigh_BTC_WingmanP8Car_tObji(Cpu.CpuContext c, MemoryDomain.IMemory m) {
+	public static void __18AIHigh_BTC_WingmanP8Car_tObji(CpuContext c, IMemory m) {
 		var hook = __HookSlots[136];
 		if (hook != null) {
 			hook(c, m);

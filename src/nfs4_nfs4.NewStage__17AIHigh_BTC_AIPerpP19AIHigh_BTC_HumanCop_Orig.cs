@@ -1,7 +1,7 @@
 namespace Recompiled;
 
 using System;
-using Dispatch = RecompOne.Runtime.Dispatch.Dispatcher;
+using RecompOne.Runtime.Dispatch;
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
@@ -800,7 +800,7 @@ public static partial class nfs4_nfs4
                 c.A0 = temp_1 + temp_2;
                 if (Pgxp.CpuTracking) { PgxpCpu.Add(4,3,4,c.A0,temp_1,temp_2); }
                 c.RA = 2147883568;
-                Dispatch.Call(c, m, c.V0);
+                Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 2;
             if (Pgxp.CpuTracking) { PgxpCpu.Const(2,c.V0); }
@@ -856,7 +856,7 @@ public static partial class nfs4_nfs4
                 c.A0 = temp_1 + temp_2;
                 if (Pgxp.CpuTracking) { PgxpCpu.Add(4,3,4,c.A0,temp_1,temp_2); }
                 c.RA = 2147883660;
-                Dispatch.Call(c, m, c.V0);
+                Dispatcher.Call(c, m, c.V0);
             }
             c.V0 = 10;
             if (Pgxp.CpuTracking) { PgxpCpu.Const(2,c.V0); }
@@ -886,7 +886,7 @@ public static partial class nfs4_nfs4
         c.A0 = temp_1 + temp_2;
         if (Pgxp.CpuTracking) { PgxpCpu.Add(4,2,4,c.A0,temp_1,temp_2); }
         c.RA = 2147883712;
-        Dispatch.Call(c, m, c.V1);
+        Dispatcher.Call(c, m, c.V1);
         c.RA = 2147883720;
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31,c.RA); }
         // The result of Dispatch__6Speech is called through its table at +76: function at +12, A0
@@ -905,7 +905,7 @@ public static partial class nfs4_nfs4
         c.A0 = temp_1 + temp_2;
         if (Pgxp.CpuTracking) { PgxpCpu.Add(4,2,4,c.A0,temp_1,temp_2); }
         c.RA = 2147883748;
-        Dispatch.Call(c, m, c.V1);
+        Dispatcher.Call(c, m, c.V1);
         c.RA = 2147883756;
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31,c.RA); }
         // Sound triggers restart only after placement, state and speech are set.

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using PgxpState = RecompOne.Runtime.Pgxp.Pgxp;
+using RecompOne.Runtime.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled
@@ -241,7 +241,7 @@ namespace Recompiled
                 uint value = mem.ReadU32(address);
                 // With tracking on, each operation is mirrored into PGXP. The returned value is
                 // the same either way.
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Lw(rt, address, value);
                 }
@@ -251,7 +251,7 @@ namespace Recompiled
             void Store(int rt, uint address, uint value)
             {
                 mem.WriteU32(address, value);
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Sw(rt, address, value);
                 }
@@ -259,7 +259,7 @@ namespace Recompiled
 
             uint Move(int rd, int rs, uint value)
             {
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Move(rd, rs, value);
                 }
@@ -268,7 +268,7 @@ namespace Recompiled
 
             uint Lui(int rt, uint value)
             {
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Lui(rt, value);
                 }
@@ -279,7 +279,7 @@ namespace Recompiled
             {
                 // The immediate is sign-extended, and the add wraps on overflow.
                 uint result = value + (uint)immediate;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Addi(rt, rs, immediate, result, value);
                 }
@@ -297,7 +297,7 @@ namespace Recompiled
             uint Add(int rd, int rs, int rt, uint x, uint y)
             {
                 uint result = x + y;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Add(rd, rs, rt, result, x, y);
                 }
@@ -307,7 +307,7 @@ namespace Recompiled
             uint Sub(int rd, int rs, int rt, uint x, uint y)
             {
                 uint result = x - y;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Sub(rd, rs, rt, result, x, y);
                 }
@@ -318,7 +318,7 @@ namespace Recompiled
             {
                 // This is a signed comparison of the two registers.
                 uint result = (uint)((int)x < (int)y ? 1 : 0);
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Slt(rd, rs, rt, result, x, y);
                 }
@@ -328,7 +328,7 @@ namespace Recompiled
             uint Sra(int rd, int rt, int shift, uint value)
             {
                 uint result = (uint)((int)value >> shift);
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Sra(rd, rt, shift, result, value);
                 }
@@ -338,7 +338,7 @@ namespace Recompiled
             uint Sll(int rd, int rt, int shift, uint value)
             {
                 uint result = value << shift;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Sll(rd, rt, shift, result, value);
                 }
@@ -351,7 +351,7 @@ namespace Recompiled
                 long product = (long)(int)x * (long)(int)y;
                 c.LO = (uint)product;
                 c.HI = (uint)(product >> 32);
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mult(rs, rt, c.HI, c.LO, x, y, true);
                 }
@@ -360,7 +360,7 @@ namespace Recompiled
             uint Mflo(int rd)
             {
                 uint value = c.LO;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mflo(rd, value, c.LO);
                 }
@@ -392,7 +392,7 @@ namespace Recompiled
             void SetReturn(uint address)
             {
                 c.RA = address;
-                if (PgxpState.CpuTracking)
+                if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Const(31, c.RA);
                 }

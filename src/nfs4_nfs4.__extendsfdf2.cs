@@ -5,8 +5,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using cpu = RecompOne.Runtime.Context.CpuContext;
-using mem = RecompOne.Runtime.Memory.IMemory;
 namespace Recompiled {
     public static partial class nfs4_nfs4 {
         /// <summary>
@@ -15,7 +13,7 @@ namespace Recompiled {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [HookSlot(2106)]
-        public static void __extendsfdf2(cpu c, mem m) {
+        public static void __extendsfdf2(CpuContext c, IMemory m) {
             var hook = __HookSlots[2106];
             if (hook != null)
             {
@@ -25,7 +23,7 @@ namespace Recompiled {
             __extendsfdf2_Orig(c, m);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void __extendsfdf2_Orig(cpu c, mem m) {
+        public static void __extendsfdf2_Orig(CpuContext c, IMemory m) {
     PSMemory ps = (PSMemory)m;
     // A 72-byte frame; S0-S5 and RA are saved in it and restored before the return, so callers see
     // them unchanged.
@@ -286,7 +284,7 @@ namespace Recompiled {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [HookSlot(2107)]
-        public static void __truncdfsf2(cpu c, mem m) {
+        public static void __truncdfsf2(CpuContext c, IMemory m) {
             var hook = __HookSlots[2107];
             if (hook != null)
             {

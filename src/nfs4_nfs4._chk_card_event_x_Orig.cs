@@ -1,8 +1,8 @@
 #pragma warning disable CS8981, IDE1006 // Lowercase class name
 using RecompOne.Runtime.Dispatch;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using CPU = RecompOne.Runtime.Context.CpuContext;
-using RDRAM = RecompOne.Runtime.Memory.IMemory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
 using PSMemory = RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled {
@@ -15,7 +15,7 @@ namespace Recompiled {
         /// changes only V0, V1 and A0.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void _chk_card_event_x_Orig(CPU c, RDRAM m) {
+        public static void _chk_card_event_x_Orig(CpuContext c, IMemory m) {
             var ram = (PSMemory)m;
             c.V0 = 2148859904u;
             // Each register or memory write is mirrored to the Pgxp tracker only when CpuTracking
@@ -90,7 +90,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2524)]
-            public static void UserFuncInit(CPU c, RDRAM m) {
+            public static void UserFuncInit(CpuContext c, IMemory m) {
                 // The slot index must equal the HookSlotAttribute number. A filled slot replaces
                 // the routine completely and the _Orig body never runs, so the mod must leave V0,
                 // SP and memory as callers expect.
@@ -103,7 +103,7 @@ namespace Recompiled {
             }
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void UserFuncInit_Orig(CPU c, RDRAM m) {
+            public static void UserFuncInit_Orig(CpuContext c, IMemory m) {
                 var ram = (PSMemory)m;
                 // -1 marks the request stack as empty. UserFuncOpen_Orig increments before use, so
                 // the first slot is 0, and UserFuncComplete_Orig reports 1 for this value.
@@ -125,7 +125,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2525)]
-            public static void UserFuncOpen(CPU c, RDRAM m) {
+            public static void UserFuncOpen(CpuContext c, IMemory m) {
                 // As with UserFuncInit, a filled slot 2525 runs instead of UserFuncOpen_Orig, not
                 // in addition to it.
                 var slot = __HookSlots[2525];
@@ -137,7 +137,7 @@ namespace Recompiled {
             }
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void UserFuncOpen_Orig(CPU c, RDRAM m) {
+            public static void UserFuncOpen_Orig(CpuContext c, IMemory m) {
                 var ram = (PSMemory)m;
                 c.V0 = 2148794368u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
@@ -298,7 +298,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2526)]
-            public static void UserFuncExecute(CPU c, RDRAM m) {
+            public static void UserFuncExecute(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2526];
                 if(slot != null) {
                     slot(c, m);
@@ -308,7 +308,7 @@ namespace Recompiled {
             }
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void UserFuncExecute_Orig(CPU c, RDRAM m) {
+            public static void UserFuncExecute_Orig(CpuContext c, IMemory m) {
                 var ram = (PSMemory)m;
                 c.V1 = 2148794368u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
@@ -423,7 +423,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2527)]
-            public static void UserFuncComplete(CPU c, RDRAM m) {
+            public static void UserFuncComplete(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2527];
                 if(slot != null) {
                     slot(c, m);
@@ -433,7 +433,7 @@ namespace Recompiled {
             }
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void UserFuncComplete_Orig(CPU c, RDRAM m) {
+            public static void UserFuncComplete_Orig(CpuContext c, IMemory m) {
                 var ram = (PSMemory)m;
                 c.V0 = 2148794368u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
@@ -455,7 +455,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2528)]
-            public static void func_8010A94C(CPU c, RDRAM m) {
+            public static void func_8010A94C(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2528];
                 if(slot != null) {
                     slot(c, m);
@@ -470,7 +470,7 @@ namespace Recompiled {
             /// whatever the callee leaves in V0 reaches this routine's caller.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void func_8010A94C_Orig(CPU c, RDRAM m) {
+            public static void func_8010A94C_Orig(CpuContext c, IMemory m) {
                 c.T2 = 160u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                     Const(10, c.T2);
@@ -484,7 +484,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2529)]
-            public static void _card_clear(CPU c, RDRAM m) {
+            public static void _card_clear(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2529];
                 if(slot != null) {
                     slot(c, m);
@@ -498,7 +498,7 @@ namespace Recompiled {
             /// A2 = 0.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void _card_clear_Orig(CPU c, RDRAM m) {
+            public static void _card_clear_Orig(CpuContext c, IMemory m) {
                 var ram = (PSMemory)m;
                 uint old = c.SP;
                 c.SP = c.SP - 24u;
@@ -561,7 +561,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2530)]
-            public static void func_8010A99C(CPU c, RDRAM m) {
+            public static void func_8010A99C(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2530];
                 if(slot != null) {
                     slot(c, m);
@@ -575,7 +575,7 @@ namespace Recompiled {
             /// 172.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void func_8010A99C_Orig(CPU c, RDRAM m) {
+            public static void func_8010A99C_Orig(CpuContext c, IMemory m) {
                 c.T2 = 160u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                     Const(10, c.T2);
@@ -589,7 +589,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2531)]
-            public static void func_8010A9AC(CPU c, RDRAM m) {
+            public static void func_8010A9AC(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2531];
                 if(slot != null) {
                     slot(c, m);
@@ -602,7 +602,7 @@ namespace Recompiled {
             /// It follows the same pattern with address 176 and T1 = 50.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public static void func_8010A9AC_Orig(CPU c, RDRAM m) {
+            public static void func_8010A9AC_Orig(CpuContext c, IMemory m) {
                 c.T2 = 176u;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                     Const(10, c.T2);
@@ -616,7 +616,7 @@ namespace Recompiled {
         
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [RecompOne.Runtime.Modding.HookSlotAttribute(2532)]
-            public static void func_8010A9BC(CPU c, RDRAM m) {
+            public static void func_8010A9BC(CpuContext c, IMemory m) {
                 var slot = __HookSlots[2532];
                 if(slot != null) {
                     slot(c, m);

@@ -3,7 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Modding;
-using recomp_LibMcrd = RecompOne.Runtime.Sdk.LibMcrd;
+using RecompOne.Runtime.Sdk;
 
 namespace Recompiled {
     public static partial class nfs4_nfs4 {
@@ -221,7 +221,7 @@ namespace Recompiled {
         public static void MemCardWriteFile_Orig(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {
             // Passes the CPU context and memory unchanged to the LibMcrd routine of the same name.
-            recomp_LibMcrd.MemCardWriteFile(c, m);
+            LibMcrd.MemCardWriteFile(c, m);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -3,7 +3,7 @@ using PgxpCpu = global::RecompOne.Runtime.Pgxp.PgxpCpu;
 using Interrupts = global::RecompOne.Runtime.Interrupts;
 using PSMemory = global::RecompOne.Runtime.Memory.PSMemory;
 using CpuContext = global::RecompOne.Runtime.Context.CpuContext;
-using HookAttribute = global::RecompOne.Runtime.Modding.HookSlotAttribute;
+using global::RecompOne.Runtime.Modding;
 
 namespace Recompiled
 {
@@ -13,7 +13,7 @@ namespace Recompiled
         /// Hook slot 2292 (0x8f4).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [HookAttribute(slotIndex:2292)]
+        [HookSlotAttribute(slotIndex:2292)]
         public static void iSNDrestore(CpuContext c, global::RecompOne.Runtime.Memory.IMemory m)
         {
             // A hook in slot 2292 replaces this routine entirely. The body below runs only when
@@ -486,7 +486,7 @@ namespace Recompiled
         /// Hook slot 2293 (0x8f5).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [HookAttribute(slotIndex:2293)]
+        [HookSlotAttribute(slotIndex:2293)]
         public static void iSNDserve(CpuContext c, global::RecompOne.Runtime.Memory.IMemory m)
         {
             var hook = __HookSlots[2293];

@@ -1,6 +1,4 @@
 using RecompOne.Runtime.Context; using RecompOne.Runtime.Memory; using RecompOne.Runtime.Modding; using RecompOne.Runtime.Pgxp; using RecompOne.Runtime;
-using R = RecompOne.Runtime.Context.CpuContext;
-using M = RecompOne.Runtime.Memory.IMemory;
 
 namespace Recompiled {
 public static partial class nfs4_nfs4 {
@@ -8,7 +6,7 @@ public static partial class nfs4_nfs4 {
     /// Adds A1 + A2 and reads one byte there. Returns A0 + 4 * byte in V0.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void iSPCH_GetOffset8_8010B10C_Orig(R c, M m) {
+    public static void iSPCH_GetOffset8_8010B10C_Orig(CpuContext c, IMemory m) {
         // The cast throws InvalidCastException if any other IMemory is passed.
         var memory = (PSMemory)m;
         uint __t0;
@@ -43,7 +41,7 @@ public static partial class nfs4_nfs4 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [HookSlot(2563)]
-    public static void iSPCH_GetOffset16_8010B124(R c, M m) {
+    public static void iSPCH_GetOffset16_8010B124(CpuContext c, IMemory m) {
         // A registered hook runs instead of the original, which is then never called. The hook
         // must leave registers and memory as the original would.
         var __hook = __HookSlots[2563];
@@ -51,7 +49,7 @@ public static partial class nfs4_nfs4 {
         iSPCH_GetOffset16_8010B124_Orig(c, m);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void iSPCH_GetOffset16_8010B124_Orig(R c, M m) {
+    public static void iSPCH_GetOffset16_8010B124_Orig(CpuContext c, IMemory m) {
         var memory = (PSMemory)m;
         uint __t0;
         uint __t1;
@@ -86,14 +84,14 @@ public static partial class nfs4_nfs4 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [HookSlot(2564)]
-    public static void iSPCH_GetRuleDataAddr(R c, M m) {
+    public static void iSPCH_GetRuleDataAddr(CpuContext c, IMemory m) {
         // Same rule: a hook here fully replaces the original.
         var __hook = __HookSlots[2564];
         if (__hook != null) { __hook(c, m); return; }
         iSPCH_GetRuleDataAddr_Orig(c, m);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void iSPCH_GetRuleDataAddr_Orig(R c, M m) {
+    public static void iSPCH_GetRuleDataAddr_Orig(CpuContext c, IMemory m) {
         var memory = (PSMemory)m;
         uint __t0;
         uint __t1;
@@ -121,14 +119,14 @@ public static partial class nfs4_nfs4 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [HookSlot(2565)]
-    public static void iSPCH_SentenceUsesParm(R c, M m) {
+    public static void iSPCH_SentenceUsesParm(CpuContext c, IMemory m) {
         // Same rule: a hook here fully replaces the original.
         var __hook = __HookSlots[2565];
         if (__hook != null) { __hook(c, m); return; }
         iSPCH_SentenceUsesParm_Orig(c, m);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void iSPCH_SentenceUsesParm_Orig(R c, M m) {
+    public static void iSPCH_SentenceUsesParm_Orig(CpuContext c, IMemory m) {
         var memory = (PSMemory)m;
         uint __t0;
         uint __t1;
@@ -362,14 +360,14 @@ public static partial class nfs4_nfs4 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [HookSlot(2566)]
-    public static void iSPCH_GetRuleID(R c, M m) {
+    public static void iSPCH_GetRuleID(CpuContext c, IMemory m) {
         // Same rule: a hook here fully replaces the original.
         var __hook = __HookSlots[2566];
         if (__hook != null) { __hook(c, m); return; }
         iSPCH_GetRuleID_Orig(c, m);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void iSPCH_GetRuleID_Orig(R c, M m) {
+    public static void iSPCH_GetRuleID_Orig(CpuContext c, IMemory m) {
         var memory = (PSMemory)m;
         uint __t0;
         uint __t1;
@@ -503,7 +501,7 @@ public static partial class nfs4_nfs4 {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [HookSlot(2567)]
-    public static void iSPCH_RuleSet(R c, M m) {
+    public static void iSPCH_RuleSet(CpuContext c, IMemory m) {
         // Same rule: a hook here fully replaces the original.
         var __hook = __HookSlots[2567];
         if (__hook != null) { __hook(c, m); return; }
