@@ -17,7 +17,7 @@ public static partial class nfs4_nfs4
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800BB5B4_Orig(CpuContext c, IMemory m)
     {
-        // PS is needed for the unaligned word reads and writes below. This cast is only valid when
+        // PSMemory is needed for the unaligned word reads and writes below. This cast is only valid when
         // the memory passed in is a PSMemory.
         var ps = (PSMemory)m;
         uint tSP = c.SP;

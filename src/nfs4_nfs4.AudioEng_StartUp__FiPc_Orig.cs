@@ -21,7 +21,7 @@ public static partial class nfs4_nfs4
         // SP+24..87 is the name buffer. SP+88, 92 and 96 receive call results, and SP+100 and 104
         // hold the definition pointers. RA, FP and S0–S7 are saved at SP+112..148.
         c.SP = c.SP - 152;
-        // Each Ai call repeats the operation just before it for the Pgxp tracker when CpuTracking
+        // Each PgxpCpu call repeats the operation just before it for the Pgxp tracker when CpuTracking
         // is on. Keep each one next to its line, with matching register numbers (29 is SP).
         if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, -152, c.SP, __save007501);
         b.WriteU32(c.SP + 140, c.S7);
