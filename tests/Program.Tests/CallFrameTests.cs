@@ -1,4 +1,5 @@
 // Game functions that must return with the caller's stack frame and saved registers intact.
+using System;
 using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
@@ -75,8 +76,7 @@ namespace Program.Tests
             }
             finally
             {
-                nfs4_nfs4.__HookSlots[1867] = null;
-                nfs4_nfs4.__HookSlots[0x680] = null;
+                Array.Clear(nfs4_nfs4.__HookSlots);
             }
 
             Assert.Equal(0x801FFE00u + 368, c.SP);

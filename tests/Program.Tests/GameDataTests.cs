@@ -1,4 +1,5 @@
 // The game's own table, list and heap bookkeeping, called directly with its callees hooked out.
+using System;
 using System.Collections.Generic;
 using Recompiled;
 using RecompOne.Runtime.Context;
@@ -30,8 +31,7 @@ namespace Program.Tests
             }
             finally
             {
-                foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = null;
-                nfs4_nfs4.__HookSlots[1790] = nfs4_nfs4.__HookSlots[1795] = null;
+                Array.Clear(nfs4_nfs4.__HookSlots);
             }
 
             Assert.Equal(new[] { 0x1234u }, stopped);
@@ -57,8 +57,7 @@ namespace Program.Tests
             }
             finally
             {
-                foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = null;
-                nfs4_nfs4.__HookSlots[1923] = null;
+                Array.Clear(nfs4_nfs4.__HookSlots);
             }
 
             Assert.Equal(second, m.ReadU32(0x8013FDE8));
@@ -87,8 +86,7 @@ namespace Program.Tests
             }
             finally
             {
-                foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = null;
-                nfs4_nfs4.__HookSlots[1720] = null;
+                Array.Clear(nfs4_nfs4.__HookSlots);
             }
 
             Assert.Equal(a, m.ReadU32(after + 12));
