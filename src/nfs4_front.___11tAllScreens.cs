@@ -9,8 +9,6 @@ namespace Recompiled
     using RecompOne.Runtime.Modding;
     using RecompOne.Runtime.Pgxp;
 
-    using g1 = Recompiled.nfs4_nfs4;
-
     public static partial class nfs4_front
     {
         /// <summary>Hook slot 457 — wraps <see cref="___11tAllScreens_Orig"/>. Swap the slot to redirect calls at runtime.</summary>
@@ -461,7 +459,7 @@ namespace Recompiled
                 c.RA = 2147664196;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                     PgxpCpu.Const(31, c.RA);
-                g1.func_800A4910(c, m);
+                nfs4_nfs4.func_800A4910(c, m);
             }
             // These restores must come before the frame is released, because the reads use SP+16
             // to SP+28 of this frame.

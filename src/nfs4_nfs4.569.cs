@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Pgxp;
-using int128 = System.Runtime.Intrinsics.Vector128<uint>;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled {

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Modding;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using w128 = System.Runtime.Intrinsics.Vector128<float>;
 
 namespace Recompiled
 {

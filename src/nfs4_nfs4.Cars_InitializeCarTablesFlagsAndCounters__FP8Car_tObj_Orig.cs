@@ -2,10 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using rzs=System;
-using rze=System.Diagnostics;
-using rzsr=System.Threading;
-using rzsta=System.Threading.Tasks;
 namespace Recompiled
 {
     public static partial class nfs4_nfs4
