@@ -35,7 +35,7 @@ public static partial class nfs4_nfs4
     public static void AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "AI_CalcMeritsBasedOnSpeed__FP8Car_tObj_Orig");
     // No file holds Camera_TooSteep__FiP12BWorldSm_Pos_Orig (called from nfs4_nfs4.Camera_Kill__Fv.cs:285).
     public static void Camera_TooSteep__FiP12BWorldSm_Pos_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Camera_TooSteep__FiP12BWorldSm_Pos_Orig");
-    // No file holds Car_TireSkiddingStuff__FP8Car_tObj_Orig (called from nfs4_nfs4.320.cs:22).
+    // No file holds Car_TireSkiddingStuff__FP8Car_tObj_Orig (called from nfs4_nfs4.Car_TireSkiddingStuff__FP8Car_tObj.cs:22).
     public static void Car_TireSkiddingStuff__FP8Car_tObj_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Car_TireSkiddingStuff__FP8Car_tObj_Orig");
     // No file holds Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig (called from nfs4_nfs4.Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2.cs:23).
     public static void Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Collide_DoActualObjectCollisionCheck__FP13BO_tNewtonObjT0P8coorddefT2_Orig");
@@ -43,7 +43,7 @@ public static partial class nfs4_nfs4
     public static void Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "Collide_TestObjectVertices__FP13BO_tNewtonObjT0P8coorddefT2_Orig");
     // No file holds CheckIfCaught__16AIHigh_BasicPerp_Orig (called from nfs4_nfs4.CheckForCrimes__16AIHigh_BasicPerp_Orig.cs:380).
     public static void CheckIfCaught__16AIHigh_BasicPerp_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CheckIfCaught__16AIHigh_BasicPerp_Orig");
-    // No file holds CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig (called from nfs4_nfs4.371.cs:255).
+    // No file holds CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig (called from nfs4_nfs4.CheckCallSignBank__6SpeechPQ26Speech12CallSignBankPci.cs:255).
     public static void CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CheckMultiBank__6SpeechPciPQ26Speech11CarBankName_Orig");
     // No file holds CopSpeak_Skip__Fv_Orig (called from nfs4_nfs4.CopSpeak_GetEnginePatch__Fii.cs:328).
     public static void CopSpeak_Skip__Fv_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "CopSpeak_Skip__Fv_Orig");
@@ -67,6 +67,6 @@ public static partial class nfs4_nfs4
     public static void DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "DrawW_SubdividFacet__FP25Draw_tGiveShelbyMoreCacheiP12Draw_SVertexN32ss_Orig");
     // No file holds Hud_Init_Unreachable (called from nfs4_nfs4.723.cs:390, with no arguments): the rest of Hud_Init__Fv_Orig's panel loop.
     public static void Hud_Init_Unreachable() => throw new System.MissingMethodException("nfs4_nfs4", "Hud_Init_Unreachable");
-    // No file holds func_800644B4_Orig (called from nfs4_nfs4.84.cs:284).
+    // No file holds func_800644B4_Orig (called from nfs4_nfs4.__15AIHigh_OpponentP8Car_tObj.cs:284).
     public static void func_800644B4_Orig(CpuContext c, IMemory m) => throw new System.MissingMethodException("nfs4_nfs4", "func_800644B4_Orig");
 }
