@@ -426,7 +426,7 @@ namespace RecompOne.Runtime.Bios
                             {
                                 int v = (int)Next();
                                 sign = v < 0 ? "-" : plus ? "+" : space ? " " : "";
-                                body = ((ulong)Math.Abs((long)v)).ToString();
+                                body = Math.Abs((long)v).ToString();
                                 break;
                             }
                         case 'u': body = Next().ToString(); break;
@@ -537,8 +537,7 @@ namespace RecompOne.Runtime.Bios
                     {
                         // The function runs as a subroutine of the deliverer; the deliverer's
                         // registers are kept.
-                        var f = c.Clone();
-                        Dispatcher.Call(f, m, func);
+                        Dispatcher.Call(c.Clone(), m, func);
                     }
                 }
             }

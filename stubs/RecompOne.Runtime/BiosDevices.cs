@@ -32,9 +32,9 @@ namespace RecompOne.Runtime.Bios
             // C(0Ah) ChangeClearRCnt(counter, flag): returns the flag before.
             c[0x0A] = (ctx, m) =>
             {
-                int t = (int)(ctx.A0 & 3);
-                ctx.V0 = RCntClears[t] ? 1u : 0u;
-                RCntClears[t] = ctx.A1 != 0;
+                int counter = (int)(ctx.A0 & 3);
+                ctx.V0 = RCntClears[counter] ? 1u : 0u;
+                RCntClears[counter] = ctx.A1 != 0;
             };
 
             // The memory card, none inserted.

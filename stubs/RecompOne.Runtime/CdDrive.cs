@@ -236,11 +236,11 @@ namespace RecompOne.Runtime.Cdrom
 
         /// <summary>CdReady: 1 (data ready) when a sector waits to be taken; mode 0 waits for the next
         /// one while the drive reads; 0 (no interrupt) otherwise.</summary>
-        internal uint Ready(IMemory m, uint mode0, uint resultAddress)
+        internal uint Ready(IMemory m, uint readyMode, uint resultAddress)
         {
             uint r = 0;
             if (sectorPending) { sectorPending = false; r = IntrDataReady; }
-            else if (mode0 == 0 && reading && ring == null)
+            else if (readyMode == 0 && reading && ring == null)
                 r = ReadNext() ? IntrDataReady : IntrDiskError;
             WriteStatus(m, resultAddress);
             return r;
@@ -285,8 +285,7 @@ namespace RecompOne.Runtime.Cdrom
             Log.Cd($"CdRead done: {available}/{readCount} sectors from {readLba} -> 0x{readAddress:X8}");
             if ((mode & 0x20) == 0)
             {
-                if (available > 0) ReadSectors(readLba, available, readAddress);
-                if (available > 0) { position = readLba + available - 1; ReadNext(); }
+                if (available > 0) { ReadSectors(readLba, available, readAddress); position = readLba + available - 1; ReadNext(); }
             }
             else
             {
@@ -319,17 +318,17 @@ namespace RecompOne.Runtime.Cdrom
             if (reading)
             {
                 any = true;
-                if (ring != null) StreamPoll(m);
+                if (ring != null) StreamPoll();
                 else if (!ReadNext()) { if (ReadyCallback != 0) Due(ReadyCallback, IntrDiskError); }
                 else if (ReadyCallback != 0) Due(ReadyCallback, IntrDataReady);
                 else sectorPending = true;
             }
             if (due.Count == 0)
             {
-                if (any) (m as PSMemory)?.RaiseInterrupt(2);
+                if (any) Interrupts.RaiseCd(m);
                 return;
             }
-            (m as PSMemory)?.RaiseInterrupt(2);
+            Interrupts.RaiseCd(m);
             var calls = due.ToArray();
             due.Clear();
             foreach (var (address, a0, a1) in calls) Invoke(c, m, address, a0, a1);
@@ -396,7 +395,7 @@ namespace RecompOne.Runtime.Cdrom
             public uint DataAt(int slot) => Base + (uint)(Slots * 32 + slot * 2016);
         }
 
-        sealed class Frame { public int Start, Sectors; public uint Number; public bool Taken; }
+        sealed class Frame { public int Start, Sectors; public bool Taken; }
 
         enum Take { Skip, Stored, FrameDone, Full }
 
@@ -483,7 +482,7 @@ namespace RecompOne.Runtime.Cdrom
 
         /// <summary>Moves the sectors at the head into the ring until a frame is whole, the ring has
         /// no room (the head then waits on the sector), or a burst's worth was read.</summary>
-        void StreamPoll(IMemory m)
+        void StreamPoll()
         {
             for (int n = 0; n < StreamBurst && reading; n++)
             {
@@ -535,7 +534,7 @@ namespace RecompOne.Runtime.Cdrom
             CopyToGuest(s.AsSpan(0, 32), ring.HeaderAt(slot));
             CopyToGuest(s.AsSpan(32, DiscFs.SectorSize - 32), ring.DataAt(slot));
             if (++ring.FrameNext < count) return Take.Stored;
-            ring.Frames.Add(new Frame { Start = ring.FrameStart, Sectors = count, Number = frame });
+            ring.Frames.Add(new Frame { Start = ring.FrameStart, Sectors = count });
             ring.Write = (ring.FrameStart + count) % ring.Slots;
             ring.FrameStart = -1;
             if (streamFrameCallback != 0) Due(streamFrameCallback, 0, 0);

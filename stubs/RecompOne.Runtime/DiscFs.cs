@@ -2,7 +2,6 @@
 // or MODE2 sectors, or plain 2048-byte ones). The ISO9660 file system is read by the served
 // package DiscUtils.Iso9660. A .chd image is refused (stand-in: no served package decodes it).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DiscUtils.Iso9660;

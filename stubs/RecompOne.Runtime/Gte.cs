@@ -66,7 +66,6 @@ namespace RecompOne.Runtime
                     PushSxy(value);
                     break;
                 case 28:                            // IRGB: 5-bit colours to IR1..IR3
-                    data[28] = value & 0x7FFF;
                     data[9] = (value & 0x1F) << 7;
                     data[10] = ((value >> 5) & 0x1F) << 7;
                     data[11] = ((value >> 10) & 0x1F) << 7;

@@ -67,8 +67,7 @@ namespace RecompOne.Runtime.Sdk
         {
             uint fp = c.A0;
             string name = Guest.CString(m, c.A1);
-            var drive = Drive(m);
-            if (!drive.Disc.TryFind(name, out int lba, out int size))
+            if (!Drive(m).Disc.TryFind(name, out int lba, out int size))
             {
                 Log.Cd($"CdSearchFile {name}: not found");
                 c.V0 = 0;
@@ -114,7 +113,8 @@ namespace RecompOne.Runtime.Sdk
         }
 
         /// <summary>int CdReady(int mode, u_char *result): CdlDataReady (1) when a sector is there to
-        /// take (mode 0 waits for it while the drive reads), else CdlNoIntr (0).</summary>
+        /// take (mode 0 waits for it while the drive reads; CdlDiskError (5) when that wait runs off the
+        /// disc), else CdlNoIntr (0).</summary>
         public static void CdReady(CpuContext c, IMemory m)
         {
             c.V0 = Drive(m).Ready(m, c.A0, c.A1);

@@ -38,7 +38,7 @@ namespace RecompOne.Runtime.Sdk
         /// func2 (the fifth argument, at SP+16) when the end frame is passed.</summary>
         public static void StSetStream(CpuContext c, IMemory m)
         {
-            uint func2 = m.ReadU32(c.SP + 16);
+            uint func2 = Guest.Arg(c, m, 4);
             Log.Cd($"StSetStream mode={c.A0} frames {c.A1}..{c.A2} func1=0x{c.A3:X8} func2=0x{func2:X8}");
             Drive(m).SetStream(c.A1, c.A2, c.A3, func2);
         }

@@ -39,8 +39,7 @@ namespace RecompOne.Runtime.Sdk
             if (outCallback != 0)
             {
                 // The callback runs as an interrupt handler would: on its own copy of the registers.
-                var handler = c.Clone();
-                Dispatcher.Call(handler, m, outCallback);
+                Dispatcher.Call(c.Clone(), m, outCallback);
             }
         }
 

@@ -63,14 +63,14 @@ namespace RecompOne.Runtime.Memory
         {
             var a = Locate(addr, out int o);
             if (a != null) return BitConverter.ToUInt16(a, o);
-            return (ushort)(IoRead(o & ~3) >> ((o & 2) * 8));
+            return (ushort)(IoRead(o) >> ((o & 2) * 8));
         }
 
         public byte ReadU8(uint addr)
         {
             var a = Locate(addr, out int o);
             if (a != null) return a[o];
-            return (byte)(IoRead(o & ~3) >> ((o & 3) * 8));
+            return (byte)(IoRead(o) >> ((o & 3) * 8));
         }
 
         public void WriteU32(uint addr, uint value)
@@ -159,8 +159,8 @@ namespace RecompOne.Runtime.Memory
             {
                 // Writing I_STAT acknowledges: bits written as 0 are cleared.
                 int sh = (o & 3) * 8;
-                uint m = size == 4 ? 0xFFFFFFFFu : size == 2 ? 0xFFFFu : 0xFFu;
-                uint mask = ~(m << sh) | ((value & m) << sh);
+                uint sizeMask = size == 4 ? 0xFFFFFFFFu : size == 2 ? 0xFFFFu : 0xFFu;
+                uint mask = ~(sizeMask << sh) | ((value & sizeMask) << sh);
                 BitConverter.TryWriteBytes(Io.AsSpan(IStat), IoWord(IStat) & mask);
                 return;
             }

@@ -1,4 +1,4 @@
-// Replacement: the hook slots that mods fill, and the loader that runs the mods.
+// Replacement: the attribute that marks a function's hook slot, the slot that mods fill.
 using System;
 
 namespace RecompOne.Runtime.Modding
