@@ -37,13 +37,13 @@ namespace Program.Tests
         /// <summary>Each VRAM pixel is <paramref name="inside"/>(x, y) in the rectangle and as it was elsewhere.</summary>
         static void AssertOnlyRectChanged(ushort[] before, int rx, int ry, int rw, int rh, Func<int, int, ushort> inside)
         {
-            for (int y = 0; y < 512; y++)
-                for (int x = 0; x < 1024; x++)
+            for (int y = 0; y < LibGpu.VramHeight; y++)
+                for (int x = 0; x < LibGpu.VramWidth; x++)
                 {
                     bool inRect = x >= rx && x < rx + rw && y >= ry && y < ry + rh;
-                    ushort want = inRect ? inside(x, y) : before[y * 1024 + x];
-                    if (LibGpu.Vram[y * 1024 + x] != want)
-                        Assert.Fail($"pixel ({x},{y}) is 0x{LibGpu.Vram[y * 1024 + x]:X4}, not 0x{want:X4}");
+                    ushort want = inRect ? inside(x, y) : before[y * LibGpu.VramWidth + x];
+                    if (LibGpu.Vram[y * LibGpu.VramWidth + x] != want)
+                        Assert.Fail($"pixel ({x},{y}) is 0x{LibGpu.Vram[y * LibGpu.VramWidth + x]:X4}, not 0x{want:X4}");
                 }
         }
 
@@ -60,8 +60,8 @@ namespace Program.Tests
             nfs4_main.StoreImage_main(c, m);
 
             for (uint i = 0; i < 15; i++) Assert.Equal(Pattern((int)i), m.ReadU16(Back + 2 * i));
-            Assert.Equal(Pattern(0), LibGpu.Vram[200 * 1024 + 300]);
-            Assert.Equal(Pattern(14), LibGpu.Vram[202 * 1024 + 304]);
+            Assert.Equal(Pattern(0), LibGpu.Vram[200 * LibGpu.VramWidth + 300]);
+            Assert.Equal(Pattern(14), LibGpu.Vram[202 * LibGpu.VramWidth + 304]);
         }
 
         [Fact]
@@ -75,7 +75,7 @@ namespace Program.Tests
             c.A0 = Rect; c.A1 = 500; c.A2 = 300;
             nfs4_main.MoveImage_main(c, m);
 
-            AssertOnlyRectChanged(before, 500, 300, 4, 2, (x, y) => before[(y - 300 + 20) * 1024 + (x - 500 + 10)]);
+            AssertOnlyRectChanged(before, 500, 300, 4, 2, (x, y) => before[(y - 300 + 20) * LibGpu.VramWidth + (x - 500 + 10)]);
         }
 
         [Fact]
@@ -143,8 +143,8 @@ namespace Program.Tests
         public void A_scripted_press_shows_in_the_pad_buffer_then_goes()
         {
             const uint Pad1 = 0x8013FBF8, Pad2 = Pad1 + 34;
-            const ushort Released = 0xFFFF, CrossAndStart = 0xFFFF & ~0x4008;
-            Controller.State = 0xFFFF;
+            const ushort Released = 0xFFFF, CrossAndStart = Released & ~0x4008;
+            Controller.State = Released;
             Controller.Forced = 0;
             var (m, c) = NewConsole();
             c.A0 = Pad1; c.A1 = Pad2;

@@ -134,24 +134,24 @@ namespace Program.Tests
         public void Reading_sector_195_to_0x80010000_makes_the_race_overlay_resident()
         {
             Insert(TestDisc.Make(TestDisc.NewDir(), new Dictionary<string, byte[]> { ["DATA.BIN"] = new byte[10] }, new Dictionary<string, int>(),
-                                 new Dictionary<int, byte[]> { [195] = Numbered(2048, 9) }));
+                                 new Dictionary<int, byte[]> { [195] = Numbered(DiscFs.SectorSize, 9) }));
             Dispatcher.Register("front", new FrontDispatchTable());
             Dispatcher.Register("nfs4", new Nfs4DispatchTable());
             Dispatcher.Load("front");
             CpuContext reached = null;
             nfs4_nfs4.__HookSlots[0] = (ctx, m) => reached = ctx;
 
-            Assert.Equal(1u, GameRead(1, 195, 0x80010000));
+            Assert.Equal(1u, GameRead(1, 195, RaceBase));
             Dispatcher.Call(c, memory, RaceBase);
 
-            Assert.IsType<Nfs4DispatchTable>(Dispatcher.ResidentAt(0x80010000));
+            Assert.IsType<Nfs4DispatchTable>(Dispatcher.ResidentAt(RaceBase));
             Assert.Same(c, reached);
         }
 
         [Fact]
         public void The_ready_callback_takes_each_sector_with_CdGetSector_at_the_poll_on_a_copy_of_the_context()
         {
-            var data = Numbered(3 * 2048, 5);
+            var data = Numbered(3 * DiscFs.SectorSize, 5);
             Insert(TestDisc.Make(TestDisc.NewDir(), new Dictionary<string, byte[]> { ["DATA.BIN"] = data }));
             disc.TryFind("DATA.BIN", out int lba, out _);
             Dispatcher.Register("nfs4", new Nfs4DispatchTable());
@@ -160,7 +160,7 @@ namespace Program.Tests
             nfs4_nfs4.__HookSlots[0] = (ctx, m) =>
             {
                 seen.Add((ctx.A0, m.ReadU8(ctx.A1)));
-                ctx.A0 = 0x80180000u + (uint)(seen.Count - 1) * 2048; ctx.A1 = 512;
+                ctx.A0 = 0x80180000u + (uint)(seen.Count - 1) * DiscFs.SectorSize; ctx.A1 = 512;
                 nfs4_nfs4.CdGetSector(ctx, m);
                 ctx.S0 = ctx.SP = 0;
             };
@@ -178,8 +178,8 @@ namespace Program.Tests
             LibCd.OnPoll(c, memory);
             LibCd.OnPoll(c, memory);
 
-            Assert.Equal(new[] { (1u, 0x22u), (1u, 0x22u) }, seen); // CdlDataReady, status: reading
-            Assert.True(Holds(0x80180000, data, 0, 2 * 2048));
+            Assert.Equal(new[] { (CdController.IntrDataReady, 0x22u), (CdController.IntrDataReady, 0x22u) }, seen); // CdlDataReady, status: reading
+            Assert.True(Holds(0x80180000, data, 0, 2 * DiscFs.SectorSize));
             Assert.Equal((before.S0, before.SP, before.A0, before.A1, before.V0), (c.S0, c.SP, c.A0, c.A1, c.V0));
         }
 
@@ -187,7 +187,7 @@ namespace Program.Tests
         /// frame number; +20 and +24 copy the frame's first two data words), then 2016 data bytes.</summary>
         static byte[] MovieSector(int number, int count, uint frame)
         {
-            var s = Numbered(2048, number * 11 + 2);
+            var s = Numbered(DiscFs.SectorSize, number * 11 + 2);
             BitConverter.TryWriteBytes(s.AsSpan(0), (ushort)0x0160);
             BitConverter.TryWriteBytes(s.AsSpan(2), (ushort)0x8001);
             BitConverter.TryWriteBytes(s.AsSpan(4), (ushort)number);

@@ -22,9 +22,9 @@ namespace Program.Tests
             var stopped = new List<uint>();
             // SPCH_ClearEventQueue, func_8009A5AC, SNDmastervol, AudioCmn_DeInitAsyncSfx, AudioMus_StopSong, AudioCmn_Init.
             int[] noOps = { 1779, 894, 1797, 501, 559, 505 };
-            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (x, y) => { };
-            nfs4_nfs4.__HookSlots[1790] = (x, y) => x.V0 = 1;          // SNDover: the voices are done
-            nfs4_nfs4.__HookSlots[1795] = (x, y) => stopped.Add(x.A0); // SNDstop
+            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
+            nfs4_nfs4.__HookSlots[1790] = (ctx, mem) => ctx.V0 = 1;          // SNDover: the voices are done
+            nfs4_nfs4.__HookSlots[1795] = (ctx, mem) => stopped.Add(ctx.A0); // SNDstop
             try
             {
                 nfs4_nfs4.AudioCmn_UnPauseAndRestart__Fv_Orig(c, m);
@@ -49,8 +49,8 @@ namespace Program.Tests
             var c = new CpuContext { SP = 0x801FFF00, A0 = entry };
             // purgememadr, FILE_close, FILE_callbackop.
             int[] noOps = { 1726, 1911, 1905 };
-            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (x, y) => { };
-            nfs4_nfs4.__HookSlots[1923] = (x, y) => x.V0 = 0x80100080; // reserveop: the operation record
+            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
+            nfs4_nfs4.__HookSlots[1923] = (ctx, mem) => ctx.V0 = 0x80100080; // reserveop: the operation record
             try
             {
                 nfs4_nfs4.FILE_delbig_Orig(c, m);
@@ -78,8 +78,8 @@ namespace Program.Tests
             var c = new CpuContext { SP = 0x801FFF00, A0 = a + 16, A1 = 208 };
             // FREE_remove, getblockname, blockmove.
             int[] noOps = { 1717, 1724, 1753 };
-            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (x, y) => { };
-            nfs4_nfs4.__HookSlots[1720] = (x, y) => x.V0 = 0; // MEM_tailsize: no tail
+            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
+            nfs4_nfs4.__HookSlots[1720] = (ctx, mem) => ctx.V0 = 0; // MEM_tailsize: no tail
             try
             {
                 nfs4_nfs4.resizememadr_Orig(c, m);

@@ -22,8 +22,8 @@ namespace Program.Tests
         {
             c.A0 = 0; c.A1 = 0; c.A2 = 320; c.A3 = 240;
             nfs4_nfs4.TrsProj_SetMenuProjection__Fiiii(c, mem);
-            uint[] m = { 0x10000, 0x8000, 0, 0, 0x10000, 0, 0, 0, 0x10000 };
-            for (uint i = 0; i < 9; i++) mem.WriteU32(Matrix + 4 * i, m[i]);
+            uint[] matrixWords = { 0x10000, 0x8000, 0, 0, 0x10000, 0, 0, 0, 0x10000 };
+            for (uint i = 0; i < 9; i++) mem.WriteU32(Matrix + 4 * i, matrixWords[i]);
             c.A0 = Matrix;
             nfs4_nfs4.HrzSetPsxMatrix__FP10matrixtdef(c, mem);
             mem.WriteU32(Trans, 10 << 10); mem.WriteU32(Trans + 4, 20 << 10); mem.WriteU32(Trans + 8, 1000 << 10);

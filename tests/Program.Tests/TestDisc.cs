@@ -11,7 +11,7 @@ namespace Program.Tests
     /// 2352-byte MODE2 sectors, with its .cue sheet.</summary>
     static class TestDisc
     {
-        const int S = 2048;
+        const int SectorSize = 2048;
 
         public static string Make(string dir, IDictionary<string, byte[]> files, string name = "game") =>
             Write(dir, Build(files), name);
@@ -27,20 +27,20 @@ namespace Program.Tests
             byte[] iso = Build(files.ToDictionary(f => f.Key, f => Array.Empty<byte>()));
             at ??= new Dictionary<string, int>();
             sectors ??= new Dictionary<int, byte[]>();
-            static int Count(int bytes) => (bytes + S - 1) / S;
-            int next = iso.Length / S;
+            static int Count(int bytes) => (bytes + SectorSize - 1) / SectorSize;
+            int next = iso.Length / SectorSize;
             foreach (var p in at)
             {
-                if (p.Value < iso.Length / S) throw new ArgumentException($"{p.Key}: sector {p.Value} is inside the file system (to {iso.Length / S})");
+                if (p.Value < iso.Length / SectorSize) throw new ArgumentException($"{p.Key}: sector {p.Value} is inside the file system (to {iso.Length / SectorSize})");
                 next = Math.Max(next, p.Value + Count(files[p.Key].Length));
             }
             foreach (var s in sectors) next = Math.Max(next, s.Key + Count(s.Value.Length));
             // The root directory's file records, each given its place and size.
             var records = new List<(int offset, byte[] data, int lba)>();
-            int root = BitConverter.ToInt32(iso, 16 * S + 156 + 2), rootSize = BitConverter.ToInt32(iso, 16 * S + 156 + 10);
-            for (int o = root * S; o < root * S + rootSize;)
+            int root = BitConverter.ToInt32(iso, 16 * SectorSize + 156 + 2), rootSize = BitConverter.ToInt32(iso, 16 * SectorSize + 156 + 10);
+            for (int o = root * SectorSize; o < root * SectorSize + rootSize;)
             {
-                if (iso[o] == 0) { o = (o / S + 1) * S; continue; }
+                if (iso[o] == 0) { o = (o / SectorSize + 1) * SectorSize; continue; }
                 if ((iso[o + 25] & 2) == 0)
                 {
                     string file = Encoding.ASCII.GetString(iso, o + 33, iso[o + 32]).Split(';')[0];
@@ -50,16 +50,16 @@ namespace Program.Tests
                 }
                 o += iso[o];
             }
-            var image = new byte[next * S];
+            var image = new byte[next * SectorSize];
             Array.Copy(iso, image, iso.Length);
             foreach (var (offset, data, lba) in records)
             {
-                Array.Copy(data, 0, image, lba * S, data.Length);
+                Array.Copy(data, 0, image, lba * SectorSize, data.Length);
                 WriteBoth(image, offset + 2, lba);
                 WriteBoth(image, offset + 10, data.Length);
             }
-            foreach (var s in sectors) Array.Copy(s.Value, 0, image, s.Key * S, s.Value.Length);
-            WriteBoth(image, 16 * S + 80, next);
+            foreach (var s in sectors) Array.Copy(s.Value, 0, image, s.Key * SectorSize, s.Value.Length);
+            WriteBoth(image, 16 * SectorSize + 80, next);
             return Write(dir, image, name);
         }
 
@@ -85,10 +85,10 @@ namespace Program.Tests
             using (var bin = File.Create(Path.Combine(dir, name + ".bin")))
             {
                 var sector = new byte[2352];
-                for (int lba = 0; lba * S < user.Length; lba++)
+                for (int lba = 0; lba * SectorSize < user.Length; lba++)
                 {
                     Array.Clear(sector);
-                    Array.Copy(user, lba * S, sector, 24, Math.Min(S, user.Length - lba * S));
+                    Array.Copy(user, lba * SectorSize, sector, 24, Math.Min(SectorSize, user.Length - lba * SectorSize));
                     bin.Write(sector);
                 }
             }
