@@ -7,8 +7,10 @@ using Xunit;
 
 namespace Program.Tests
 {
-    public class CallFrameTests
+    public class CallFrameTests : IDisposable
     {
+        public void Dispose() => Array.Clear(nfs4_nfs4.__HookSlots);
+
         [Fact]
         public void Collision_check_loop_init_stores_the_count_and_restores_SP_S0_and_RA()
         {
@@ -70,14 +72,7 @@ namespace Program.Tests
             m.WriteU32(c.SP + 364, 0x80010000);
             nfs4_nfs4.__HookSlots[1867] = (h, mem) => { };   // transform
             nfs4_nfs4.__HookSlots[0x680] = (h, mem) => { };  // TrsProj_TransformProjectVertex
-            try
-            {
-                nfs4_nfs4.func_800B29D0(c, m);
-            }
-            finally
-            {
-                Array.Clear(nfs4_nfs4.__HookSlots);
-            }
+            nfs4_nfs4.func_800B29D0(c, m);
 
             Assert.Equal(0x801FFE00u + 368, c.SP);
             Assert.Equal(0x5000u, c.S0);

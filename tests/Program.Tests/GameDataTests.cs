@@ -8,8 +8,10 @@ using Xunit;
 
 namespace Program.Tests
 {
-    public class GameDataTests
+    public class GameDataTests : IDisposable
     {
+        public void Dispose() => Array.Clear(nfs4_nfs4.__HookSlots);
+
         [Fact]
         public void Restarting_the_sound_stops_only_the_live_slot_and_copies_the_GP_264_word_to_0x8011457C()
         {
@@ -25,14 +27,7 @@ namespace Program.Tests
             foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
             nfs4_nfs4.__HookSlots[1790] = (ctx, mem) => ctx.V0 = 1;          // SNDover: the voices are done
             nfs4_nfs4.__HookSlots[1795] = (ctx, mem) => stopped.Add(ctx.A0); // SNDstop
-            try
-            {
-                nfs4_nfs4.AudioCmn_UnPauseAndRestart__Fv_Orig(c, m);
-            }
-            finally
-            {
-                Array.Clear(nfs4_nfs4.__HookSlots);
-            }
+            nfs4_nfs4.AudioCmn_UnPauseAndRestart__Fv_Orig(c, m);
 
             Assert.Equal(new[] { 0x1234u }, stopped);
             Assert.Equal(0xCAFE0108u, m.ReadU32(0x8011457C));
@@ -51,14 +46,7 @@ namespace Program.Tests
             int[] noOps = { 1726, 1911, 1905 };
             foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
             nfs4_nfs4.__HookSlots[1923] = (ctx, mem) => ctx.V0 = 0x80100080; // reserveop: the operation record
-            try
-            {
-                nfs4_nfs4.FILE_delbig_Orig(c, m);
-            }
-            finally
-            {
-                Array.Clear(nfs4_nfs4.__HookSlots);
-            }
+            nfs4_nfs4.FILE_delbig_Orig(c, m);
 
             Assert.Equal(second, m.ReadU32(0x8013FDE8));
         }
@@ -80,14 +68,7 @@ namespace Program.Tests
             int[] noOps = { 1717, 1724, 1753 };
             foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
             nfs4_nfs4.__HookSlots[1720] = (ctx, mem) => ctx.V0 = 0; // MEM_tailsize: no tail
-            try
-            {
-                nfs4_nfs4.resizememadr_Orig(c, m);
-            }
-            finally
-            {
-                Array.Clear(nfs4_nfs4.__HookSlots);
-            }
+            nfs4_nfs4.resizememadr_Orig(c, m);
 
             Assert.Equal(a, m.ReadU32(after + 12));
         }
