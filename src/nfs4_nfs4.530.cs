@@ -2074,6 +2074,7 @@ namespace Recompiled
                     {
                         PgxpCpu.Slti(Reg.V0, Reg.V0, (short)8, c.V0, prev);
                     }
+                    uint belowEight = c.V0;
                     prev = c.SP;
                     c.A0 = c.SP + 0x98U;
                     if (Pgxp.CpuTracking)
@@ -2081,7 +2082,8 @@ namespace Recompiled
                         PgxpCpu.Addi(Reg.A0, Reg.SP, (short)0x98, c.A0, prev);
                     }
                     // The last name goes to the next free slot: SP+0xA7 when S3 = 1, SP+0xB6 when
-                    // S3 = 2. It uses the string at 0x8013E65C (0x80140000 - 0x19a4).
+                    // S3 = 2. It uses the string at 0x8013E660 (0x80140000 - 0x19a0) when +0x840 is
+                    // below 8, else the one at 0x8013E65C (0x80140000 - 0x19a4).
                     prev = c.S3;
                     c.V0 = c.S3 << 4;
                     if (Pgxp.CpuTracking)
@@ -2114,13 +2116,21 @@ namespace Recompiled
                         PgxpCpu.Lui(Reg.A2, c.A2);
                     }
                     prev = c.A2;
-                    if (c.V0 != 0U || lhs != c.A0 - rhs)
+                    if (belowEight != 0U)
                     {
+                        c.A2 = c.A2 - 0x19a0U;
+                        if (Pgxp.CpuTracking)
+                        {
+                            PgxpCpu.Addi(Reg.A2, Reg.A2, (short)(-0x19a0), c.A2, prev);
+                        }
                     }
-                    c.A2 = c.A2 - 0x19a4U;
-                    if (Pgxp.CpuTracking)
+                    else
                     {
-                        PgxpCpu.Addi(Reg.A2, Reg.A2, (short)(-0x19a4), c.A2, prev);
+                        c.A2 = c.A2 - 0x19a4U;
+                        if (Pgxp.CpuTracking)
+                        {
+                            PgxpCpu.Addi(Reg.A2, Reg.A2, (short)(-0x19a4), c.A2, prev);
+                        }
                     }
                     prev = c.S3;
                     c.S3 = c.S3 + 1U;

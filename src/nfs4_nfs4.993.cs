@@ -285,7 +285,7 @@ namespace Recompiled {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CdGetSector2_Orig(CpuContext c, IMemory m) {
-            LibCd.CdGetSector(c, m);
+            LibCd.CdGetSector2(c, m);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -374,6 +374,7 @@ namespace Recompiled {
                                 Gte.WriteControl(6, c.T5);
                                 Gte.WriteControl(7, c.T6);
                             }
+                        }
                             c.A0 = c.S4;
                             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 20, c.A0);
                             // The chunk index is reloaded because the calls above may overwrite V0
@@ -449,7 +450,6 @@ namespace Recompiled {
                             // The arguments are A0 the chunk, A1 its +88 word, A2 the cache and A3
                             // the three 16-bit offsets at SP+16, +18, +20.
                             DrawW_BuildChunkCenterLineFacets__FP5ChunkP5GroupP25Draw_tGiveDorrivoMoreCacheP7COORD16(c, m);
-                        }
                     }
                 }
                 // The entry pointer and counter advance on every pass, including skipped entries,

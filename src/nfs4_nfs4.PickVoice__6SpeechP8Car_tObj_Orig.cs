@@ -66,10 +66,10 @@ namespace Recompiled
 			}
 			var op14 = c.V1;
 			c.V0 = (uint)(c.V1&128); if (Pgxp.CpuTracking) { PgxpCpu.Andi(2,3,128,c.V0,op14); }
-			if (c.V0 != 0u)
+			if (c.V0 == 0u)
 			{
-				// With bit 128 set, execution falls through to the final store, so V0 is always 0
-				// here and no counter changes.
+				// With neither bit set, the rotation is skipped, V0 ends as 0 and no counter
+				// changes.
 				c.V0 = 954400768u; if (Pgxp.CpuTracking) { PgxpCpu.Lui(2, 954400768); }
 			}
 			else

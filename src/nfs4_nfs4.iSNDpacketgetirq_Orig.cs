@@ -123,10 +123,9 @@ public static partial class nfs4_nfs4 {
         c1.V1 = m.ReadU32(c1.A1 + 12u);
         if (Pgxp.CpuTracking) { PgxpCpu.Lw(3, c1.A1 + 12u, c1.V1); }
         uint tmp_V0_11 = c1.V0;
-        // The shift is 11 here, not 12, so this test uses half-size units against the full length
-        // word.
-        c1.V0 = c1.V0 >> 11;
-        if (Pgxp.CpuTracking) { PgxpCpu.Srl(2, 2, 11, c1.V0, tmp_V0_11); }
+        // As in the window test, the position in 4096 units is compared with the length word.
+        c1.V0 = c1.V0 >> 12;
+        if (Pgxp.CpuTracking) { PgxpCpu.Srl(2, 2, 12, c1.V0, tmp_V0_11); }
         uint tmp_V0_12 = c1.V0;
         uint tmp_V1_8 = c1.V1;
         c1.V0 = (uint)(tmp_V0_12 < tmp_V1_8 ? 1 : 0);

@@ -229,6 +229,7 @@ FILE_callbackop(c, m);
 }
 goto __L1;
 }
+}
 c.A2 = c.S1;
 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Move(6, 17, c.A2);
 c.RA = (uint)0x800fd4a8;
@@ -256,7 +257,6 @@ if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(31, c.RA);
 FILE_callbackop(c, m);
 }
 goto __L1;
-}
 __L0: ;
 c.A0 = c.S1;
 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Move(4, 17, c.A0);

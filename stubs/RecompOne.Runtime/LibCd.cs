@@ -130,6 +130,10 @@ namespace RecompOne.Runtime.Sdk
             c.V0 = 1;
         }
 
+        /// <summary>int CdGetSector2(void *madr, int size): the same copy, which CdDataSync would wait
+        /// for; here it is done at once; 1.</summary>
+        public static void CdGetSector2(CpuContext c, IMemory m) => CdGetSector(c, m);
+
         /// <summary>int CdDataSync(int mode): the copy is done at once; 0.</summary>
         public static void CdDataSync(CpuContext c, IMemory m)
         {
