@@ -72,7 +72,6 @@ namespace Program.Tests
 
             Assert.Equal(a, m.ReadU32(after + 12));
         }
-    
 
         [Fact]
         public void A_started_stream_request_whose_check_returns_zero_is_closed_not_restarted()
@@ -150,19 +149,19 @@ namespace Program.Tests
         [Fact]
         public void A_car_model_below_8_names_its_last_texture_with_the_other_string()
         {
+            // GetCarName, func_800E6714, strcat, LoadFileAdr, CalcCarDimensions, locatebig, CarIO_ReadInCarTextureData.
+            int[] noOps = { 1147, 1738, 1785, 1146, 1142, 1750, 1319 };
+            foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
+            nfs4_nfs4.__HookSlots[1139] = (ctx, mem) => ctx.V0 = 0x80130000; // R3DCar_ReadInCarData
+            nfs4_nfs4.__HookSlots[1725] = (ctx, mem) => ctx.V0 = 0x80138000; // reservememadr
+            uint last = 0;
+            nfs4_nfs4.__HookSlots[1145] = (ctx, mem) => last = ctx.A2;      // R3DCar_GetFileName
             uint LastName(ushort model)
             {
                 var m = new PSMemory(0);
                 var c = new CpuContext { SP = 0x801FFE00, GP = 0x80108000, A0 = 0x80120000 };
                 m.WriteU32(0x80120288, 0x80121000); // record; first word 0
                 m.WriteU16(0x80114884, model);      // +0x840 source for A1 = 0
-                // GetCarName, func_800E6714, strcat, LoadFileAdr, CalcCarDimensions, locatebig, CarIO_ReadInCarTextureData.
-                int[] noOps = { 1147, 1738, 1785, 1146, 1142, 1750, 1319 };
-                foreach (int s in noOps) nfs4_nfs4.__HookSlots[s] = (ctx, mem) => { };
-                nfs4_nfs4.__HookSlots[1139] = (ctx, mem) => ctx.V0 = 0x80130000; // R3DCar_ReadInCarData
-                nfs4_nfs4.__HookSlots[1725] = (ctx, mem) => ctx.V0 = 0x80138000; // reservememadr
-                uint last = 0;
-                nfs4_nfs4.__HookSlots[1145] = (ctx, mem) => last = ctx.A2;      // R3DCar_GetFileName
                 nfs4_nfs4.R3DCar_Instantiate3DCar__FP8Car_tObji_Orig(c, m);
                 return last;
             }
